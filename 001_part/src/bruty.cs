@@ -1,0 +1,19 @@
+using UnityEngine;
+
+/// <summary>
+/// Both methods are empty, so this component has no behavior.
+/// </summary>
+public class bruty : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () 
+	{
+	
+	}
+
+	// Update is called once per frame
+	void Update () 
+	{
+	
+	}
+}

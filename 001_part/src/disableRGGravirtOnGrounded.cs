@@ -1,0 +1,16 @@
+using UnityEngine;
+
+/// <summary>
+/// Both Start and Update are empty, so this component has no effect.
+/// </summary>
+public class disableRGGravirtOnGrounded : MonoBehaviour {
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class plataformMove : MonoBehaviour
+{
+    void Start()
+    {
+    }
+    void Update()
+    {
+    }
+}
