@@ -192,7 +192,7 @@ public class damageValue : MonoBehaviour {
 
 		// Stomp and strong counters go up on every hit, not only on kills.
 		if(atackName == getNameSmash_f())achievments.plussConcecutiveStompy_f();
-		if(atackName == getNameSmash_f())achievments_s.notificacaoAch_f(6);
+		if(atackName == getNameSmash_f())achievments_s.notificacaoAch_f(6, null);
 		
 		value = 0;
 // Name lookups run in order and later matches overwrite value; an unknown name leaves 0 damage but
@@ -263,57 +263,57 @@ if(atackName == nameTornado)value = valueTornado;
 		life_v -= value;
 
 		if(atackName == getNameStrong_f() || atackName == getNameStrongCharge_f())achievments.addNumStrongSingle_f(1);
-		if(atackName == getNameStrong_f() || atackName == getNameStrongCharge_f())achievments_s.notificacaoAch_f(7);
+		if(atackName == getNameStrong_f() || atackName == getNameStrongCharge_f())achievments_s.notificacaoAch_f(7, null);
 
 		// Kill achievements fire for any result at or below zero, including overkill; several of
 		// them can fire on the same hit.
 		if(life_v <= 0){			
 			achievments.incrementCountKillNoHit_f();
-			achievments_s.notificacaoAch_f(18);
+			achievments_s.notificacaoAch_f(18, null);
 
 			if(compareHamerDamage_f(atackName)){
 				achievments.plussPowerUpCh_f(0);
-				achievments_s.notificacaoAch_f(8);
+				achievments_s.notificacaoAch_f(8, null);
 			}
 			if(atackName == getNameMissel_f()+"Di" || atackName == getNameMissel_f()+"Es"){
 				achievments.plussPowerUpCh_f(1);
-				achievments_s.notificacaoAch_f(9);
+				achievments_s.notificacaoAch_f(9, null);
 			}
 			if(atackName == getNameTornado_f()){
 				achievments.plussPowerUpCh_f(2);
-				achievments_s.notificacaoAch_f(10);
+				achievments_s.notificacaoAch_f(10, null);
 			}
 			if(atackName == getNameDrill_f()){
 				achievments.plussPowerUpCh_f(3);
-				achievments_s.notificacaoAch_f(11);
+				achievments_s.notificacaoAch_f(11, null);
 			}
 			if(compareAsteroidDamage_f(atackName)){
 				achievments.plussPowerUpCh_f(4);
-				achievments_s.notificacaoAch_f(12);
+				achievments_s.notificacaoAch_f(12, null);
 			}
 			
 			
 			if(atackName == getNameExplosion_f()){
 				achievments.incrementExplosionNoHit_f();
-				achievments_s.notificacaoAch_f(19);
+				achievments_s.notificacaoAch_f(19, null);
 			}
 			if(tagName == getTagPerfectHit_f()){
 				print(myName);
 				achievments.destroyInimigoUltraCount_f();
-				achievments_s.notificacaoAch_f(3);
+				achievments_s.notificacaoAch_f(3, null);
 			}
 			switch (myName) {
 			case "Bully":
 				achievments.IncrementCountBully_f(1);
-				achievments_s.notificacaoAch_f(13);
+				achievments_s.notificacaoAch_f(13, null);
 				break;
 			case "Spiky":
 				achievments.IncrementCountSpiks_f(1);
-				achievments_s.notificacaoAch_f(14);
+				achievments_s.notificacaoAch_f(14, null);
 				break;
 			case "Spazzy":
 				achievments.IncrementCountSpazzy_f(1);
-				achievments_s.notificacaoAch_f(15);
+				achievments_s.notificacaoAch_f(15, null);
 				break;
 			}			
 		}

@@ -215,7 +215,7 @@ public class enemieAir_b : MonoBehaviour
     private bool droppyBshoting_v;
     private int limitLifeCombo_v;
     private bool attackBombardeio_v;
-    void Awake()
+    public void Awake()
     {
         // Wave 29 turns every air enemy into a dancer facing "es". Dancers never start the run IA
         // (startIA_f returns) and ignore player detection.

@@ -1,0 +1,106 @@
+// Stand-in for Unity's engine (UnityEngine, UnityEngine.UI): immediate-mode GUI and its events, and
+// the UI components. They keep their values; the host can click a GUI button and type into a field.
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+	public enum EventType { MouseDown, MouseUp, MouseMove, MouseDrag, KeyDown, KeyUp, ScrollWheel, Repaint, Layout, Used = 12 }
+	public class Event
+	{
+		public EventType type = EventType.Layout;
+		public KeyCode keyCode;
+		public char character;
+		public Vector2 mousePosition;
+		public static Event current { get; internal set; } = new Event();
+		public void Use() { type = EventType.Used; }
+	}
+
+	public class GUIStyle { public int fontSize; public Color textColor; public GUIStyle() { } public GUIStyle(GUIStyle o) { } }
+	public class GUIContent { public string text; public GUIContent(string t) { text = t; } }
+
+	public static class GUI
+	{
+		internal static List<string> clicks = new List<string>();
+		internal static string typed = "";
+		static string nextName, focused;
+		public static Color color = Color.white;
+		public static int depth;
+		internal static void BeginFrame()
+		{
+			KeyCode k = KeyCode.None;
+			foreach (KeyCode c in System.Enum.GetValues(typeof(KeyCode))) if (c != KeyCode.None && Input.down.Contains(Input.KeyName(c))) { k = c; break; }
+			Event.current = k == KeyCode.None ? new Event { type = EventType.Repaint } : new Event { type = EventType.KeyDown, keyCode = k };
+		}
+		internal static void EndFrame() { clicks.Clear(); typed = ""; Event.current = new Event(); }
+		internal static void Reset() { clicks.Clear(); typed = ""; nextName = focused = null; }
+		public static bool Button(Rect r, string text) { return clicks.Remove(text); }
+		public static bool Button(Rect r, string text, GUIStyle s) { return Button(r, text); }
+		public static void Label(Rect r, string text) { }
+		public static void Label(Rect r, string text, GUIStyle s) { }
+		public static void Box(Rect r, string text) { }
+		public static void DrawTexture(Rect r, Texture t) { }
+		public static string TextField(Rect r, string text) { return TextField(r, text, int.MaxValue); }
+		// The text the host typed this frame goes into the field being drawn.
+		public static string TextField(Rect r, string text, int maxLength)
+		{
+			string s = (text ?? "") + typed;
+			typed = "";
+			nextName = null;
+			return s.Length > maxLength ? s.Substring(0, maxLength) : s;
+		}
+		public static void SetNextControlName(string n) { nextName = n; }
+		public static void FocusControl(string n) { focused = n; }
+		public static string GetNameOfFocusedControl() { return focused ?? ""; }
+	}
+}
+
+namespace UnityEngine.EventSystems
+{
+	public class UIBehaviour : MonoBehaviour { }
+}
+
+namespace UnityEngine.UI
+{
+	public class Graphic : EventSystems.UIBehaviour
+	{
+		public Color color = Color.white;
+		public Material material;
+		public bool raycastTarget = true;
+		public RectTransform rectTransform { get { return transform as RectTransform; } }
+		public void CrossFadeAlpha(float alpha, float duration, bool ignoreTimeScale) { color.a = alpha; }
+		public void CrossFadeColor(Color c, float duration, bool ignoreTimeScale, bool useAlpha) { color = c; }
+		public void SetAllDirty() { }
+	}
+	public class MaskableGraphic : Graphic { }
+	public class Text : MaskableGraphic
+	{
+		public string text = "";
+		public int fontSize = 14;
+		public Font font;
+		public FontStyle fontStyle;
+		public TextAnchor alignment;
+		public bool resizeTextForBestFit, supportRichText = true;
+	}
+	public class Image : MaskableGraphic
+	{
+		public enum Type { Simple, Sliced, Tiled, Filled }
+		public Sprite sprite, overrideSprite;
+		public Type type;
+		public float fillAmount = 1;
+		public bool preserveAspect, fillClockwise = true;
+	}
+	public class RawImage : MaskableGraphic { public Texture texture; public Rect uvRect = new Rect(0, 0, 1, 1); }
+	public class Selectable : EventSystems.UIBehaviour { public bool interactable = true; }
+	public class Button : Selectable { }
+	public class Toggle : Selectable { public bool isOn; }
+	public class Scrollbar : Selectable { public float value, size = 0.2f; public int numberOfSteps; }
+	public class Slider : Selectable { public float value, minValue, maxValue = 1; }
+	public class ScrollRect : EventSystems.UIBehaviour { public RectTransform content; public Scrollbar verticalScrollbar, horizontalScrollbar; public float verticalNormalizedPosition, horizontalNormalizedPosition; public bool horizontal = true, vertical = true; }
+}
+
+namespace UnityEngine
+{
+	public enum RenderMode { ScreenSpaceOverlay, ScreenSpaceCamera, WorldSpace }
+	public class Canvas : Behaviour { public RenderMode renderMode; public Camera worldCamera; public int sortingOrder; }
+	public class CanvasGroup : Behaviour { public float alpha = 1; public bool interactable = true, blocksRaycasts = true; }
+}
