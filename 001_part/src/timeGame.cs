@@ -30,13 +30,13 @@ public class timeGame : MonoBehaviour {
 		if(GameObject.FindWithTag("fade"))return;
         secondsCount += Time.deltaTime;
         timerText.text = string.Format("{0:00}:{1:00}:{2:00}", hourCount, minuteCount, secondsCount);
-        // Minutes roll over at 59 seconds and hours at 59 minutes, at most one rollover per frame.
-        if (secondsCount >= 59)
+        // Minutes roll over at 60 seconds and hours at 60 minutes, at most one rollover per frame.
+        if (secondsCount >= 60)
         {
             minuteCount++;
             secondsCount = 0;
         }
-        else if (minuteCount >= 59)
+        else if (minuteCount >= 60)
         {
             hourCount++;
             minuteCount = 0;
