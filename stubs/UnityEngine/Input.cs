@@ -51,7 +51,7 @@ namespace UnityEngine
 		{
 			down.Clear(); up.Clear();
 			foreach (string k in tapped) if (held.Remove(k)) up.Add(k);
-			tapped.Clear();
+			tapped.RemoveWhere(up.Contains); // a key tapped before this frame's press goes up on the next one
 			foreach (KeyValuePair<string, bool> q in queued)
 			{
 				if (q.Value) { if (held.Add(q.Key)) down.Add(q.Key); }

@@ -116,4 +116,34 @@ public class J08SaveTest : EngineTest
 		Assert.Equal(Color.white, scroll.GetChild(1).Find("icon").GetComponent<Image>().color);
 		NoErrors();
 	}
+
+	// The flags erase keeps live in static memory; a new test starts from none.
+	public override void Dispose() { base.Dispose(); achievments.deleteAchievments_f(); looksData.bakupSave_f(); }
+
+	[Fact]
+	public void FinishingResetsTheRunAndEraseWipesTheSaveButKeepsSettingsAchievementsAndLooks()
+	{
+		mainData d = null;
+		Host.Layout(() => d = Data());
+		PlayerPrefs.SetFloat("volumeMusic", 0.3f); PlayerPrefs.SetString("idioma", "English"); PlayerPrefs.SetInt("timeTriallMode", 1);
+		PlayerPrefs.SetInt("ach_2", 1); PlayerPrefs.SetInt("look_3", 1); PlayerPrefs.SetInt("lifeEsfera", 2);
+		mainData.criarGravacao_f(); d.saveMp_f(50); mainData.saveWave_f(12); mainData.savePartGame_f(1);
+		achievments.start_f();
+		d.endGame_f();
+		Assert.Equal(0, mainData.loadWave_f());
+		Assert.Equal(0, mainData.getSavePartGame_f());
+		Assert.Equal(8, PlayerPrefs.GetInt("lifeEsfera"));
+		Assert.Equal(1, mainData.getLoadAllLook_f());
+
+		d.deleteData_f();
+		Assert.Equal(0, mainData.getGravacao_f());
+		Assert.Equal(0, d.loadMp_f());
+		Assert.Equal(0.3f, mainData.getLoadVolumeMusic_f());
+		Assert.Equal("English", mainData.getIdioma_f());
+		Assert.True(mainData.getTimeTrialMode_f());
+		Assert.Equal("Z", PlayerPrefs.GetString("keyboard_0"));
+		Assert.Equal(1, PlayerPrefs.GetInt("ach_2"));
+		Assert.Equal(1, PlayerPrefs.GetInt("look_3"));
+		NoErrors();
+	}
 }

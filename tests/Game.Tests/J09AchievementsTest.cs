@@ -6,7 +6,7 @@ using Xunit;
 public class J09AchievementsTest : EngineTest
 {
 	// A new Steam user with no achievements; the counters kept in memory start from zero.
-	public J09AchievementsTest() { SteamAPI.Init(); SteamUserStats.ResetAllStats(true); SteamAPI.Shutdown(); achievments.deleteAchievments_f(); }
+	public J09AchievementsTest() { SteamAPI.Init(); SteamUserStats.ResetAllStats(true); SteamAPI.Shutdown(); achievments.deleteAchievments_f(); mainData.setSaveIdioma_f("English"); }
 	public override void Dispose() { SteamAPI.Shutdown(); achievments.deleteAchievments_f(); base.Dispose(); }
 
 	static bool OnSteam(int n) { bool got; SteamUserStats.GetAchievement("ach_" + n, out got); return got; }
