@@ -7,14 +7,14 @@ public class J09AchievementsTest : EngineTest
 {
 	// A new Steam user with no achievements; the counters kept in memory start from zero.
 	public J09AchievementsTest() { SteamAPI.Init(); SteamUserStats.ResetAllStats(true); SteamAPI.Shutdown(); achievments.deleteAchievments_f(); mainData.setSaveIdioma_f("English"); }
-	public override void Dispose() { SteamAPI.Shutdown(); achievments.deleteAchievments_f(); base.Dispose(); }
+	public override void Dispose() { SteamAPI.Shutdown(); achievments.deleteAchievments_f(); base.Dispose(); mainData.setSaveIdioma_f("English"); }
 
 	static bool OnSteam(int n) { bool got; SteamUserStats.GetAchievement("ach_" + n, out got); return got; }
 
 	// The gameplay scene's achievement keeper, its popup, the Steam components and the player.
-	static GameObject Scene()
+	static GameObject Scene(bool steam = true)
 	{
-		new GameObject("SteamManager").AddComponent<SteamManager>();
+		if (steam) new GameObject("SteamManager").AddComponent<SteamManager>();
 		GameObject main = new GameObject("mainGamePlay");
 		main.tag = "mainGamePlay";
 		achievmentIdentity id = main.AddComponent<achievmentIdentity>();
@@ -82,6 +82,60 @@ public class J09AchievementsTest : EngineTest
 
 		Host.Quit();
 		Assert.False(SteamManager.Initialized);
+		NoErrors();
+	}
+
+	[Fact]
+	public void WithoutSteamTheUnlockIsKeptLocallyAndTheScreenShowsItsDetailInTheLanguage()
+	{
+		mainData.setSaveIdioma_f("Portugues");
+		achievments keeper = null;
+		controleDeMenu menu = null;
+		GameObject detail = null;
+		Host.Layout(() =>
+		{
+			Scenes.Camera();
+			Scene(false);
+			keeper = GameObject.Find("mainGamePlay").GetComponent<achievments>();
+			GameObject screen = Host.NewUIObject("achievmentsMenu");
+			screen.SetActive(false);
+			screen.AddComponent<achievmentIdentity>();
+			menu = screen.AddComponent<controleDeMenu>();
+			menu.itens_v = new GameObject[0];
+			menu.selecaoPadrao_v = "ac16";
+			menu.audioSelect_v = Scenes.SoundPrefab("select", 0.1f);
+			GameObject item = Host.NewUIObject("ac16");
+			item.tag = "menuItem";
+			item.transform.parent = screen.transform;
+			Host.NewUIObject("select").AddComponent<Image>().transform.parent = item.transform;
+			Image icon = Host.NewUIObject("icon").AddComponent<Image>();
+			icon.transform.parent = item.transform;
+			item.AddComponent<itemControle>();
+			item.AddComponent<tags>().tags_v = new[] { "achievment" };
+			achievmentItem a = item.AddComponent<achievmentItem>();
+			a.achNum_v = 15; a.icon_v = icon;
+			detail = Host.NewUIObject("detail");
+			detail.SetActive(false);
+			Host.NewUIObject("icon").AddComponent<Image>().transform.parent = detail.transform;
+			J08SaveTest.UIText("txt", detail.transform);
+			J08SaveTest.UIText("txtTitle", detail.transform);
+			menu.activeOnClick_v = new[] { detail };
+		});
+		Host.RunFrames(1);
+		// Each Spazzy killed, as damageValue counts it.
+		for (int i = 0; i < 5; i++) { achievments.IncrementCountSpazzy_f(1); keeper.notificacaoAch_f(15, null); }
+		Assert.Equal(1, PlayerPrefs.GetInt("ach_15"));
+		Assert.False(OnSteam(15));
+		Assert.Equal("Destruidor de Spazzys", GameObject.FindWithTag("notiAchievment").transform.Find("an/txtTittle").GetComponent<Text>().text);
+
+		menu.gameObject.SetActive(true);
+		Host.RunSeconds(0.3f);
+		Host.TapButton("Select");
+		Host.RunFrames(1);
+		Assert.True(detail.activeSelf);
+		Assert.Equal("Destruidor de Spazzys", detail.transform.Find("txtTitle").GetComponent<Text>().text);
+		Assert.Equal("Elimine 5 Spazzys numa única partida.", detail.transform.Find("txt").GetComponent<Text>().text);
+		Assert.Equal(Color.white, detail.transform.Find("icon").GetComponent<Image>().color);
 		NoErrors();
 	}
 }
