@@ -64,6 +64,29 @@ public class J10LooksTest : EngineTest
 
 	public J10LooksTest() { mainData.setSaveIdioma_f("English"); }
 
+	// The gameplay keeper with the "new look" popup and the short theme it plays through mainGamePlay.
+	// mainGamePlay serves only temaCurto_f here: its Awake needs the whole gameplay scene (J17), not
+	// laid out, so it throws once; disabled, it runs nothing else.
+	static notiLook Noti(out AudioSource jingle)
+	{
+		GameObject main = new GameObject("mainGamePlay");
+		main.tag = "mainGamePlay";
+		main.AddComponent<mainGamePlay>().enabled = false;
+		notiLook noti = main.AddComponent<notiLook>();
+		noti.iconLooks_v = new Sprite[8];
+		for (int i = 0; i < 8; i++) noti.iconLooks_v[i] = new Sprite { name = "look" + i };
+		GameObject popup = UI("notiLook", null);
+		popup.tag = "notiLook";
+		UI("icon", UI("an", popup.transform).transform).AddComponent<Image>();
+		GameObject tema = new GameObject("temaCurto");
+		tema.tag = "temaCurto";
+		jingle = tema.AddComponent<AudioSource>();
+		temaCurto t = tema.AddComponent<temaCurto>();
+		t.audio_v = new[] { Scenes.Clip("newLook", 1) };
+		t.musicaPrincipal_s = new GameObject("musica").AddComponent<AudioSource>();
+		return noti;
+	}
+
 	[Fact]
 	public void WaveUnlocksLookOnceAndThePanelChoosesOnlyUnlockedOnes()
 	{
@@ -77,21 +100,7 @@ public class J10LooksTest : EngineTest
 			Scenes.Camera();
 			d = J08SaveTest.Data();
 			player = Player(d);
-			GameObject main = new GameObject("mainGamePlay");
-			main.tag = "mainGamePlay";
-			main.AddComponent<mainGamePlay>().enabled = false; // plays the short theme for notiLook
-			noti = main.AddComponent<notiLook>();
-			noti.iconLooks_v = new Sprite[8];
-			for (int i = 0; i < 8; i++) noti.iconLooks_v[i] = new Sprite { name = "look" + i };
-			GameObject popup = UI("notiLook", null);
-			popup.tag = "notiLook";
-			UI("icon", UI("an", popup.transform).transform).AddComponent<Image>();
-			GameObject tema = new GameObject("temaCurto");
-			tema.tag = "temaCurto";
-			jingle = tema.AddComponent<AudioSource>();
-			temaCurto t = tema.AddComponent<temaCurto>();
-			t.audio_v = new[] { Scenes.Clip("newLook", 1) };
-			t.musicaPrincipal_s = new GameObject("musica").AddComponent<AudioSource>();
+			noti = Noti(out jingle);
 
 			GameObject sound = Scenes.SoundPrefab("select", 0.1f);
 			menu = Menu("looksMenu", "CowBoy", sound);
@@ -117,7 +126,6 @@ public class J10LooksTest : EngineTest
 			menu.activeOnClick_v = new[] { confirm.gameObject };
 			confirm.mainData_s = d;
 		});
-		// The unrelated gameplay scene mainGamePlay.Awake reads (J17) is not laid out here.
 		Assert.Contains("mainGamePlay.Awake", Assert.Single(Host.Errors).StackTrace); Host.Errors.Clear();
 		Host.RunFrames(2);
 		Assert.True(player.transform.Find("skin0").gameObject.activeSelf);
@@ -168,6 +176,29 @@ public class J10LooksTest : EngineTest
 		Host.Layout(() => player = Player(J08SaveTest.Data()));
 		Host.RunFrames(1);
 		Assert.Equal("type2", player.transform.Find("skin1").GetComponent<Renderer>().material.mainTexture.name);
+		NoErrors();
+	}
+
+	[Fact]
+	public void CoreStageGivesTheLastLookAndEndsTheNotices()
+	{
+		notiLook noti = null;
+		AudioSource jingle;
+		Host.Layout(() => { Scenes.Camera(); noti = Noti(out jingle); });
+		Assert.Contains("mainGamePlay.Awake", Assert.Single(Host.Errors).StackTrace); Host.Errors.Clear();
+		Host.RunFrames(1);
+		noti.action_f(-1);
+		GameObject popup = GameObject.FindWithTag("notiLook");
+		Assert.Equal("look7", popup.transform.Find("an/icon").GetComponent<Image>().sprite.name);
+		Assert.Equal(1, mainData.getLoadAllLook_f());
+		popup.SetActive(false);
+		looksData.checkLooksData_f(3);
+		noti.action_f(3);
+		Assert.Null(GameObject.FindWithTag("notiLook"));
+
+		GameObject item = null;
+		Host.Layout(() => { item = UI("Real", null); UI("button", item.transform).AddComponent<Image>(); UI("icon", item.transform).AddComponent<Image>(); item.AddComponent<lookCheckData>(); });
+		Assert.Equal(Color.white, item.transform.Find("icon").GetComponent<Image>().color);
 		NoErrors();
 	}
 }
