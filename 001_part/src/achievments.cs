@@ -340,6 +340,7 @@ public class achievments : MonoBehaviour
 	public static void incrementExplosionNoHit_f()
 	{
 		explosionKills++;
+		PlayerPrefs.SetInt("explosionKills", explosionKills);
 	}
 	
 	public static int getCountExplosionNoHit_f()

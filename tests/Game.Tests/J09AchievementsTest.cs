@@ -89,14 +89,12 @@ public class J09AchievementsTest : EngineTest
 	public void WithoutSteamTheUnlockIsKeptLocallyAndTheScreenShowsItsDetailInTheLanguage()
 	{
 		mainData.setSaveIdioma_f("Portugues");
-		achievments keeper = null;
 		controleDeMenu menu = null;
 		GameObject detail = null;
 		Host.Layout(() =>
 		{
 			Scenes.Camera();
 			Scene(false);
-			keeper = GameObject.Find("mainGamePlay").GetComponent<achievments>();
 			GameObject screen = Host.NewUIObject("achievmentsMenu");
 			screen.SetActive(false);
 			screen.AddComponent<achievmentIdentity>();
@@ -122,8 +120,7 @@ public class J09AchievementsTest : EngineTest
 			menu.activeOnClick_v = new[] { detail };
 		});
 		Host.RunFrames(1);
-		// Each Spazzy killed, as damageValue counts it.
-		for (int i = 0; i < 5; i++) { achievments.IncrementCountSpazzy_f(1); keeper.notificacaoAch_f(15, null); }
+		Kills(5, 0);
 		Assert.Equal(1, PlayerPrefs.GetInt("ach_15"));
 		Assert.False(OnSteam(15));
 		Assert.Equal("Destruidor de Spazzys", GameObject.FindWithTag("notiAchievment").transform.Find("an/txtTittle").GetComponent<Text>().text);
@@ -136,6 +133,29 @@ public class J09AchievementsTest : EngineTest
 		Assert.Equal("Destruidor de Spazzys", detail.transform.Find("txtTitle").GetComponent<Text>().text);
 		Assert.Equal("Elimine 5 Spazzys numa única partida.", detail.transform.Find("txt").GetComponent<Text>().text);
 		Assert.Equal(Color.white, detail.transform.Find("icon").GetComponent<Image>().color);
+		NoErrors();
+	}
+
+	// Kills counted as damageValue counts them: Spazzys (15), and enemies caught in Bomby's explosions (19).
+	static void Kills(int spazzys, int exploded)
+	{
+		achievments keeper = GameObject.Find("mainGamePlay").GetComponent<achievments>();
+		for (int i = 0; i < spazzys; i++) { achievments.IncrementCountSpazzy_f(1); keeper.notificacaoAch_f(15, null); }
+		for (int i = 0; i < exploded; i++) { achievments.incrementExplosionNoHit_f(); keeper.notificacaoAch_f(19, null); }
+	}
+
+	[Fact]
+	public void SinglePlayCountersCarryOverToTheNextSceneStart()
+	{
+		Host.SceneLayout = scene => { Scene(false); new GameObject("stats").AddComponent<loadStats>(); };
+		Host.LoadScene("gamePlay");
+		Host.RunFrames(1);
+		Kills(3, 20);
+		Host.LoadScene("gamePlayNucleo");
+		Host.RunFrames(1);
+		Kills(2, 5);
+		Assert.Equal(1, PlayerPrefs.GetInt("ach_15"));
+		Assert.Equal(1, PlayerPrefs.GetInt("ach_19"));
 		NoErrors();
 	}
 }
