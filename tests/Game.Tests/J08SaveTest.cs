@@ -85,26 +85,27 @@ public class J08SaveTest : EngineTest
 		stats.incremmentHitTaken_f();
 		stats.saveEnemieDead_f(enemy.GetComponent<enemieRealName>().getName_f());
 		// The wave's save, as waveControll.save_f writes it.
-		d.attackEnableNum_v = 2; d.dashAir_v = 1;
-		d.saveMp_f(120); d.savePp_f(0.5f); d.saveSkills_f(); d.saveCoracao_f(3); mainData.saveWave_f(4);
+		d.maxSkill_f(); d.setLifeEsfera_f(5);
+		d.saveMp_f(120); d.savePp_f(0.5f); d.saveSkills_f(); d.saveCoracao_f(3); mainData.saveWave_f(4); d.saveLifeEsfera_f();
 		Host.RunSeconds(3);
 		Host.Quit();
 
 		// A second start of the program continues from the saved file.
 		string file = Path.GetTempFileName();
 		Host.SavePrefs(file); Host.Reset(); Host.LoadPrefs(file); File.Delete(file);
-		stats.resetTime_f();
+		stats.resetTime_f(); mainData.setResistenciaNum_f(2); // a new process starts from the defaults
 		GameObject panel = null;
 		Host.Layout(() => { d = Data(); panel = StatsPanel(Stats("Roundy", "Spiky")); });
 		Host.RunFrames(1);
 		// Continue, as mainGamePlay.Awake and the player load it.
-		d.loadSkills_f(); d.loadMp_f(); d.loadPp_f(); d.checkAllEnableNumUpgrades_f();
+		d.loadSkills_f(); d.loadMp_f(); d.loadPp_f(); d.loadLifeEsfera_f(); d.checkAllEnableNumUpgrades_f();
 		Assert.Equal(4, mainData.loadWave_f());
 		Assert.Equal(120, d.getMP_f());
 		Assert.Equal(0.5f, d.getPP_f());
 		Assert.Equal(3, d.loadCoracao_f());
-		Assert.Equal(2, d.getAttackEnableNum_f());
-		Assert.True(d.getUpgradesComprados_f(1) && d.getUpgradesComprados_f(8) && !d.getUpgradesComprados_f(2));
+		Assert.Equal(5, d.getLifeEsfera_f());
+		Assert.True(d.returnMaxSill_f());
+		Assert.True(d.getUpgradesComprados_f(0) && d.getUpgradesComprados_f(13));
 		panel.SetActive(true);
 		Assert.Equal("01:00:01", panel.transform.Find("time").GetComponent<Text>().text);
 		Assert.Equal("1", panel.transform.Find("taken").GetComponent<Text>().text);
@@ -118,7 +119,7 @@ public class J08SaveTest : EngineTest
 	}
 
 	// The flags erase keeps live in static memory; a new test starts from none.
-	public override void Dispose() { base.Dispose(); achievments.deleteAchievments_f(); looksData.bakupSave_f(); }
+	public override void Dispose() { base.Dispose(); achievments.deleteAchievments_f(); looksData.bakupSave_f(); mainData.setSaveIdioma_f("English"); }
 
 	[Fact]
 	public void FinishingResetsTheRunAndEraseWipesTheSaveButKeepsSettingsAchievementsAndLooks()
@@ -144,6 +145,11 @@ public class J08SaveTest : EngineTest
 		Assert.Equal("Z", PlayerPrefs.GetString("keyboard_0"));
 		Assert.Equal(1, PlayerPrefs.GetInt("ach_2"));
 		Assert.Equal(1, PlayerPrefs.GetInt("look_3"));
+
+		// The wipe-everything component leaves only the language.
+		Host.Layout(() => new GameObject("deleteAll").AddComponent<deleteAll>());
+		Host.RunFrames(1);
+		Assert.Equal("Portugues", Assert.Single(Host.Prefs()).Value);
 		NoErrors();
 	}
 }
