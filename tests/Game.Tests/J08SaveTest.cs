@@ -69,7 +69,7 @@ public class J08SaveTest : EngineTest
 	{
 		mainData d = null;
 		GameObject enemy = null;
-		PlayerPrefs.SetFloat("seconds", 58); PlayerPrefs.SetInt("minutes", 59);
+		PlayerPrefs.SetFloat("seconds", 58); PlayerPrefs.SetInt("minutes", 59); // played before: 59 min 58 s
 		Host.Layout(() =>
 		{
 			d = Data();
