@@ -1,0 +1,196 @@
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+/// <summary>The objects a gameplay scene holds around its enemies, as the scene's inspector sets them.</summary>
+public static class Stage
+{
+	public static GameObject Player, Planet;
+	public static mainGamePlay Main;
+
+	static GameObject Tagged(string name, string tag)
+	{
+		GameObject g = new GameObject(name);
+		g.tag = tag;
+		return g;
+	}
+
+	public static GameObject Prefab(string name)
+	{
+		return Host.MakePrefab(new GameObject(name));
+	}
+
+	// Camera, data, the planet (radius 10 at the origin), the player on top and the mainGamePlay
+	// object with its wave controllers; the gameplay loop itself (mainGamePlay, player) is off.
+	public static void Layout()
+	{
+		mainData.setDifficulty_f(0);
+		mainData.setMode_f(1);
+		Scenes.Camera();
+		Tagged("smashCamera", "smashCamera");
+		Tagged("fade", "fade").AddComponent<Image>();
+		GameObject data = Scenes.Data();
+		data.GetComponent<mainData>().upgradesNames_v = new string[0];
+		data.GetComponent<mainData>().upgradesComprados_v = new bool[0];
+		GameObject txt = new GameObject("txtMpCount");
+		txt.AddComponent<Text>();
+		txt.AddComponent<Animator>();
+
+		Planet = Tagged("planeta", "planeta");
+		Planet.layer = 10;
+		Planet.AddComponent<SphereCollider>().radius = 10;
+
+		Player = Tagged("player", "Player");
+		Player.transform.position = new Vector3(0, 10.5f, 0);
+		Player.AddComponent<Rigidbody>().isKinematic = true;
+		Player.AddComponent<CapsuleCollider>();
+		GameObject malha = new GameObject("malha");
+		new GameObject("VisualsGeo_grp").transform.parent = malha.transform;
+		malha.transform.parent = Player.transform;
+		playerControll pc = Player.AddComponent<playerControll>();
+		pc.malhaGeoPlayer_v = malha;
+		pc.enabled = false;
+		player pl = Player.AddComponent<player>();
+		pl.mainData_s = data.GetComponent<mainData>();
+		pl.audioEnemieDead_v = Scenes.SoundPrefab("enemieDead", 0.2f);
+		pl.audioImpactA_v = Scenes.SoundPrefab("impact", 0.2f);
+		pl.audioHit_v = new[] { Scenes.SoundPrefab("hit0", 0.2f), Scenes.SoundPrefab("hit1", 0.2f), Scenes.SoundPrefab("hit2", 0.2f) };
+		pl.enabled = false;
+
+		GameObject main = Tagged("mainGamePlay", "mainGamePlay");
+		Main = main.AddComponent<mainGamePlay>();
+		main.AddComponent<achievments>();
+		Main.mainData_s = data.GetComponent<mainData>();
+		Main.instrucoes_v = new GameObject("instrucoes").AddComponent<SpriteRenderer>();
+		Main.maxEnemies_v = new int[30];
+		Main.enemiesCount_v = new int[30];
+		Main.enemies_v = new GameObject[30];
+		Main.enabled = false;
+		waveCounterBarr barr = Tagged("xpowerFill", "xpowerFill").AddComponent<waveCounterBarr>();
+		barr.main_s = Main;
+		barr.enabled = false;
+		Tagged("mainBackGround", "mainBackGround").AddComponent<backGroundTranslate>().enabled = false;
+		new GameObject("countWave").AddComponent<countTime>().enabled = false;
+		Main.waveC_s = new waveControll[3];
+		for (int i = 0; i < 3; i++)
+		{
+			GameObject w = new GameObject("wave" + i);
+			Main.waveC_s[i] = w.AddComponent<waveControll>();
+			Main.waveC_s[i].maxMpWave_v = new int[30];
+			Main.waveC_s[i].enabled = false;
+			w.SetActive(false);
+		}
+	}
+
+	// What each enemy prefab holds besides its controller: body, gravity, number, drops, real name.
+	public static GameObject Body(string realName, int num)
+	{
+		GameObject e = new GameObject(realName);
+		e.transform.position = new Vector3(3, 10.4f, 0);
+		e.AddComponent<Rigidbody>();
+		e.AddComponent<CapsuleCollider>();
+		e.AddComponent<gravidade>();
+		e.AddComponent<myNum>().myNum_v = num;
+		e.AddComponent<tags>().tags_v = new[] { "Fixo" };
+		e.AddComponent<enemieRealName>().name_v = realName;
+		dropItem drop = e.AddComponent<dropItem>();
+		drop.mp_v = Prefab("mp");
+		drop.pp_v = Prefab("pp");
+		drop.numPorcentPP_v = 100;
+		Child(e, "centerP");
+		return e;
+	}
+
+	public static GameObject Child(GameObject parent, string name)
+	{
+		GameObject c = new GameObject(name);
+		c.transform.parent = parent.transform;
+		c.transform.localPosition = Vector3.zero;
+		return c;
+	}
+
+	// A player attack's hitbox, named after the attack as playerControll names it, tagged "hit".
+	public static GameObject Hit(string attack, Vector3 at)
+	{
+		GameObject h = new GameObject(attack);
+		h.tag = "hit";
+		h.transform.parent = Player.transform.Find("malha");
+		h.transform.position = at;
+		h.AddComponent<BoxCollider>().isTrigger = true;
+		h.AddComponent<Rigidbody>().isKinematic = true;
+		return h;
+	}
+}
+
+public class J18GroundEnemiesTest : EngineTest
+{
+	static enemie_a EnemieA()
+	{
+		GameObject e = Stage.Body("enemieA", 1);
+		enemie_a a = e.AddComponent<enemie_a>();
+		a.ia1_v = true;
+		a.maxLife_v = 4;
+		a.vel_v = 600;
+		a.velAtack_v = 900;
+		a.minDistanceAutoAtack_v = 1;
+		a.autoAtackTime_v = 1;
+		a.dropItem_s = e.GetComponent<dropItem>();
+		a.centerP_v = e.transform.Find("centerP").gameObject;
+		a.ps_v = Stage.Child(e, "ps").transform;
+		a.gr_v = Stage.Child(e, "gr");
+		a.gr_v.AddComponent<Animation>();
+		GameObject an = Stage.Child(a.gr_v, "an");
+		a.an_v = an.AddComponent<Animator>();
+		an.AddComponent<anEnemieA>().enemie_s = a;
+		Stage.Child(e, "tumor").SetActive(false);
+		GameObject attack = Stage.Child(e, "colliderAttack");
+		attack.AddComponent<BoxCollider>().isTrigger = true;
+		a.colliderAttack_v = new[] { attack.AddComponent<hitPlayer>() };
+		a.destroyOnMorre_v = new GameObject[0];
+		a.hitEffect_v = new[] { Stage.Prefab("hitEffect") };
+		a.hitEffectStrong_v = Stage.Prefab("hitEffectStrong");
+		a.effectDeath_v = Stage.Prefab("effectDeath");
+		a.effectDestroyTumor_v = Stage.Prefab("effectDestroyTumor");
+		return a;
+	}
+
+	[Fact]
+	public void EnemieASeesMovesAttacksAndDiesCounted()
+	{
+		Random.InitState(18);
+		enemie_a a = null;
+		Host.Layout(() => { Stage.Layout(); a = EnemieA(); });
+		Host.RunSeconds(6.1f);
+		Assert.True(a.transform.Find("tumor").gameObject.activeSelf);
+		a.destroyTumorEvent_f();
+		Vector3 start = a.transform.position;
+		for (int i = 0; i < 1000 && !a.attacking_v; i++) Host.RunFrames(1);
+		Host.RunFrames(1);
+		Assert.True(a.attacking_v, Time.time.ToString());
+		Assert.Equal("antiAtack", a.an_v.CurrentState);
+		a.an_v.Play("atack");
+		Host.RunSeconds(0.5f);
+		Assert.True(a.colliderAttack_v[0].collider.enabled);
+		Assert.NotEqual(start, a.transform.position);
+		a.setAtacking_f(false);
+		a.an_v.Play("stand");
+
+		Stage.Main.enemiesCount_v[1] = 1;
+		for (int life = a.life_v; life > 0; life = a.life_v)
+		{
+			GameObject hit = Stage.Hit("gp_a", a.transform.position);
+			Host.RunFrames(2);
+			Assert.True(a.life_v < life);
+			Object.Destroy(hit);
+			Host.RunSeconds(0.5f);
+		}
+		NoErrors();
+		Assert.True(a.morre_v);
+		Assert.Equal(0, Stage.Main.enemiesCount_v[1]);
+		Assert.Equal(1, PlayerPrefs.GetInt("enemieA"));
+		Host.RunSeconds(1);
+		Assert.True(a == null);
+		Assert.NotNull(GameObject.Find("mp(Clone)"));
+		NoErrors();
+	}
+}
