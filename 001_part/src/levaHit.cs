@@ -789,14 +789,14 @@ public class levaHit : MonoBehaviour
             if (afastaObj_v != null)
             {
                 constanteMove constMov = afastaObj_v.GetComponent<apontGameObject>().target_v.GetComponent<constanteMove>();
-                if (constMov.direcao_v == "Di")
+                if (constMov.direcao_v == "di")
                 {
                     rigidbody.AddForce(transform.right * 2100000 * Time.deltaTime);
                     print("di hit");
                     return;
                 }
 
-                if (constMov.direcao_v == "Es")
+                if (constMov.direcao_v == "es")
                 {
                     rigidbody.AddForce(-transform.right * 2100000 * Time.deltaTime);
                     print("es hit");

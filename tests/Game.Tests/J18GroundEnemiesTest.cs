@@ -27,7 +27,7 @@ public static class Stage
 		mainData.setDifficulty_f(0);
 		mainData.setMode_f(1);
 		Scenes.Camera();
-		Tagged("smashCamera", "smashCamera");
+		Tagged("smashCamera", "smashCamera").AddComponent<Animation>();
 		Tagged("fade", "fade").AddComponent<Image>();
 		GameObject data = Scenes.Data();
 		data.GetComponent<mainData>().upgradesNames_v = new string[0];
@@ -190,6 +190,59 @@ public class J18GroundEnemiesTest : EngineTest
 		Assert.Equal(1, PlayerPrefs.GetInt("enemieA"));
 		Host.RunSeconds(1);
 		Assert.True(a == null);
+		Assert.NotNull(GameObject.Find("mp(Clone)"));
+		NoErrors();
+	}
+
+	// levaHit (an enemy only special attacks hurt): the tornado pushes it along the tornado's own
+	// course; at 1 life it dies, is counted and drops its items.
+	[Fact]
+	public void LevaHitEnemyIsPushedByTornadoAndDiesCounted()
+	{
+		levaHit l = null;
+		GameObject tornado = null;
+		Host.Layout(() =>
+		{
+			Stage.Layout();
+			GameObject e = Stage.Body("rollingSpike", 2);
+			e.GetComponent<Rigidbody>().drag = 5;
+			l = e.AddComponent<levaHit>();
+			l.life_v = 10;
+			l.soLevaSmashAttack_v = true;
+			l.nameAnMorre_v = l.anDano_v = l.animatorDano_v = "";
+			l.hitEffect_v = new GameObject[6];
+			for (int i = 0; i < 6; i++) l.hitEffect_v[i] = Stage.Prefab("hitEffect" + i);
+			l.effectDead_v = Stage.Prefab("effectDead");
+			l.inactiveOnDeath_v = new GameObject[0];
+			l.inactiveColliderOnDeath_v = new Collider[0];
+			l.dropItem_s = e.GetComponent<dropItem>();
+			l.constanteMove_s = e.AddComponent<constanteMove>();
+			l.constanteMove_s.direcao_v = "es";
+			l.hitPlayer_s = Stage.Child(e, "colliderAttack").AddComponent<hitPlayer>();
+			l.hitPlayer_s.move_s = l.constanteMove_s;
+			tornado = Stage.Hit("tornado", new Vector3(0, 30, 0));
+			tornado.AddComponent<apontGameObject>().target_v = tornado;
+			tornado.AddComponent<constanteMove>().direcao_v = "di";
+		});
+		Stage.Player.GetComponent<playerControll>().player_s = Stage.Player.GetComponent<player>();
+		Stage.Main.enemiesCount_v[2] = 1;
+		Host.RunFrames(2);
+		tornado.transform.position = l.transform.position;
+		Host.RunFrames(2);
+		Assert.True(l.rigidbody.velocity.x > 1, l.rigidbody.velocity.ToString());
+		Assert.Equal(7, l.life_v);
+		for (int life = l.life_v; life > 1; life = l.life_v)
+		{
+			tornado.transform.position = new Vector3(0, 30, 0);
+			Host.RunSeconds(0.7f);
+			tornado.transform.position = l.transform.position;
+			Host.RunFrames(2);
+			Assert.True(l.life_v < life);
+		}
+		Host.RunSeconds(0.5f);
+		Assert.Equal(0, Stage.Main.enemiesCount_v[2]);
+		Assert.Equal(1, PlayerPrefs.GetInt("rollingSpike"));
+		Assert.True(l == null);
 		Assert.NotNull(GameObject.Find("mp(Clone)"));
 		NoErrors();
 	}
