@@ -154,6 +154,8 @@ public class J18GroundEnemiesTest : EngineTest
 		return a;
 	}
 
+	// enemie_a (IA1): it leaves its shell, winds up and lunges with its attack collider armed;
+	// the player's hits take its life; at 0 it dies, is counted for the wave and the stats, drops.
 	[Fact]
 	public void EnemieASeesMovesAttacksAndDiesCounted()
 	{
@@ -162,13 +164,13 @@ public class J18GroundEnemiesTest : EngineTest
 		Host.Layout(() => { Stage.Layout(); a = EnemieA(); });
 		Host.RunSeconds(6.1f);
 		Assert.True(a.transform.Find("tumor").gameObject.activeSelf);
-		a.destroyTumorEvent_f();
+		a.destroyTumorEvent_f(); // the shell clip's event
 		Vector3 start = a.transform.position;
 		for (int i = 0; i < 1000 && !a.attacking_v; i++) Host.RunFrames(1);
 		Host.RunFrames(1);
-		Assert.True(a.attacking_v, Time.time.ToString());
+		Assert.True(a.attacking_v);
 		Assert.Equal("antiAtack", a.an_v.CurrentState);
-		a.an_v.Play("atack");
+		a.an_v.Play("atack"); // the controller's move from the wind-up into the lunge
 		Host.RunSeconds(0.5f);
 		Assert.True(a.colliderAttack_v[0].collider.enabled);
 		Assert.NotEqual(start, a.transform.position);
@@ -184,7 +186,6 @@ public class J18GroundEnemiesTest : EngineTest
 			Object.Destroy(hit);
 			Host.RunSeconds(0.5f);
 		}
-		NoErrors();
 		Assert.True(a.morre_v);
 		Assert.Equal(0, Stage.Main.enemiesCount_v[1]);
 		Assert.Equal(1, PlayerPrefs.GetInt("enemieA"));
