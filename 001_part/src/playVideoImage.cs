@@ -9,7 +9,7 @@ public class playVideoImage : MonoBehaviour {
 
     public startGame startGame_s;
     public inputManager inputManager_s;
-	void Start () {
+	void Awake () {
         img = GetComponent<Image>();
         // The frame count must match the numbered Resources sprites; Resources.Load returns null
         // for a missing one.
