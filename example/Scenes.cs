@@ -19,7 +19,7 @@ public static class Scenes
 		{
 			case "splashScreen": SplashScreen(); break;
 			case "menu": Menu(); break;
-			case "loadScene": Camera(); new GameObject("loading").AddComponent<Loading>(); break;
+			case "loadScene": LoadingScene(); break;
 			default: Debug.Log("(the example lays out no objects for \"" + scene + "\")"); break;
 		}
 	}
@@ -127,7 +127,7 @@ public static class Scenes
 	}
 
 	// Shown, a sub-menu hides `hide` and switches its parent's scripts off; Cancel hides it and `back`
-	// and switches them on again.
+	// and switches them on again; hidden, its menu goes back to its first item.
 	public static cancelMenu SubMenu(GameObject panel, GameObject sound, GameObject[] hide, MonoBehaviour[] parent, params GameObject[] back)
 	{
 		startConfigEnableMenu show = panel.AddComponent<startConfigEnableMenu>();
@@ -145,7 +145,21 @@ public static class Scenes
 		cancel.scrInactive_v = new MonoBehaviour[0];
 		cancel.playAnimation_v = new Animation[0];
 		cancel.animationName_v = new string[0];
+		controleDeMenu own = panel.GetComponent<controleDeMenu>();
+		if (own) panel.AddComponent<menureconfig>().cm_s = new[] { own };
 		return cancel;
+	}
+
+	// J3: the loading scene loads the scene named in "carregarCena" and shows a hint for the difficulty.
+	static void LoadingScene()
+	{
+		Camera();
+		GameObject canvas = Canvas();
+		UI("loading", canvas, true).AddComponent<Loading>();
+		sugestao hint = UI("hint", canvas, true).AddComponent<sugestao>();
+		hint.text_v = hint.gameObject.AddComponent<Text>();
+		hint.textoEasy_v = "(hint for easy)";
+		hint.textoNormal_v = "(hint for normal)";
 	}
 
 	// J2, J3: the menu scene. A first run shows the pre-intro, whose text then starts the intro video;
@@ -182,7 +196,7 @@ public static class Scenes
 
 		controleDeMenu main = MenuPanel("mainMenu", game, true, data, sound, "Play", "Option", "Extras", "Exit");
 		GameObject back = UI("back", game, false), options = UI("options", game, false), optionsTitle = UI("optionsTitle", game, false), extras = UI("extras", game, false);
-		controleDeMenu play = MenuPanel("playMenu", game, false, data, sound, "Newgame", "Continue");
+		controleDeMenu play = MenuPanel("playMenu", game, false, data, sound, "Newgame", "Continue", "Cancel");
 		controleDeMenu confirm = MenuPanel("confirm", game, false, data, sound, "Yes", "No");
 		confirm.tag = "confirma";
 		controleDeMenu mode = MenuPanel("modeMenu", game, false, data, sound, "waveMode", "waveNucleo", "testMode");
@@ -197,6 +211,11 @@ public static class Scenes
 		SubMenu(confirm.gameObject, sound, new GameObject[0], new MonoBehaviour[] { play });
 		cancelMenu modeCancel = SubMenu(mode.gameObject, sound, new[] { confirm.gameObject }, new MonoBehaviour[] { play, playCancel });
 		SubMenu(difficulty.gameObject, sound, new GameObject[0], new MonoBehaviour[] { mode, modeCancel });
+		play.acriveOtherControleMenu_s = main;
+		play.transform.Find("Newgame").GetComponent<itemControle>().Ibaixo_v = new[] { "Cancel" };
+		play.transform.Find("Cancel").GetComponent<itemControle>().Icima_v = new[] { "Newgame" };
+		options.AddComponent<menureconfig>().cm_s = new[] { main };
+		play.transform.Find("Cancel").GetComponent<itemControle>().innactiveOnClick_v = new[] { play.gameObject, back };
 		GameObject cont = play.transform.Find("Continue").gameObject;
 		ativeItemForCondition condition = cont.AddComponent<ativeItemForCondition>();
 		condition.ic_s = cont.GetComponent<itemControle>();

@@ -1,0 +1,137 @@
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class J03MenuTest : EngineTest
+{
+	static bool Shown(string name) { return GameObject.Find(name) != null; }
+	static controleDeMenu Menu(string name) { return GameObject.Find(name).GetComponent<controleDeMenu>(); }
+	static void Press(string button) { Host.TapButton(button); Host.RunSeconds(0.3f); }
+	static void Down() { Host.SetAxis("VerticalMenu", -1); Host.RunFrames(1); Host.SetAxis("VerticalMenu", 0); Host.RunSeconds(0.3f); }
+	static void RunUntilSceneChanges()
+	{
+		string scene = Application.loadedLevelName;
+		for (int i = 0; i < 200 && Application.loadedLevelName == scene; i++) Host.RunFrames(1);
+	}
+	static void OpenMenu(bool save)
+	{
+		PlayerPrefs.SetInt("assistiuVideo", 1);
+		PlayerPrefs.SetInt("gravacao", save ? 1 : 0);
+		Host.LoadScene("menu");
+		Host.RunSeconds(0.3f);
+	}
+
+	[Fact]
+	public void NewGameThroughModeAndDifficultyLoadsChosenSceneThroughLoadingScene()
+	{
+		OpenMenu(false);
+		Press("Select");
+		Assert.False(Menu("mainMenu").enabled);
+		Assert.Equal("Newgame", Menu("playMenu").itemSelected_v);
+		Press("Select");
+		Down();
+		Assert.Equal("waveNucleo", Menu("modeMenu").itemSelected_v);
+		Press("Select");
+		Down();
+		Down();
+		Assert.Equal("hard", Menu("difficultyMenu").itemSelected_v);
+		Host.TapButton("Select");
+		RunUntilSceneChanges();
+		Assert.Equal("loadScene", Application.loadedLevelName);
+		Assert.Equal("gamePlayNucleo", PlayerPrefs.GetString("carregarCena"));
+		Assert.Equal(2, PlayerPrefs.GetInt("dificulty"));
+		Assert.Equal(1, PlayerPrefs.GetInt("gravacao"));
+		Host.RunSeconds(0.2f);
+		Assert.Equal("gamePlayNucleo", Application.loadedLevelName);
+		NoErrors();
+	}
+
+	[Fact]
+	public void ContinueIsGreyedWithoutSaveAndResumesTheSavedGameWithOne()
+	{
+		OpenMenu(false);
+		Press("Select");
+		Assert.True(Shown("dark"));
+		Down();
+		Assert.Equal("Cancel", Menu("playMenu").itemSelected_v);
+
+		OpenMenu(true);
+		PlayerPrefs.SetInt("partGame", 1);
+		PlayerPrefs.SetInt("dificulty", 1);
+		Press("Select");
+		Assert.False(Shown("dark"));
+		Assert.Equal("Continue", Menu("playMenu").itemSelected_v);
+		Host.TapButton("Select");
+		RunUntilSceneChanges();
+		Assert.Equal("loadScene", Application.loadedLevelName);
+		Assert.Equal("gamePlayNucleo", PlayerPrefs.GetString("carregarCena"));
+		Host.RunFrames(1);
+		Assert.Equal("(hint for normal)", GameObject.Find("hint").GetComponent<Text>().text);
+		NoErrors();
+	}
+
+	[Fact]
+	public void NewGameOverASaveAsksFirst()
+	{
+		OpenMenu(true);
+		Press("Select");
+		Host.SetAxis("VerticalMenu", 1); Host.RunFrames(1); Host.SetAxis("VerticalMenu", 0); Host.RunSeconds(0.3f);
+		Press("Select");
+		Assert.True(Shown("confirm"));
+		Assert.False(Menu("playMenu").enabled);
+		Press("Cancel");
+		Assert.True(Shown("confirm"));
+		Down();
+		Press("Select");
+		Assert.False(Shown("confirm"));
+		Assert.True(Menu("playMenu").enabled);
+		Press("Select");
+		Press("Select");
+		Assert.False(Shown("confirm"));
+		Assert.True(Shown("modeMenu"));
+		Assert.Equal(1, PlayerPrefs.GetInt("gravacao"));
+		NoErrors();
+	}
+
+	[Fact]
+	public void CancelGoesBackOneMenuAtATime()
+	{
+		OpenMenu(false);
+		Press("Select");
+		Press("Select");
+		Assert.True(Shown("modeMenu"));
+		Press("Cancel");
+		Assert.False(Shown("modeMenu"));
+		Assert.True(Menu("playMenu").enabled);
+		Press("Cancel");
+		Assert.False(Shown("playMenu") || Shown("back"));
+		Assert.True(Menu("mainMenu").enabled);
+		Assert.True(Shown("somMenu(Clone)"));
+
+		Press("Select");
+		Down();
+		Press("Select");
+		Assert.False(Shown("playMenu") || Shown("back"));
+		Assert.True(Menu("mainMenu").enabled);
+		NoErrors();
+	}
+
+	[Fact]
+	public void OptionOpensItsPanelsAndExitQuits()
+	{
+		OpenMenu(false);
+		Down();
+		Press("Select");
+		Assert.True(Shown("options") && Shown("optionsTitle") && Shown("back"));
+		Assert.False(Menu("mainMenu").enabled);
+		Press("Cancel");
+		Assert.False(Shown("options") || Shown("optionsTitle") || Shown("back"));
+		Assert.Equal("Play", Menu("mainMenu").itemSelected_v);
+		Down();
+		Down();
+		Down();
+		Press("Select");
+		Assert.True(Host.QuitRequested);
+		NoErrors();
+	}
+}
