@@ -134,4 +134,47 @@ public class J03MenuTest : EngineTest
 		Assert.True(Host.QuitRequested);
 		NoErrors();
 	}
+
+	[Fact]
+	public void OptionItemOpensItsSubMenuAndLabelsSwitchTabs()
+	{
+		controleDeMenu menu = null;
+		GameObject panel = null;
+		GameObject[] pages = new GameObject[2], tabs = new GameObject[2];
+		Host.Layout(() =>
+		{
+			Scenes.Camera();
+			GameObject canvas = Scenes.Canvas();
+			menu = Scenes.MenuPanel("options", canvas, true, Scenes.Data(), Scenes.SoundPrefab("somMenu", 0.3f), "Sound", "tab0", "tab1");
+			panel = Scenes.UI("soundPanel", canvas, false);
+			subMenus sub = menu.transform.Find("Sound").gameObject.AddComponent<subMenus>();
+			sub.actives_v = new[] { panel };
+			sub.noActives_v = new GameObject[0];
+			sub.scrEnable_v = new MonoBehaviour[0];
+			sub.scrDisable_v = new MonoBehaviour[] { menu };
+			menu.transform.Find("Sound").GetComponent<tags>().tags_v = new[] { "optionItem" };
+			menu.transform.Find("Sound").GetComponent<itemControle>().baixo_v = "tab1";
+			controleDeAbas abas = menu.gameObject.AddComponent<controleDeAbas>();
+			for (int i = 0; i < 2; i++)
+			{
+				pages[i] = Scenes.UI("page" + i, canvas, i == 0);
+				tabs[i] = Scenes.UI("tabOn" + i, canvas, i == 0);
+				GameObject tab = menu.transform.Find("tab" + i).gameObject;
+				tab.GetComponent<tags>().tags_v = new[] { "label" };
+				tab.AddComponent<myNum>().myNum_v = i;
+			}
+			abas.enableLabels_v = pages;
+			abas.menuLabels_v = tabs;
+			menu.controleDeAbas_s = abas;
+		});
+		Host.RunSeconds(0.3f);
+		Down();
+		Assert.True(pages[1].activeSelf && tabs[1].activeSelf);
+		Assert.False(pages[0].activeSelf || tabs[0].activeSelf);
+		Assert.Equal("Sound", menu.itemSelected_v);
+		Press("Select");
+		Assert.True(panel.activeSelf);
+		Assert.False(menu.enabled);
+		NoErrors();
+	}
 }
