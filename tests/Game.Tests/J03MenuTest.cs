@@ -177,4 +177,49 @@ public class J03MenuTest : EngineTest
 		Assert.False(menu.enabled);
 		NoErrors();
 	}
+
+	static scroll Scroll(string name, bool vertical, float min, float max)
+	{
+		scroll s = new GameObject(name).AddComponent<scroll>();
+		s.vertical_v = vertical;
+		s.vel_v = 10;
+		s.minScroll_v = min;
+		s.maxScroll_v = max;
+		s.setaEs_v = new GameObject("setaEs").AddComponent<Image>();
+		s.setaDi_v = new GameObject("setaDi").AddComponent<Image>();
+		s.overSprite_v = new Sprite();
+		s.outSprite_v = new Sprite();
+		return s;
+	}
+
+	[Fact]
+	public void ScrollKeepsBetweenItsLimitsAndMovesTheBar()
+	{
+		scroll list = null, row = null;
+		enableIfValueScrollBarr arrow = null;
+		Host.Layout(() =>
+		{
+			list = Scroll("list", true, 0, 100);
+			list.barr_v = Host.NewUIObject("barr").transform;
+			arrow = new GameObject("arrowUp").AddComponent<enableIfValueScrollBarr>();
+			arrow.barr_v = (RectTransform)list.barr_v;
+			arrow.eu = arrow.gameObject.AddComponent<Image>();
+			row = Scroll("row", false, 0, -50);
+		});
+		Host.SetAxis("VerticalMenu", -1);
+		Host.SetAxis("MovePlayer", 1);
+		Host.RunSeconds(0.5f);
+		Assert.InRange(list.transform.localPosition.y, 25, 35);
+		Assert.Equal(list.overSprite_v, list.setaEs_v.sprite);
+		Assert.Equal(list.outSprite_v, list.setaDi_v.sprite);
+		Assert.Equal(proporcao.getProporcao_f(list.transform.localPosition.y, 0, 100, 40.7f, -49.4f), list.barr_v.localPosition.y, 3);
+		Assert.True(arrow.eu.enabled);
+		Assert.InRange(row.transform.localPosition.x, -35, -25);
+		Assert.Equal(row.overSprite_v, row.setaDi_v.sprite);
+		Host.RunSeconds(3);
+		Assert.InRange(list.transform.localPosition.y, 95, 101.2f);
+		Assert.InRange(row.transform.localPosition.x, -51.2f, -45);
+		Assert.False(arrow.eu.enabled);
+		NoErrors();
+	}
 }
