@@ -24,7 +24,7 @@ namespace UnityEngine
 		internal static void Reset()
 		{
 			objects.Clear(); coroutines.Clear(); destroyQueue.Clear(); invokes.Clear();
-			suppressMessages = false; inFixed = false; pendingLevel = null; quitRequested = false;
+			suppressMessages = false; inFixed = false; pendingLevel = null; quitRequested = false; mouseOver = mousePressed = null;
 		}
 		internal static void Register(GameObject g) { objects.Add(g); }
 		internal static List<GameObject> Objects() { return objects.FindAll(g => g.Alive && g.InScene); }
@@ -258,6 +258,22 @@ namespace UnityEngine
 				if (!b.started && b.Alive && b.enabled_v && b.gameObject.activeInHierarchy) { b.started = true; Call(b, "Start", null); }
 		}
 
+		// OnMouseEnter/Exit/Down/Up, as Unity sends them to the collider under the mouse seen from the
+		// main camera; the release goes to the object the button was pressed on.
+		static GameObject mouseOver, mousePressed;
+		static void SendMouseEvents()
+		{
+			Camera cam = Camera.main;
+			RaycastHit hit;
+			GameObject over = cam != null && Physics.Raycast(cam.ScreenPointToRay(Input.mousePosition), out hit) ? hit.collider.gameObject : null;
+			if (mouseOver && mouseOver != over) SendTo(mouseOver, "OnMouseExit");
+			if (over && over != mouseOver) SendTo(over, "OnMouseEnter");
+			mouseOver = over;
+			if (Input.GetMouseButtonDown(0) && over) { mousePressed = over; SendTo(over, "OnMouseDown"); }
+			if (Input.GetMouseButtonUp(0) && mousePressed) { SendTo(mousePressed, "OnMouseUp"); mousePressed = null; }
+		}
+		static void SendTo(GameObject g, string message) { foreach (Component c in g.components.ToArray()) if (c is MonoBehaviour && ((MonoBehaviour)c).enabled_v) Call(c, message, null); }
+
 		// One frame, in Unity's order.
 		internal static void Frame()
 		{
@@ -275,6 +291,7 @@ namespace UnityEngine
 				inFixed = false;
 				RunStarts();
 			}
+			SendMouseEvents();
 			Send("Update");
 			RunInvokes();
 			RunCoroutines();

@@ -222,4 +222,76 @@ public class J03MenuTest : EngineTest
 		Assert.False(arrow.eu.enabled);
 		NoErrors();
 	}
+
+	[Fact]
+	public void LevelButtonLoadsOnlyWhenReleasedOverIt()
+	{
+		loadLevel button = null;
+		Host.Layout(() =>
+		{
+			Scenes.Camera();
+			button = new GameObject("button").AddComponent<loadLevel>();
+			button.gameObject.AddComponent<BoxCollider>();
+			button.gameObject.AddComponent<MeshRenderer>();
+			button.overC = Color.red;
+			button.audio_v = Scenes.SoundPrefab("click", 0.2f);
+			button.name_v = "gamePlay";
+			button.blackout_v = true;
+			button.blackoutObj_v = Host.MakePrefab(new GameObject("blackout"));
+		});
+		Color normal = button.renderer.material.color;
+		Vector3 center = new Vector3(Screen.width / 2, Screen.height / 2, 0);
+		Host.SetMousePosition(center);
+		Host.Press("mouse 0");
+		Host.RunFrames(1);
+		Assert.Equal(Color.red, button.renderer.material.color);
+		Assert.True(Shown("click(Clone)"));
+		Host.SetMousePosition(Vector3.zero);
+		Host.RunFrames(1);
+		Assert.Equal(normal, button.renderer.material.color);
+		Host.Release("mouse 0");
+		Host.RunSeconds(1.5f);
+		Assert.False(Shown("blackout(Clone)"));
+
+		Host.SetMousePosition(center);
+		Host.Press("mouse 0");
+		Host.RunFrames(1);
+		Host.Release("mouse 0");
+		Host.RunFrames(1);
+		Assert.True(Shown("blackout(Clone)"));
+		Assert.Equal("", Application.loadedLevelName);
+		Host.RunSeconds(1);
+		Assert.Equal("gamePlay", Application.loadedLevelName);
+		NoErrors();
+	}
+
+	[Fact]
+	public void TimedLoadGoesThroughLoadingSceneOrToTheLastScene()
+	{
+		Host.Layout(() =>
+		{
+			loadLevelInTime wait = Scenes.Camera().AddComponent<loadLevelInTime>();
+			wait.levelname_v = "gamePlay";
+			wait.time_v = 0.5f;
+			wait.loadingByte_v = true;
+		});
+		Host.RunSeconds(0.4f);
+		Assert.Equal("", Application.loadedLevelName);
+		Host.RunSeconds(0.2f);
+		Assert.Equal("loadScene", Application.loadedLevelName);
+		Assert.Equal("gamePlay", PlayerPrefs.GetString("carregarCena"));
+		Host.RunSeconds(0.2f);
+		Assert.Equal("gamePlay", Application.loadedLevelName);
+
+		mainData.setLastScene_f("gamePlayNucleo");
+		Host.Layout(() =>
+		{
+			loadLevelInTime wait = Scenes.Camera().AddComponent<loadLevelInTime>();
+			wait.levelname_v = "gamePlay";
+			wait.loadLastScene_v = true;
+		});
+		Host.RunFrames(3);
+		Assert.Equal("gamePlayNucleo", Application.loadedLevelName);
+		NoErrors();
+	}
 }
