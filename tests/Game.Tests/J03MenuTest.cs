@@ -294,4 +294,27 @@ public class J03MenuTest : EngineTest
 		Assert.Equal("gamePlayNucleo", Application.loadedLevelName);
 		NoErrors();
 	}
+
+	[Fact]
+	public void AttackKeyOnACancelButtonClosesItsPanel()
+	{
+		GameObject panel = null;
+		Host.Layout(() =>
+		{
+			Scenes.Camera();
+			GameObject sound = Scenes.SoundPrefab("somMenu", 0.3f);
+			panel = Host.NewUIObject("panel");
+			cancelActionForButton ok = Scenes.UI("ok", panel, true).AddComponent<cancelActionForButton>();
+			ok.inputManager_s = Scenes.Data().GetComponent<inputManager>();
+			ok.audio_v = sound;
+			ok.cancel_s = Scenes.SubMenu(panel, sound, new GameObject[0], new MonoBehaviour[0]);
+		});
+		Host.RunFrames(1);
+		Assert.True(panel.activeSelf);
+		Host.Tap(KeyCode.Z);
+		Host.RunFrames(1);
+		Assert.False(panel.activeSelf);
+		Assert.True(Shown("somMenu(Clone)"));
+		NoErrors();
+	}
 }
