@@ -90,6 +90,7 @@ public static class Scenes
 		title.fade_v = FadePrefab();
 	}
 
+	// A UI object under a parent, shown or hidden as the scene holds it.
 	public static GameObject UI(string name, GameObject parent, bool active)
 	{
 		GameObject g = Host.NewUIObject(name);
@@ -99,7 +100,8 @@ public static class Scenes
 	}
 
 	// A menu panel of controleDeMenu: its children tagged "menuItem" are the items, in a column
-	// (VerticalMenu moves up and down), each with a "select" highlight; all but "Cancel" are main menu items.
+	// (VerticalMenu moves up and down), each with a "select" highlight; all but "Cancel" are tagged
+	// main menu items.
 	public static controleDeMenu MenuPanel(string name, GameObject parent, bool active, GameObject data, GameObject sound, params string[] items)
 	{
 		controleDeMenu menu = UI(name, parent, active).AddComponent<controleDeMenu>();
@@ -211,11 +213,12 @@ public static class Scenes
 		SubMenu(confirm.gameObject, sound, new GameObject[0], new MonoBehaviour[] { play });
 		cancelMenu modeCancel = SubMenu(mode.gameObject, sound, new[] { confirm.gameObject }, new MonoBehaviour[] { play, playCancel });
 		SubMenu(difficulty.gameObject, sound, new GameObject[0], new MonoBehaviour[] { mode, modeCancel });
-		play.acriveOtherControleMenu_s = main;
-		play.transform.Find("Newgame").GetComponent<itemControle>().Ibaixo_v = new[] { "Cancel" };
-		play.transform.Find("Cancel").GetComponent<itemControle>().Icima_v = new[] { "Newgame" };
 		options.AddComponent<menureconfig>().cm_s = new[] { main };
+		// The Cancel item does what the cancel key does; a greyed Continue is stepped over.
+		play.acriveOtherControleMenu_s = main;
 		play.transform.Find("Cancel").GetComponent<itemControle>().innactiveOnClick_v = new[] { play.gameObject, back };
+		play.transform.Find("Cancel").GetComponent<itemControle>().Icima_v = new[] { "Newgame" };
+		play.transform.Find("Newgame").GetComponent<itemControle>().Ibaixo_v = new[] { "Cancel" };
 		GameObject cont = play.transform.Find("Continue").gameObject;
 		ativeItemForCondition condition = cont.AddComponent<ativeItemForCondition>();
 		condition.ic_s = cont.GetComponent<itemControle>();

@@ -7,7 +7,8 @@ public class J03MenuTest : EngineTest
 	static bool Shown(string name) { return GameObject.Find(name) != null; }
 	static controleDeMenu Menu(string name) { return GameObject.Find(name).GetComponent<controleDeMenu>(); }
 	static void Press(string button) { Host.TapButton(button); Host.RunSeconds(0.3f); }
-	static void Down() { Host.SetAxis("VerticalMenu", -1); Host.RunFrames(1); Host.SetAxis("VerticalMenu", 0); Host.RunSeconds(0.3f); }
+	static void Move(float vertical) { Host.SetAxis("VerticalMenu", vertical); Host.RunFrames(1); Host.SetAxis("VerticalMenu", 0); Host.RunSeconds(0.3f); }
+	static void Down() { Move(-1); }
 	static void RunUntilSceneChanges()
 	{
 		string scene = Application.loadedLevelName;
@@ -75,7 +76,7 @@ public class J03MenuTest : EngineTest
 	{
 		OpenMenu(true);
 		Press("Select");
-		Host.SetAxis("VerticalMenu", 1); Host.RunFrames(1); Host.SetAxis("VerticalMenu", 0); Host.RunSeconds(0.3f);
+		Move(1);
 		Press("Select");
 		Assert.True(Shown("confirm"));
 		Assert.False(Menu("playMenu").enabled);
