@@ -196,7 +196,7 @@ public static class Scenes
 		title.secondsDelay_v = 1;
 		title.intro_v = intro;
 
-		controleDeMenu main = MenuPanel("mainMenu", game, true, data, sound, "Play", "Option", "Extras", "Exit");
+		controleDeMenu main = MenuPanel("mainMenu", game, true, data, sound, "Play", "Option", "Extras", "Replay", "Exit");
 		GameObject back = UI("back", game, false), options = UI("options", game, false), optionsTitle = UI("optionsTitle", game, false), extras = UI("extras", game, false);
 		controleDeMenu play = MenuPanel("playMenu", game, false, data, sound, "Newgame", "Continue", "Cancel");
 		controleDeMenu confirm = MenuPanel("confirm", game, false, data, sound, "Yes", "No");

@@ -68,4 +68,27 @@ public class J02IntroTest : EngineTest
 		Assert.False(black);
 		NoErrors();
 	}
+
+	[Fact]
+	public void ReplayFromTheMenuPlaysTheIntroAgainAndAttackReturnsToTheMenu()
+	{
+		PlayerPrefs.SetInt("assistiuVideo", 1);
+		Host.LoadScene("menu");
+		Host.RunSeconds(0.3f);
+		controleDeMenu menu = GameObject.Find("mainMenu").GetComponent<controleDeMenu>();
+		for (int i = 0; i < 3; i++) { Host.SetAxis("VerticalMenu", -1); Host.RunFrames(1); Host.SetAxis("VerticalMenu", 0); Host.RunSeconds(0.3f); }
+		Assert.Equal("Replay", menu.itemSelected_v);
+		Host.TapButton("Select");
+		Host.RunFrames(1);
+		Assert.True(Shown("intro"));
+		Assert.False(menu.enabled);
+		Image video = GameObject.Find("video").GetComponent<Image>();
+		Host.RunSeconds(1.5f);
+		Assert.NotEqual("videos/introVideo/Intro_30fps_Full_00001", video.sprite.name);
+		Host.Tap(KeyCode.Z);
+		Host.RunFrames(1);
+		Assert.False(Shown("intro"));
+		Assert.True(menu.enabled);
+		NoErrors();
+	}
 }

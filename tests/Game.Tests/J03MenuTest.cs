@@ -128,9 +128,7 @@ public class J03MenuTest : EngineTest
 		Press("Cancel");
 		Assert.False(Shown("options") || Shown("optionsTitle") || Shown("back"));
 		Assert.Equal("Play", Menu("mainMenu").itemSelected_v);
-		Down();
-		Down();
-		Down();
+		for (int i = 0; i < 4; i++) Down();
 		Press("Select");
 		Assert.True(Host.QuitRequested);
 		NoErrors();
