@@ -13,9 +13,9 @@ public class J02IntroTest : EngineTest
 		Host.RunFrames(2);
 		Assert.True(Shown("preIntro"));
 		Assert.False(Shown("intro") || Shown("game"));
-		Text title = GameObject.Find("title").GetComponent<Text>();
+		Text credit = GameObject.Find("credit").GetComponent<Text>(), title = GameObject.Find("title").GetComponent<Text>();
 		Host.RunSeconds(1.2f);
-		Assert.True(title.color.a <= 0);
+		Assert.True(credit.color.a <= 0 && title.color.a <= 0);
 		Assert.True(Shown("intro"));
 		Image video = GameObject.Find("video").GetComponent<Image>();
 		Assert.Equal("videos/introVideo/Intro_30fps_Full_00001", video.sprite.name);
