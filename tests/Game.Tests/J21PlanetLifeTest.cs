@@ -174,4 +174,38 @@ public class J21PlanetLifeTest : EngineTest
 		Assert.True(GameObject.FindWithTag("notiAchievment").activeSelf);
 		NoErrors();
 	}
+
+	[Fact]
+	public void GameOverPausesAndAttackReloadsSurfaceHeartsRaiseTheBarAndTheLastLoadsTheCore()
+	{
+		GamePlayScene.Load("gamePlay", 1, 8);
+		Host.RunFrames(2);
+		GamePlayScene.main.gameOver_f();
+		Host.RunSeconds(1);
+		Assert.True(GamePlayScene.gameOver.activeSelf);
+		Assert.True(GamePlayScene.main.getScreeRedActive_f());
+		Assert.Equal(0f, Time.timeScale);
+		Assert.Equal("gameOver", GamePlayScene.main.music_v.clip.name);
+		Assert.False(GamePlayScene.main.music_s.enabled);
+		Host.Tap(KeyCode.Z);
+		Host.RunFrames(2);
+		Assert.Equal("loadScene", Application.loadedLevelName);
+		Assert.Equal("gamePlay", PlayerPrefs.GetString("carregarCena"));
+		Assert.Equal(1f, Time.timeScale);
+
+		GamePlayScene.Load("gamePlay", 1, 8);
+		Host.RunFrames(2);
+		planetaLife planet = GamePlayScene.planet;
+		for (int lost = 1; lost <= 8; lost++)
+		{
+			planet.gameObject.SetActive(true);
+			Host.RunSeconds(0.1f);
+			if (lost == 2) Assert.Equal(70f, GamePlayScene.main.getMaxPPBarr_f());
+			if (lost == 4) Assert.Same(planet.sprite_v[1], planet.spriteDano_v.sprite);
+			Host.RunSeconds(6);
+		}
+		Assert.Equal("gamePlayNucleo", Application.loadedLevelName);
+		Assert.Equal(117f, PlayerPrefs.GetFloat("porcentMaxPP"));
+		NoErrors();
+	}
 }
