@@ -59,8 +59,8 @@ public class TimeTriallGame : MonoBehaviour {
 		if (seconds > 0) {
 			seconds--;
 		}
-		// When seconds run out with minutes left, one minute is borrowed, e.g. 1:01 becomes 0:59.
-		if (seconds <= 0 && minutes > 0) {
+		// When seconds run out with minutes left, one minute is borrowed, e.g. 1:00 becomes 0:59.
+		else if (minutes > 0) {
 			minutes--;
 			seconds = 59;
 		}

@@ -9,11 +9,13 @@ public static class GamePlayScene
 	public static mainData data;
 	public static planetaLife planet;
 	public static GameObject gameOver;
+	public static TimeTriallGame timeTrial;
+	public static RectTransform waveBar;
 
 	// Loads the scene by name (the scripts read it) and lays out its objects.
-	public static void Load(string scene, int difficulty, int hearts)
+	public static void Load(string scene, int difficulty, int hearts, int mode = 1)
 	{
-		mainData.setDifficulty_f(difficulty); mainData.setMode_f(1); mainData.idioma_v = "English";
+		mainData.setDifficulty_f(difficulty); mainData.setMode_f(mode); mainData.idioma_v = "English";
 		achievments.deleteAchievments_f(); adm.setEnableGameOver_f(true);
 		Host.LoadScene(scene);
 		Host.Layout(() =>
@@ -52,6 +54,17 @@ public static class GamePlayScene
 			// the wave controller of each difficulty and what its Awake looks up
 			waveControll wave = new GameObject("waves").AddComponent<waveControll>();
 			wave.maxMpWave_v = new[] { 10 };
+			wave.fixos = new[] { new waveControll.dataFixo { enemies = new int[0] } };
+			wave.eventuais = new waveControll.dataEventuais[0];
+			wave.timesTimeTriallMode_v = new[] { new Vector2(1, 1) };
+			main.enemies_v = new GameObject[0]; main.goldySecondsStart = 1000;
+			timeTrial = wave.timeTriall_s = Host.NewUIObject("timeTrial").AddComponent<TimeTriallGame>();
+			timeTrial.txt_v = timeTrial.gameObject.AddComponent<Text>();
+			timeTrial.gameObject.SetActive(false);
+			changePositionBarrTimetriall move = new GameObject("moveWaveBar").AddComponent<changePositionBarrTimetriall>();
+			waveBar = move.rt = Host.NewUIObject("waveBar").GetComponent<RectTransform>();
+			move.newP = Host.NewUIObject("waveBarTimeTrial").GetComponent<RectTransform>();
+			move.newP.localPosition = new Vector3(0, -40, 0);
 			wave.gameObject.SetActive(false);
 			main.waveC_s = new[] { wave, wave, wave };
 			GameObject bar = new GameObject("xpowerFill"); bar.tag = "xpowerFill";
@@ -60,7 +73,8 @@ public static class GamePlayScene
 			backGroundTranslate bt = bg.AddComponent<backGroundTranslate>(); bt.mainData_s = data; bt.bgTextureNum_v = new[] { 0, 1 }; bt.enabled = false;
 			GameObject fade = Host.NewUIObject("fadeStart"); fade.tag = "fade"; fade.AddComponent<Image>();
 			fade.transform.parent = GameObject.Find("Canvas").transform;
-			new GameObject("countWave").AddComponent<countTime>().enabled = false;
+			countTime count = Host.NewUIObject("countWave").AddComponent<countTime>();
+			count.txt_v = count.gameObject.AddComponent<Text>(); count.lastTxt_v = Host.NewUIObject("lastCount").AddComponent<Text>();
 			// the planet's hearts: each one a folder image holding the heart and its outline
 			planet = new GameObject("planetaLife").AddComponent<planetaLife>();
 			planet.mainData_s = data; planet.main_s = main;
