@@ -7,6 +7,8 @@ public class J22TimeTrialTest : EngineTest
 	controleDeMenu menu;
 	easyConditionNoOthermode easy;
 
+	public override void Dispose() { mainData.setTimeTrialModeTemp_f(false); mainData.setHardCoreModeTemp_f(false); base.Dispose(); }
+
 	// The difficulty panel of the menu: easy, normal, hard and the two mode toggles below them.
 	void DifficultyMenu()
 	{
@@ -85,6 +87,47 @@ public class J22TimeTrialTest : EngineTest
 		Host.RunSeconds(3);
 		Assert.True(GamePlayScene.gameOver.activeSelf);
 		Assert.Equal(0f, Time.timeScale);
+		NoErrors();
+	}
+
+	[Fact]
+	public void EasyGreysAndClearsBothModesThePanelResetsThemAndHardCoreGameOverWipesTheSave()
+	{
+		mainData.setHardCoreMode_f(true);
+		DifficultyMenu();
+		Move(1); Move(1);
+		Select();
+		Assert.True(mainData.getHardCoreModeTemp_f());
+		Move(-1); Move(-1); Move(-1);
+		Assert.Equal("easy", menu.itemSelected_v);
+		Assert.True(easy.ic_s[0].inativo_v && easy.ic_s[1].inativo_v);
+		Assert.False(Point("HardCore").enabled);
+		Assert.Equal(Color.gray, easy.imgColor_v[0].color);
+		Assert.False(mainData.getHardCoreModeTemp_f());
+		Move(1);
+		Assert.False(easy.ic_s[0].inativo_v);
+		Assert.Equal(Color.white, easy.imgColor_v[3].color);
+
+		mainData.setTimeTrialModeTemp_f(true); Point("TimeTrial").enabled = true;
+		menu.gameObject.SetActive(false);
+		menu.gameObject.SetActive(true);
+		Assert.False(mainData.getTimeTrialModeTemp_f());
+		Assert.False(Point("TimeTrial").enabled);
+		Host.RunSeconds(0.3f);
+		Move(-1);
+		Select();
+		Assert.Equal(0, mainData.getDifficulty_f());
+		Assert.False(mainData.getHardCoreMode_f());
+
+		// a hard-core death wipes the save and keeps the mode
+		mainData.setHardCoreMode_f(true);
+		PlayerPrefs.SetInt("wave", 5); PlayerPrefs.SetInt("mp", 300);
+		GamePlayScene.Load("gamePlay", 2, 8);
+		Host.RunFrames(2);
+		GamePlayScene.main.gameOver_f();
+		Assert.Equal(0, PlayerPrefs.GetInt("wave"));
+		Assert.Equal(0, PlayerPrefs.GetInt("mp"));
+		Assert.True(mainData.getHardCoreMode_f());
 		NoErrors();
 	}
 }
