@@ -13,7 +13,7 @@ public static class GamePlayScene
 	public static RectTransform waveBar;
 
 	// Loads the scene by name (the scripts read it) and lays out its objects.
-	public static void Load(string scene, int difficulty, int hearts, int mode = 1)
+	public static void Load(string scene, int difficulty, int hearts, int mode = 1, System.Action more = null)
 	{
 		mainData.setDifficulty_f(difficulty); mainData.setMode_f(mode); mainData.idioma_v = "English";
 		achievments.deleteAchievments_f(); adm.setEnableGameOver_f(true);
@@ -97,6 +97,7 @@ public static class GamePlayScene
 			ex.explosions_v = new[] { Host.MakePrefab(new GameObject("explosion")) };
 			ex.audios_v = new[] { Scenes.SoundPrefab("boom1", 1), Scenes.SoundPrefab("boom2", 1) };
 			planet.explosionEnding_v = Host.MakePrefab(end);
+			if (more != null) more();
 		});
 	}
 
