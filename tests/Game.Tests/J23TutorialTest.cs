@@ -5,7 +5,7 @@ public class J23TutorialTest : EngineTest
 {
 	gameplayInstr tutorial;
 	GameObject[] steps = new GameObject[7];
-	Transform window;
+	Transform window, dashWindow;
 	GameObject control;
 
 	// The gameplay scene with its instruction screen and the tutorial's seven steps (inactive until shown).
@@ -25,6 +25,9 @@ public class J23TutorialTest : EngineTest
 			window = new GameObject("janela").transform;
 			addInstr add = steps[0].AddComponent<addInstr>();
 			add.parent_v = window; add.obj = Host.MakePrefab(new GameObject("conteudo"));
+			GameObject dash = new GameObject("conteudoAvisoDash"); dash.transform.parent = steps[1].transform;
+			add = dash.AddComponent<addInstr>();
+			add.parent_v = dashWindow = new GameObject("janelaDash").transform; add.obj = Host.MakePrefab(new GameObject("avisoDash"));
 			g.SetActive(false);
 		});
 		Host.RunFrames(2);
@@ -73,6 +76,30 @@ public class J23TutorialTest : EngineTest
 		Assert.False(tutorial.gameObject.activeSelf);
 		Assert.Equal(1f, Time.timeScale);
 		Assert.Equal(2, PlayerPrefs.GetInt("tutorial"));
+		NoErrors();
+	}
+
+	[Fact]
+	public void HardCoreSkipsTheTutorialTheMpHintComesOnceAndTheDashHintFollowsItsSetting()
+	{
+		mainData.setHardCoreMode_f(true);
+		Scene();
+		GamePlayScene.main.instrGamePlay_f(0);
+		Host.RunFrames(1);
+		Assert.False(tutorial.gameObject.activeSelf);
+		mainData.setHardCoreMode_f(false);
+		PlayerPrefs.SetInt("tutorial", 1);
+		GamePlayScene.main.setMp_f(4, false);
+		Assert.False(tutorial.gameObject.activeSelf);
+
+		mainData.setSingleButtonDash_f(1);
+		GamePlayScene.main.instrGamePlay_f(1);
+		Host.RunFrames(2);
+		Assert.True(steps[1].activeSelf);
+		Assert.False(dashWindow.gameObject.activeSelf);
+		mainData.setSingleButtonDash_f(0);
+		Host.RunFrames(1);
+		Assert.True(dashWindow.gameObject.activeSelf);
 		NoErrors();
 	}
 }
