@@ -137,6 +137,13 @@ public static class GamePlayScene
 
 public class J21PlanetLifeTest : EngineTest
 {
+	public override void Dispose()
+	{
+		mainData.idioma_v = "English";
+		achievments.setFinishGameHard_f(0); achievments.setFinishGameHardCore_f(0); achievments.setFinishGameTimeTriall_f(0);
+		base.Dispose();
+	}
+
 	[Fact]
 	public void HeartsLostShowGameOverReloadsAndTheLastCoreHeartEndsTheGame()
 	{
@@ -221,6 +228,22 @@ public class J21PlanetLifeTest : EngineTest
 		}
 		Assert.Equal("gamePlayNucleo", Application.loadedLevelName);
 		Assert.Equal(117f, PlayerPrefs.GetFloat("porcentMaxPP"));
+		NoErrors();
+	}
+
+	[Fact]
+	public void NormalEndingFollowsTheLanguageAndHardCoreFinishesItsOwnAchievement()
+	{
+		mainData.setDifficulty_f(1); mainData.idioma_v = "Portugues"; mainData.setHardCoreMode_f(true);
+		Host.LoadScene("ending");
+		endMotion end = GamePlayScene.Ending();
+		Host.RunFrames(1);
+		end.gameObject.SendMessage("endPart2");
+		Host.RunSeconds(3);
+		Assert.True(end.finalScreen_Easy_Normal_pt.activeSelf);
+		Assert.False(end.finalScreen_Hard.activeSelf || end.finalScreen_Easy_Normal_ig.activeSelf);
+		Assert.Equal(1, PlayerPrefs.GetInt("ach_0"));
+		Assert.Equal(0, PlayerPrefs.GetInt("ach_17") + PlayerPrefs.GetInt("ach_1"));
 		NoErrors();
 	}
 }
