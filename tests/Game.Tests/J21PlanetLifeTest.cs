@@ -33,6 +33,7 @@ public static class GamePlayScene
 			main.mainData_s = data;
 			main.inputManager_s = data.GetComponent<inputManager>();
 			GameObject txt = Host.NewUIObject("txtMpCount"); txt.AddComponent<Text>(); txt.AddComponent<Animator>();
+			// the player's own play is another job's: its component sits idle here
 			GameObject p = new GameObject("player"); p.tag = "Player";
 			player pl = p.AddComponent<player>(); pl.enabled = false; pl.main_s = main; pl.mainData_s = data;
 			new GameObject("planeta").tag = "planeta";
@@ -71,6 +72,7 @@ public static class GamePlayScene
 			waveCounterBarr wc = bar.AddComponent<waveCounterBarr>(); wc.main_s = main; wc.enabled = false;
 			GameObject bg = new GameObject("mainBackGround"); bg.tag = "mainBackGround";
 			backGroundTranslate bt = bg.AddComponent<backGroundTranslate>(); bt.mainData_s = data; bt.bgTextureNum_v = new[] { 0, 1 }; bt.enabled = false;
+			// the scene's opening fade (the waves wait until it is gone)
 			GameObject fade = Host.NewUIObject("fadeStart"); fade.tag = "fade"; fade.AddComponent<Image>();
 			fade.transform.parent = GameObject.Find("Canvas").transform;
 			countTime count = Host.NewUIObject("countWave").AddComponent<countTime>();
