@@ -94,4 +94,88 @@ public class J25BackgroundTest : EngineTest
 		Assert.True(cloud == null);
 		NoErrors();
 	}
+
+	static GameObject Prefab(string name, params string[] children)
+	{
+		GameObject g = new GameObject(name);
+		foreach (string c in children) new GameObject(c.Substring(c.LastIndexOf('/') + 1)).transform.parent = c.Contains("/") ? g.transform.Find(c.Substring(0, c.LastIndexOf('/'))) : g.transform;
+		return Host.MakePrefab(g);
+	}
+
+	// The super attack's animation events (anSuperAttack, on the player's "an") turn the background
+	// effect on: it fades in and its texture scrolls, then fades out and stops 0.5 s after the smash.
+	[Fact]
+	public void SuperAttackFadesBackgroundEffectAndRunsItsParallax()
+	{
+		anSuperAttack an = null;
+		Host.Layout(() =>
+		{
+			GameObject effect = new GameObject("backGroundEffect");
+			effect.tag = "backGroundEffect";
+			effect.AddComponent<MeshRenderer>();
+			effect.AddComponent<fadeMaterial>();
+			effect.AddComponent<paralaxOfSet>().enabled = false;
+			new GameObject("smashCamera").AddComponent<Animation>().gameObject.tag = "smashCamera";
+			GameObject planet = new GameObject("planeta");
+			new GameObject("hitTexture").transform.parent = planet.transform;
+			GameObject body = new GameObject("player");
+			body.SetActive(false);
+			player p = body.AddComponent<player>();
+			p.bracoSoco_v = new GameObject("bracoSoco");
+			p.smashPluss_v = Prefab("smashPluss", "an", "an/smashPluss", "an/smashPlussEs", "an/smashPlussDi");
+			playerControll pc = body.AddComponent<playerControll>();
+			pc.gravidade_s = body.AddComponent<gravidade>();
+			pc.gravidade_s.planetaAlvo = planet;
+			an = new GameObject("an").AddComponent<anSuperAttack>();
+			an.player_s = p; an.playerC_s = pc;
+			an.geoTarget_v = new GameObject("geoTarget").transform;
+			an.coracaoPlaneta_v = new GameObject("coracaoPlaneta");
+			an.effectEnergy_v = Prefab("energy");
+			an.effectSuperSmashAttack_v = Prefab("superSmash");
+			GameObject sound = Prefab("charge");
+			sound.AddComponent<AudioSource>();
+			an.soundChargeA_v = sound; an.soundHitC_v = Prefab("hitC"); an.soundRocketB_v = Prefab("rocketB");
+		});
+		GameObject bge = GameObject.FindWithTag("backGroundEffect");
+		Material m = bge.renderer.material;
+		Host.RunFrames(2);
+		an.SendMessage("addEnergyAttack");
+		Assert.Equal(0, m.color.a);
+		Assert.Equal("perfectHit", GameObject.Find("smashPluss(Clone)").transform.Find("an/smashPlussDi").tag);
+		Host.RunSeconds(0.3f);
+		Assert.True(m.color.a >= 1);
+		Assert.Equal(0.3f, m.mainTextureOffset.x, 3);
+		an.addSuperSmashAttack_f();
+		Host.RunSeconds(0.3f);
+		Assert.True(m.color.a < 0.5f && bge.GetComponent<paralaxOfSet>().enabled);
+		Host.RunSeconds(0.3f);
+		Assert.True(m.color.a <= 0);
+		Assert.False(bge.GetComponent<paralaxOfSet>().enabled);
+		float offset = m.mainTextureOffset.x;
+		Host.RunSeconds(0.3f);
+		Assert.Equal(offset, m.mainTextureOffset.x);
+		NoErrors();
+	}
+
+	// rotateRandom spins up to its speed, then rests and slows to a stop.
+	[Fact]
+	public void RotateRandomSpinsThenRests()
+	{
+		rotateRandom r = null;
+		Host.Layout(() =>
+		{
+			r = new GameObject("asteroid").AddComponent<rotateRandom>();
+			r.vel_v = new Vector3(0, 0, 90); r.acc_v = new Vector3(0, 0, 180);
+			r.secondsGirandoR_v = new Vector2(1, 1); r.secondsParadoR_v = new Vector2(5, 5);
+		});
+		Host.RunSeconds(1);
+		float z = r.transform.eulerAngles.z;
+		Host.RunSeconds(0.1f);
+		Assert.Equal(9, Mathf.DeltaAngle(z, r.transform.eulerAngles.z), 0);
+		Host.RunSeconds(2);
+		z = r.transform.eulerAngles.z;
+		Host.RunSeconds(2);
+		Assert.True(Mathf.Abs(Mathf.DeltaAngle(z, r.transform.eulerAngles.z)) < 8);
+		NoErrors();
+	}
 }
