@@ -157,6 +157,8 @@ public class J25BackgroundTest : EngineTest
 		NoErrors();
 	}
 
+	static float Turn(float a, float b) { return (b - a + 540) % 360 - 180; }
+
 	// rotateRandom spins up to its speed, then rests and slows to a stop.
 	[Fact]
 	public void RotateRandomSpinsThenRests()
@@ -171,11 +173,11 @@ public class J25BackgroundTest : EngineTest
 		Host.RunSeconds(1);
 		float z = r.transform.eulerAngles.z;
 		Host.RunSeconds(0.1f);
-		Assert.Equal(9, Mathf.DeltaAngle(z, r.transform.eulerAngles.z), 0);
+		Assert.Equal(9, Turn(z, r.transform.eulerAngles.z), 0);
 		Host.RunSeconds(2);
 		z = r.transform.eulerAngles.z;
 		Host.RunSeconds(2);
-		Assert.True(Mathf.Abs(Mathf.DeltaAngle(z, r.transform.eulerAngles.z)) < 8);
+		Assert.True(Mathf.Abs(Turn(z, r.transform.eulerAngles.z)) < 8);
 		NoErrors();
 	}
 }
