@@ -85,4 +85,113 @@ public class J26EffectsTest : EngineTest
 		Assert.Equal(4, GameObject.Find("follower").transform.position.x, 0);
 		NoErrors();
 	}
+
+	// Switches follow their object's enable and disable, or act once after seconds or frames.
+	[Fact]
+	public void SwitchesFollowEnableDisableOrActAfterTime()
+	{
+		GameObject panel = null, lamp = null, lamp2 = null, lamp3 = null;
+		Image img = null;
+		rotate spin = null, spin3 = null;
+		translate move = null;
+		Host.Layout(() =>
+		{
+			lamp = Obj("lamp"); lamp.SetActive(false);
+			img = Host.NewUIObject("img").AddComponent<Image>(); img.enabled = false;
+			spin = Obj("spin").AddComponent<rotate>(); spin.enabled = false;
+			panel = Obj("panel");
+			panel.SetActive(false);
+			activeOnActive a = panel.AddComponent<activeOnActive>();
+			a.target_v = lamp; a.enableTargetOnEnable_v = true; a.disableTargetOnDisable_v = true;
+			enableImageOnEnable ei = panel.AddComponent<enableImageOnEnable>();
+			ei.enableI_v = new[] { img }; ei.enabled_v = new[] { true };
+			enalbeOrDisableScrOnStart es = panel.AddComponent<enalbeOrDisableScrOnStart>();
+			es.scrTargetOnEnable_v = new MonoBehaviour[] { spin }; es.enableOnEnable_v = new[] { true };
+			es.scrTargetOnDisable_v = new MonoBehaviour[] { spin }; es.enableOnDisable_v = new[] { false };
+			lamp2 = Obj("lamp2"); lamp3 = Obj("lamp3"); lamp3.SetActive(false);
+			move = Obj("move").AddComponent<translate>();
+			spin3 = Obj("spin3").AddComponent<rotate>(); spin3.enabled = false;
+			GameObject timer = Obj("timer");
+			activeScr s = timer.AddComponent<activeScr>();
+			s.scr = move; s.obj = lamp2; s.time = 0.2f; s.activeScr_v = false; s.activeObj_v = false;
+			enableScrInTime e = timer.AddComponent<enableScrInTime>();
+			e.scr = spin3; e.time_v = 0.2f;
+			activeTimeUpdate t = timer.AddComponent<activeTimeUpdate>();
+			t.obj_v = lamp3; t.active_v = true; t.destroyThis_v = true;
+		});
+		Host.RunFrames(1);
+		panel.SetActive(true);
+		Assert.True(lamp.activeSelf && img.enabled && spin.enabled);
+		panel.SetActive(false);
+		Assert.False(lamp.activeSelf || spin.enabled);
+		Host.RunFrames(9);
+		Assert.False(lamp3.activeSelf);
+		Assert.True(move.enabled && lamp2.activeSelf && !spin3.enabled);
+		// Frame 11, 0.2 s after Start.
+		Host.RunFrames(1);
+		Assert.True(lamp3.activeSelf);
+		Assert.Null(GameObject.Find("timer").GetComponent<activeTimeUpdate>());
+		Assert.False(move.enabled || lamp2.activeSelf);
+		Assert.True(spin3.enabled);
+		Assert.Null(GameObject.Find("timer").GetComponent<activeScr>());
+		NoErrors();
+	}
+
+	// Spawners place their copy as set, destroyers remove their object or component, leaving a
+	// replacement in the same parent or shrinking away first.
+	[Fact]
+	public void SpawnersPlaceCopiesAndDestroyersRemoveTheirObjects()
+	{
+		GameObject onEnable = null, holder = null, other = null, linked = null, shrink = null;
+		BoxCollider box = null;
+		Host.Layout(() =>
+		{
+			Obj("Main Camera").AddComponent<Camera>().gameObject.tag = "MainCamera";
+			GameObject.Find("Main Camera").transform.position = new Vector3(0, 0, -10);
+			add later = Obj("later").AddComponent<add>();
+			later.objAdd_v = Prefab("puff"); later.secondsAdd_v = 0.1f; later.positionAdd_v = new Vector3(1, 2, 0);
+			later.targetScale_v = Obj("big").transform; later.targetScale_v.localScale = new Vector3(2, 2, 2);
+			add now = (onEnable = Obj("onEnable", 7)).AddComponent<add>();
+			now.objAdd_v = Prefab("flash"); now.onEnable_v = true; now.addInMyPosition_v = true;
+			addChild kid = Obj("parentA", 5).AddComponent<addChild>();
+			kid.child_v = Prefab("kid"); kid.position_v = new Vector3(0, 1, 0);
+			addChild far = Obj("parentB", 6).AddComponent<addChild>();
+			far.child_v = Prefab("far"); far.childParent_v = false; far.zCamera = true;
+			other = Obj("other");
+			addChild2 k2 = Obj("spawn2", 8).AddComponent<addChild2>();
+			k2.target_v = Prefab("kid2"); k2.parent_v = other.transform; k2.addOnStart_v = true;
+			holder = Obj("holder");
+			destroy d = Obj("crate", 3).AddComponent<destroy>();
+			d.transform.parent = holder.transform;
+			d.seconds_v = 0.2f; d.addOnDestroy_v = Prefab("debris"); d.addOnDestroyParentObjtDestroyParent_v = true;
+			box = Obj("box").AddComponent<BoxCollider>();
+			destroyComponent dc = box.gameObject.AddComponent<destroyComponent>();
+			dc.cmp_v = box; dc.seconds_v = 0.1f;
+			linked = Obj("linked");
+			desaparece des = (shrink = Obj("shrink")).AddComponent<desaparece>();
+			des.velReduz = 0.25f; des.time = 0.1f; des.destroyobjOnDesaparece_v = linked;
+		});
+		Host.RunFrames(1);
+		onEnable.SetActive(false);
+		onEnable.SetActive(true);
+		Assert.Equal(2, Count("flash(Clone)"));
+		Assert.Equal(7, GameObject.Find("flash(Clone)").transform.position.x);
+		Assert.Equal(new Vector3(5, 1, 0), GameObject.Find("kid(Clone)").transform.position);
+		Assert.Same(GameObject.Find("parentA").transform, GameObject.Find("kid(Clone)").transform.parent);
+		Assert.Null(GameObject.Find("parentA").GetComponent<addChild>());
+		Assert.Equal(new Vector3(6, 0, -10), GameObject.Find("far(Clone)").transform.position);
+		Assert.Same(other.transform, GameObject.Find("kid2(Clone)").transform.parent);
+		Assert.Equal(8, GameObject.Find("kid2(Clone)").transform.position.x);
+		Host.RunSeconds(0.14f);
+		Assert.Equal(new Vector3(1, 2, 0), GameObject.Find("puff(Clone)").transform.position);
+		Assert.Equal(new Vector3(4, 4, 4), GameObject.Find("puff(Clone)").transform.localScale);
+		Assert.True(box == null);
+		Assert.Equal(new Vector3(0.5f, 0.5f, 0), shrink.transform.localScale);
+		Host.RunSeconds(0.1f);
+		Assert.True(shrink == null && linked == null);
+		Assert.False(GameObject.Find("crate"));
+		Assert.Same(holder.transform, GameObject.Find("debris(Clone)").transform.parent);
+		Assert.Equal(3, GameObject.Find("debris(Clone)").transform.position.x);
+		NoErrors();
+	}
 }
