@@ -194,4 +194,53 @@ public class J26EffectsTest : EngineTest
 		Assert.Equal(3, GameObject.Find("debris(Clone)").transform.position.x);
 		NoErrors();
 	}
+
+	static Material Lit(GameObject g) { g.AddComponent<MeshRenderer>(); return g.renderer.material; }
+
+	// Colour blinks swing their colour up and back, the instant blink quickens until it stays lit
+	// and puts the colour back when switched off, and a pad lights green while the player touches it.
+	[Fact]
+	public void ColourBlinksSwingQuickenAndReset()
+	{
+		Material swing = null, swing2 = null, flash = null, pad = null;
+		Host.Layout(() =>
+		{
+			GameObject a = Obj("swing"); swing = Lit(a); a.AddComponent<piscaColor>();
+			GameObject b = Obj("swing2"); swing2 = Lit(b); b.AddComponent<piscaColor2>();
+			GameObject c = Obj("flash"); flash = Lit(c);
+			piscaColorInstantaneo pi = c.AddComponent<piscaColorInstantaneo>();
+			pi.colorPiscaValue_v = new Vector3(1, 0, 0); pi.maxCount_v = 2; pi.minMaxCountSens_v = 1; pi.quantReduzMax_v = 1;
+			GameObject d = Obj("pad"); pad = Lit(d);
+			d.AddComponent<BoxCollider>().isTrigger = true;
+			d.AddComponent<changeRendererColorOnCollider>().defaultColor_v = Color.blue;
+			GameObject p = Obj("player", 5); p.tag = "Player";
+			p.AddComponent<BoxCollider>(); p.AddComponent<Rigidbody>();
+		});
+		Color red = new Color(1, 0, 0, 1);
+		Host.RunFrames(3);
+		Assert.Equal(red, flash.color);
+		Host.RunFrames(2);
+		Assert.Equal(Color.white, flash.color);
+		Host.RunFrames(5);
+		Assert.Equal(red, flash.color);
+		// piscaColor2 went up 2 a frame to 17 (count 3) and is coming down.
+		Assert.Equal(13, swing2.color.r, 3);
+		Host.RunFrames(3);
+		Assert.Equal(red, flash.color);
+		Assert.Equal(7, swing2.color.r, 3);
+		Assert.True(swing.color.g > 1.7f);
+		GameObject.Find("player").transform.position = Vector3.zero;
+		Host.RunFrames(1);
+		Assert.Equal(Color.green, pad.color);
+		GameObject.Find("player").transform.position = new Vector3(5, 0, 0);
+		Host.RunFrames(13);
+		Assert.Equal(1, swing.color.g, 1);
+		Assert.Equal(13, swing2.color.r, 3);
+		Assert.Equal(Color.green, pad.color);
+		Host.RunSeconds(1);
+		Assert.Equal(Color.blue, pad.color);
+		GameObject.Find("flash").GetComponent<piscaColorInstantaneo>().enabled = false;
+		Assert.Equal(Color.white, flash.color);
+		NoErrors();
+	}
 }
