@@ -243,4 +243,55 @@ public class J26EffectsTest : EngineTest
 		Assert.Equal(Color.white, flash.color);
 		NoErrors();
 	}
+
+	// segue closes on its target axis by axis, stops on an axis past its bound and entirely beyond
+	// its distance; locks hold the axes they keep; scaleDistance grows once near its planet.
+	[Fact]
+	public void FollowersKeepTheirLimitsLocksHoldAndScaleLatches()
+	{
+		GameObject hero = null, seed = null;
+		segue follower = null;
+		Rigidbody locked = null, pushed = null;
+		Host.Layout(() =>
+		{
+			hero = Obj("hero", 4); hero.tag = "hero"; hero.transform.position = new Vector3(4, 2, 0);
+			follower = Obj("follower").AddComponent<segue>();
+			follower.tagNameTarget_v = "hero"; follower.cordenadasEnablex_v = true; follower.cordenadasEnabley_v = true;
+			follower.sensibilityx_v = 5; follower.sensibilityy_v = 5; follower.limitSegueRigth_v = 10;
+			follower.limitSegueDistance_v = 20; follower.pointDisTarget_v = Obj("anchor");
+			locked = Obj("locked").AddComponent<Rigidbody>();
+			locked.velocity = new Vector3(1, 1, 1);
+			locked.gameObject.AddComponent<bloqueiaDirecao>().directionDisable_v = new[] { true, false, false };
+			locked.gameObject.AddComponent<blockZ>();
+			addForce f = Obj("pushed").AddComponent<addForce>();
+			f.rx_v = new Vector2(100, 100); f.ry_v = new Vector2(50, 50);
+			pushed = f.gameObject.AddComponent<Rigidbody>();
+			Obj("planet", 10).tag = "planeta";
+			scaleDistance sd = (seed = Obj("seed")).AddComponent<scaleDistance>();
+			sd.target_v = seed.transform; sd.minScale_v = new Vector3(0.1f, 0.1f, 0.1f); sd.velScale_v = 1; sd.minAltura_v = 3;
+		});
+		Host.RunSeconds(1);
+		Assert.Equal(4, follower.transform.position.x, 1);
+		Assert.Equal(2, follower.transform.position.y, 1);
+		Assert.Equal(0, locked.transform.position.x);
+		Assert.Equal(1, locked.transform.position.y, 2);
+		Assert.True(locked.transform.position.z <= 0.02f);
+		Assert.Equal(100 * 0.02f * 0.02f, pushed.velocity.x, 4);
+		Assert.Equal(50 * 0.02f * 0.02f, pushed.velocity.y, 4);
+		Assert.Equal(new Vector3(0.1f, 0.1f, 0.1f), seed.transform.localScale);
+		hero.transform.position = new Vector3(12, 5, 0);
+		seed.transform.position = new Vector3(8, 0, 0);
+		Host.RunFrames(1);
+		seed.transform.position = Vector3.zero;
+		Host.RunSeconds(1);
+		Assert.Equal(4, follower.transform.position.x, 1);
+		Assert.Equal(5, follower.transform.position.y, 1);
+		Assert.Equal(Vector3.one, seed.transform.localScale);
+		Assert.Null(seed.GetComponent<scaleDistance>());
+		hero.transform.position = new Vector3(4, 30, 0);
+		Host.RunSeconds(0.5f);
+		Assert.False(follower.seguindo_v);
+		Assert.Equal(5, follower.transform.position.y, 1);
+		NoErrors();
+	}
 }
