@@ -168,13 +168,14 @@ public class J25BackgroundTest : EngineTest
 		{
 			r = new GameObject("asteroid").AddComponent<rotateRandom>();
 			r.vel_v = new Vector3(0, 0, 90); r.acc_v = new Vector3(0, 0, 180);
-			r.secondsGirandoR_v = new Vector2(1, 1); r.secondsParadoR_v = new Vector2(5, 5);
+			r.secondsGirandoR_v = new Vector2(2, 2); r.secondsParadoR_v = new Vector2(5, 5);
 		});
 		Host.RunSeconds(1);
 		float z = r.transform.eulerAngles.z;
 		Host.RunSeconds(0.1f);
 		Assert.Equal(9, Turn(z, r.transform.eulerAngles.z), 0);
-		Host.RunSeconds(2);
+		// Spinning ends between 2 and 3 s; the rest lasts 5 to 6 s.
+		Host.RunSeconds(3);
 		z = r.transform.eulerAngles.z;
 		Host.RunSeconds(2);
 		Assert.True(Mathf.Abs(Turn(z, r.transform.eulerAngles.z)) < 8);

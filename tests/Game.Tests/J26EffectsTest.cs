@@ -294,4 +294,80 @@ public class J26EffectsTest : EngineTest
 		Assert.Equal(5, follower.transform.position.y, 1);
 		NoErrors();
 	}
+
+	// Animations: playAnimator restarts a state already current through its " 0" twin and prefers
+	// the "an" child; playAnimatorInTime plays after its frame count on each enable; the speed of
+	// speedPlussAnimation climbs back to the clip's own; fadeInText fades in after its delay; on
+	// difficulty 0 the later timers are chained from the first.
+	[Fact]
+	public void AnimationsPlayWhenAndWhereTheirRulesSay()
+	{
+		Animator door = null, hatch = null, rise = null;
+		GameObject riser = null;
+		Animation spin = null;
+		Text text = null;
+		playAnimation[] plays = new playAnimation[3];
+		mainData.setDifficulty_f(0);
+		Host.Layout(() =>
+		{
+			door = Obj("door").AddComponent<Animator>();
+			playAnimator pa = door.gameObject.AddComponent<playAnimator>();
+			pa.name_v = "open"; pa.scr_v = new MonoBehaviour[0];
+			GameObject box = Obj("box");
+			hatch = Obj("an").AddComponent<Animator>();
+			hatch.transform.parent = box.transform;
+			pa = box.AddComponent<playAnimator>();
+			pa.name_v = "open"; pa.scr_v = new MonoBehaviour[0];
+			rise = (riser = Obj("riser")).AddComponent<Animator>();
+			playAnimatorInTime pt = riser.AddComponent<playAnimatorInTime>();
+			pt.ant_v = rise; pt.name_v = "rise"; pt.countmax = 5;
+			spin = Obj("spin").AddComponent<Animation>();
+			speedPlussAnimation sp = spin.gameObject.AddComponent<speedPlussAnimation>();
+			sp.anName_v = "spin"; sp.minSpeed_v = new[] { 0.2f, 0.2f }; sp.speedUp_v = new[] { 2f, 2f };
+			text = Host.NewUIObject("title").AddComponent<Text>();
+			text.color = new Color(1, 1, 1, 0);
+			fadeInText ft = text.gameObject.AddComponent<fadeInText>();
+			ft.eu = text; ft.velFade_v = 0.25f; ft.secondsDelay_v = 0.1f;
+			modificaIntervaloPorLevel m = Obj("waves").AddComponent<modificaIntervaloPorLevel>();
+			m.playAnimation_s = plays; m.addObjInTime_s = new addObjInTime[3];
+			for (int i = 0; i < 3; i++)
+			{
+				plays[i] = Obj("wave" + i).AddComponent<playAnimation>();
+				plays[i].gameObject.AddComponent<Animation>();
+				plays[i].watSeconds = 1; plays[i].name = "go";
+				m.addObjInTime_s[i] = plays[i].gameObject.AddComponent<addObjInTime>();
+				m.addObjInTime_s[i].objAdd_v = Prefab("enemy" + i); m.addObjInTime_s[i].secondsAdd_v = 1;
+			}
+		});
+		Host.RunFrames(1);
+		Assert.Equal("open 0", door.CurrentState);
+		Assert.Equal("open 0", hatch.CurrentState);
+		door.gameObject.SetActive(false);
+		door.gameObject.SetActive(true);
+		Assert.Equal("open", door.CurrentState);
+		Assert.True(spin["spin"].speed < 0.3f);
+		Host.RunFrames(3);
+		Assert.NotEqual("rise", rise.CurrentState);
+		Host.RunFrames(1);
+		Assert.Equal("rise", rise.CurrentState);
+		Assert.Equal(0, text.color.a);
+		rise.Play("idle");
+		riser.SetActive(false);
+		riser.SetActive(true);
+		Host.RunFrames(5);
+		Assert.Equal("rise", rise.CurrentState);
+		Host.RunSeconds(0.2f);
+		Assert.Equal(1, text.color.a, 3);
+		Assert.Null(text.GetComponent<fadeInText>());
+		Assert.True(spin["spin"].speed >= 1);
+		Assert.Null(spin.GetComponent<speedPlussAnimation>());
+		Host.RunSeconds(2.34f - Time.time);
+		Assert.True(GameObject.Find("enemy1(Clone)") && !GameObject.Find("enemy2(Clone)"));
+		Assert.Null(plays[1].animation.PlayingClip);
+		Host.RunSeconds(0.1f);
+		Assert.Equal("go", plays[1].animation.PlayingClip);
+		Host.RunSeconds(1.1f);
+		Assert.True(GameObject.Find("enemy2(Clone)") && plays[2].animation.isPlaying);
+		NoErrors();
+	}
 }
