@@ -95,6 +95,31 @@ public class J25BackgroundTest : EngineTest
 		NoErrors();
 	}
 
+	// With nothing saved the background runs at its own speed from the start, and each cycle of the
+	// pictures clears the planes when picture 0 comes back to layer 0, so they spawn again.
+	[Fact]
+	public void WithoutSaveScrollsAtOwnSpeedAndPlanesReturnEachCycle()
+	{
+		GameObject music;
+		backGroundInstantPlane planes;
+		backGroundTranslate back = Background(out music, out planes);
+		GameObject.Find("mainGamePlay").GetComponent<backVel>().vel_v = -3;
+		Host.RunFrames(1);
+		Assert.Equal(-3 * 0.02f * 3, back.bg_v[0].localPosition.x, 4);
+		Assert.NotEqual(Color.black, GameObject.FindWithTag("fade").GetComponent<Image>().color);
+		// A wrap every 113 frames (20 / 0.18, and the gap's one step): pictures [1,2,0], then [2,0,1], [0,1,2], [1,2,0].
+		Host.RunFrames(115);
+		Assert.Single(planes.gb_v);
+		GameObject first = planes.gb_v[0];
+		Host.RunFrames(225);
+		Assert.Equal(0, back.bgTextureNum_v[0]);
+		Assert.Empty(planes.gb_v);
+		Host.RunFrames(113);
+		Assert.Single(planes.gb_v);
+		Assert.NotSame(first, planes.gb_v[0]);
+		NoErrors();
+	}
+
 	static GameObject Prefab(string name, params string[] children)
 	{
 		GameObject g = new GameObject(name);
