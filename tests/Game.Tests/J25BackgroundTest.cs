@@ -88,6 +88,8 @@ public class J25BackgroundTest : EngineTest
 		float cx = cloud.transform.position.x;
 		Host.RunFrames(10);
 		Assert.Equal(-0.3f * 10 * 0.2f, cloud.transform.position.x - cx, 3);
+		// The wave's save (waveControll.save_f) stores the picture on layer 1.
+		PlayerPrefs.SetInt("backCurrent", 0);
 		back.saveBackGround_f();
 		Assert.Equal(2, PlayerPrefs.GetInt("backCurrent"));
 		Host.RunSeconds(8);
