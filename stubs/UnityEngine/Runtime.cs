@@ -87,10 +87,12 @@ namespace UnityEngine
 	public static class QualitySettings
 	{
 		static int level = 3;
-		public static string[] names = { "Fastest", "Fast", "Simple", "Good", "Beautiful", "Fantastic" };
+		static readonly string[] names_v = { "Fastest", "Fast", "Simple", "Good", "Beautiful", "Fantastic" };
+		// A new array on each call, as in Unity.
+		public static string[] names { get { return (string[])names_v.Clone(); } }
 		public static int vSyncCount = 1;
 		public static int GetQualityLevel() { return level; }
-		public static void SetQualityLevel(int index) { level = Mathf.Clamp(index, 0, names.Length - 1); }
+		public static void SetQualityLevel(int index) { level = Mathf.Clamp(index, 0, names_v.Length - 1); }
 		public static void SetQualityLevel(int index, bool applyExpensiveChanges) { SetQualityLevel(index); }
 		internal static void Reset() { level = 3; vSyncCount = 1; }
 	}

@@ -152,6 +152,12 @@ static class Menus
 		return item;
 	}
 
+	// Every item of the menu carries the tags component with this tag.
+	public static void Tag(controleDeMenu menu, string tag)
+	{
+		foreach (Transform item in menu.transform) item.gameObject.AddComponent<tags>().tags_v = new[] { tag };
+	}
+
 	public static cancelMenu Cancel(GameObject on, params GameObject[] close)
 	{
 		cancelMenu c = on.AddComponent<cancelMenu>();
