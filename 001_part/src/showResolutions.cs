@@ -22,9 +22,9 @@ public class showResolutions : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// This runs every frame and instantiates a full new set of rows each time.
+	/// Runs once, when the list is created, and instantiates one row per resolution.
 	/// </summary>
-	void Update ()
+	void Awake ()
 	{
 		Vector3 lugar = new Vector3(initialx, initialy, 0);
 		for(int i = 0; i < resolutions_v.Length; i++)

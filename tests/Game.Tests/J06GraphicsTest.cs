@@ -7,6 +7,9 @@ public class J06GraphicsTest : EngineTest
 	controleDeMenu graphics;
 	GameObject resolution, confirm, quality;
 
+	// The quality names are shown in the game's language, a static of mainData.
+	public J06GraphicsTest() { mainData.idioma_v = "English"; }
+
 	static controleResolucao Chooser(GameObject panel, inputManager input)
 	{
 		controleResolucao c = panel.AddComponent<controleResolucao>();
@@ -109,6 +112,51 @@ public class J06GraphicsTest : EngineTest
 		Assert.Equal(2, QualitySettings.GetQualityLevel());
 		Assert.Equal(2, PlayerPrefs.GetInt("graphiclevel"));
 		Assert.False(quality.activeSelf);
+		NoErrors();
+	}
+
+	[Fact]
+	public void WindowOrFullNoAndTheResolutionRows()
+	{
+		Screen.SetResolution(1280, 600, true);
+		Layout();
+		Image[] marks = graphics.spriteItem_v;
+		Assert.True(marks[1].sprite == graphics.spriteSelect_v && marks[0].sprite == graphics.spriteDefault_v);
+		Host.Layout(() =>
+		{
+			Host.NewUIObject("fundo").AddComponent<ajustaRelosucaoBack>();
+			GameObject row = Host.MakePrefab(Host.NewUIObject("linha"));
+			Host.NewUIObject("txt").AddComponent<Text>().transform.parent = row.transform;
+			showResolutions rows = Host.NewUIObject("lista").AddComponent<showResolutions>();
+			rows.rs_v = row;
+			rows.resolutions_v = new[] { new Vector2(800, 600), new Vector2(1280, 720) };
+		});
+		Host.RunFrames(3);
+		Assert.Equal(1.2f, GameObject.Find("fundo").transform.localScale.x, 4);
+		Transform list = GameObject.Find("lista").transform;
+		Assert.Equal(2, list.childCount);
+		Assert.Equal("1280 x 720", list.GetChild(1).Find("txt").GetComponent<Text>().text);
+
+		Step(1);
+		Step(1);
+		Select();
+		Assert.Equal(0, PlayerPrefs.GetInt("fullScreen"));
+		Assert.False(Screen.fullScreen);
+		Assert.True(marks[0].sprite == graphics.spriteSelect_v && marks[1].sprite == graphics.spriteDefault_v);
+
+		Step(-1);
+		Step(-1);
+		Select();
+		Step(1);
+		Host.Tap(KeyCode.Z);
+		Host.RunSeconds(0.5f);
+		Assert.Equal(640, Screen.width);
+		Step(-1);
+		Select();
+		Assert.Equal(1280, Screen.width);
+		Assert.Equal(600, Screen.height);
+		Assert.False(confirm.activeSelf);
+		Assert.Equal(600, PlayerPrefs.GetInt("rY"));
 		NoErrors();
 	}
 }
