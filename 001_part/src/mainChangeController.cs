@@ -227,7 +227,7 @@ public class mainChangeController : MonoBehaviour
 		
 		
 		//verifica os botoes do joystick
-		for (int i = 0; i != 9; i++) 
+		for (int i = 0; i != 10; i++) 
 		{
 			if (Input.GetKeyDown ("joystick 1 button " + i)) 
 			{

@@ -28,7 +28,8 @@ namespace UnityEngine
 		internal static void BeginFrame()
 		{
 			KeyCode k = KeyCode.None;
-			foreach (KeyCode c in System.Enum.GetValues(typeof(KeyCode))) if (c != KeyCode.None && Input.down.Contains(Input.KeyName(c))) { k = c; break; }
+			// Key events come from keyboard keys only, not from mouse or joypad buttons (Mouse0 and after).
+			foreach (KeyCode c in System.Enum.GetValues(typeof(KeyCode))) if (c != KeyCode.None && c < KeyCode.Mouse0 && Input.down.Contains(Input.KeyName(c))) { k = c; break; }
 			Event.current = k == KeyCode.None ? new Event { type = EventType.Repaint } : new Event { type = EventType.KeyDown, keyCode = k };
 		}
 		internal static void EndFrame() { clicks.Clear(); typed = ""; Event.current = new Event(); }
