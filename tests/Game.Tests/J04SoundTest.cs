@@ -92,7 +92,9 @@ public class J04SoundTest : EngineTest
 			enemy = new GameObject("inimigo");
 			enemy.transform.position = new Vector3(3, 4, 0);
 			enemy.AddComponent<onDestroyAddAudio>().audio_v = Scenes.SoundPrefab("explosao", 0.3f);
+			new GameObject("musicaBoss", typeof(AudioSource), typeof(getVolumeMusic));
 		});
+		Assert.Equal(0.8f, GameObject.Find("musicaBoss").GetComponent<AudioSource>().volume, 4);
 		Host.Focus(false);
 		Host.RunSeconds(1.1f);
 		Assert.False(music.isPlaying);
@@ -115,6 +117,31 @@ public class J04SoundTest : EngineTest
 		Object.Destroy(enemy);
 		Host.RunFrames(1);
 		Assert.Equal(new Vector3(3, 4, -10), GameObject.Find("explosao(Clone)").transform.position);
+		NoErrors();
+	}
+
+	[Fact]
+	public void SkipSongStartsAnotherTrackThanTheOnePlaying()
+	{
+		AudioSource music = null;
+		Host.Layout(() =>
+		{
+			Scenes.Camera();
+			music = Music(Scenes.Clip("t0", 60f), Scenes.Clip("t1", 60f));
+			musicPlayRandom m = music.GetComponent<musicPlayRandom>();
+			m.fistAudio_v = null;
+			m.numMusicStart_v = 0;
+			controleDeMenu menu = Menus.Menu("pauseMenu", null, "SkipSong", "SkipSong");
+			Menus.Tag(menu, "mainMenuItem");
+		});
+		Host.RunSeconds(0.3f);
+		for (int i = 0; i < 4; i++)
+		{
+			string playing = music.clip.name;
+			Host.TapButton("Select");
+			Host.RunFrames(2);
+			Assert.NotEqual(playing, music.clip.name);
+		}
 		NoErrors();
 	}
 }

@@ -125,6 +125,8 @@ public class J06GraphicsTest : EngineTest
 		Host.Layout(() =>
 		{
 			Host.NewUIObject("fundo").AddComponent<ajustaRelosucaoBack>();
+			Text atual = Host.NewUIObject("atual").AddComponent<Text>();
+			atual.gameObject.AddComponent<loadResolution>().text_v = atual;
 			GameObject row = Host.MakePrefab(Host.NewUIObject("linha"));
 			Host.NewUIObject("txt").AddComponent<Text>().transform.parent = row.transform;
 			showResolutions rows = Host.NewUIObject("lista").AddComponent<showResolutions>();
@@ -133,6 +135,7 @@ public class J06GraphicsTest : EngineTest
 		});
 		Host.RunFrames(3);
 		Assert.Equal(1.2f, GameObject.Find("fundo").transform.localScale.x, 4);
+		Assert.Equal("1280 X 600", GameObject.Find("atual").GetComponent<Text>().text);
 		Transform list = GameObject.Find("lista").transform;
 		Assert.Equal(2, list.childCount);
 		Assert.Equal("1280 x 720", list.GetChild(1).Find("txt").GetComponent<Text>().text);
