@@ -4,7 +4,11 @@ using Xunit;
 
 public class J07ControlsTest : EngineTest
 {
-	controleDeMenu menu;
+	controleDeMenu menu, dash;
+
+	// The dash mode is a static of mainData: each test starts with double tap.
+	public J07ControlsTest() { mainData.setSingleButtonDash_f(0); }
+	public override void Dispose() { mainData.setSingleButtonDash_f(0); base.Dispose(); }
 	inputManager input;
 	GameObject popup;
 
@@ -30,13 +34,33 @@ public class J07ControlsTest : EngineTest
 			labels.axisLeft_v = menu.transform.Find("Left").gameObject;
 			labels.axisRight_v = menu.transform.Find("Right").gameObject;
 			foreach (Transform item in menu.transform) Host.NewUIObject("txt").AddComponent<Text>().transform.parent = item;
-			mainChangeController change = menu.gameObject.AddComponent<mainChangeController>();
-			change.inputManager_s = input;
-			change.audioSelect_v = change.audioConfirm_v = Scenes.SoundPrefab("somConfirma", 0.2f);
-			change.pressToAction_v = Host.NewUIObject("pressAKey");
-			change.pressToAction_v.SetActive(false);
-			change.dashMode_v = Host.NewUIObject("dashMode");
-			change.dashMode_v.SetActive(false);
+			// The dash mode panel beside it: double tap, or a button whose label is the Dash item's.
+			dash = Menus.Menu("dashMode", options.transform, "DoubleTap", "DoubleTap", "Button");
+			Menus.Tag(dash, "input");
+			dash.gameObject.SetActive(false);
+			startConfigEnableMenu reopen = dash.gameObject.AddComponent<startConfigEnableMenu>();
+			reopen.scrActive_v = new MonoBehaviour[] { dash };
+			reopen.objActive_v = reopen.objInative_v = new GameObject[0];
+			reopen.scrInactive_v = new MonoBehaviour[0];
+			reopen.playAnimation_v = new Animation[0];
+			GameObject press = Host.NewUIObject("pressAKey");
+			press.SetActive(false);
+			foreach (controleDeMenu m in new[] { menu, dash })
+			{
+				mainChangeController change = m.gameObject.AddComponent<mainChangeController>();
+				change.inputManager_s = input;
+				change.audioSelect_v = change.audioConfirm_v = Scenes.SoundPrefab("somConfirma", 0.2f);
+				change.pressToAction_v = press;
+				change.dashMode_v = dash.gameObject;
+				change.reconfigOnStart_v = m == dash;
+			}
+			foreach (Transform item in dash.transform)
+			{
+				GameObject txt = Host.NewUIObject("txt");
+				txt.transform.parent = item;
+				txt.AddComponent<Text>();
+				txt.AddComponent<apontGameObject>().target_v = menu.transform.Find("Dash/txt").gameObject;
+			}
 
 			popup = Host.NewUIObject("popup");
 			cancelActionForButton close = popup.AddComponent<cancelActionForButton>();
@@ -119,6 +143,37 @@ public class J07ControlsTest : EngineTest
 		Assert.Equal("A", Label(menu, "Left").text);
 		Assert.Equal(KeyCode.Joystick1Button9, input.getCodeKeyJoyPad_f("Jump"));
 		Assert.Equal(KeyCode.UpArrow, input.getCodeKeyBoard_f("Jump"));
+		NoErrors();
+	}
+
+	[Fact]
+	public void DashTakesAButtonOrADoubleTap()
+	{
+		Layout("Dash");
+		Text label = Label(menu, "Dash");
+		Assert.Equal("Double Tap", label.text);
+		for (int mode = 0; mode < 2; mode++)
+		{
+			Host.TapButton("Select");
+			Host.RunSeconds(0.3f);
+			Assert.True(dash.gameObject.activeSelf);
+			Menus.Axis("VerticalMenu", mode == 0 ? -1 : 1);
+			Host.RunSeconds(0.3f);
+			Host.TapButton("Select");
+			Host.RunSeconds(0.3f);
+			Assert.False(dash.gameObject.activeSelf);
+			if (mode == 1) break;
+			Host.Tap(KeyCode.F);
+			Host.RunSeconds(0.6f);
+			Assert.Equal("F", label.text);
+			Assert.Equal("F", PlayerPrefs.GetString("keyboard_7"));
+			Assert.Equal(1, PlayerPrefs.GetInt("singleButtonDash"));
+			Assert.Equal(KeyCode.F, input.getCodeKeyBoard_f("Dash"));
+			Assert.True(menu.enabled);
+		}
+		Assert.Equal("Double Tap", label.text);
+		Assert.Equal(0, PlayerPrefs.GetInt("singleButtonDash"));
+		Assert.True(menu.enabled);
 		NoErrors();
 	}
 }
