@@ -25,6 +25,15 @@ public static class GamePlayScene
 		Host.LoadScene("gamePlay");
 	}
 
+	// An enemy's death as the enemies' own code (J18) does it: drop, count, and a new spawn request.
+	public static void Kill(GameObject enemy)
+	{
+		enemy.GetComponent<dropItem>().drop_f();
+		Object.Destroy(enemy);
+		Main.enemiesCount_v[0]--;
+		Main.addEnemie_f(0);
+	}
+
 	static GameObject Obj(string name, string tag = "Untagged", Transform parent = null, bool ui = false)
 	{
 		GameObject g = ui ? Host.NewUIObject(name) : new GameObject(name);
@@ -96,6 +105,7 @@ public static class GamePlayScene
 		nextWaveUpdateTxt next = waveText.AddComponent<nextWaveUpdateTxt>();
 		GameObject waveBarr = Obj("waveCounterBarr", "xpowerFill", canvas, true);
 		waveBarr.AddComponent<Animator>();
+		((RectTransform)waveBarr.transform).sizeDelta = new Vector2(180.7f, 20);
 		waveCounterBarr wcb = waveBarr.AddComponent<waveCounterBarr>();
 		wcb.nextWaveUpdate_s = next;
 		wcb.txtWave_v = Label("txtWave", canvas, "1");
@@ -162,6 +172,7 @@ public static class GamePlayScene
 			Wave.eventuais[w] = new waveControll.dataEventuais { enemies = new[] { new waveControll.Enemies { tempoEn = eventual[w] } } };
 		}
 		Wave.inimigoDestruido_v = new string[quota.Length];
+		for (int w = 0; w < quota.Length; w++) Wave.inimigoDestruido_v[w] = "";
 		Wave.eventuaisDestroyCondition_v = new bool[quota.Length];
 		Wave.waveBackRotateActive_v = 100;
 		waveObj.SetActive(false);

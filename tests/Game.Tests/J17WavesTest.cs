@@ -1,0 +1,46 @@
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class J17WavesTest : EngineTest
+{
+	static GameObject[] Enemies() { return GameObject.FindGameObjectsWithTag("enemie"); }
+
+	[Fact]
+	public void KillingTheQuotaAdvancesTheWaveAndSaves()
+	{
+		GamePlayScene.Load(new[] { 3, 5 }, new[] { 2, 3 }, new[] { new int[0], new int[0] });
+		mainGamePlay main = GamePlayScene.Main;
+		waveControll wave = GamePlayScene.Wave;
+		Host.RunSeconds(6);
+		Assert.Equal(2, Enemies().Length);
+		Assert.Equal("1", GameObject.Find("txtWave").GetComponent<Text>().text);
+		Assert.Equal("0:01", GameObject.Find("txtTime").GetComponent<Text>().text);
+
+		foreach (GameObject e in Enemies()) GamePlayScene.Kill(e);
+		Host.RunSeconds(2);
+		Assert.Equal(4, main.getMp_f());
+		Assert.Equal(0, wave.getAtualWave_f());
+		Assert.Equal(2, Enemies().Length);   // respawned before the quota was passed
+		GamePlayScene.Kill(Enemies()[0]);
+		Host.RunSeconds(0.2f);
+		Assert.Equal(1, wave.getAtualWave_f());
+		Assert.Equal(3, main.maxEnemies_v[0]);
+		Host.RunSeconds(4);
+		Assert.Equal(3, Enemies().Length);
+		Assert.Equal(1, PlayerPrefs.GetInt("wave"));
+		Assert.InRange(PlayerPrefs.GetInt("mp"), 4, 6);   // saved 0.5 s after, while the last orbs fly
+		Assert.Equal("2", GameObject.Find("txtWave").GetComponent<Text>().text);
+		// The bar starts full at the save; the last kill's orbs taken after it are steps of the new quota, 5.
+		Assert.Equal(6, main.getMp_f());
+		Assert.Equal(180.7f * (5 - 6 + PlayerPrefs.GetInt("mp")) / 5, GameObject.Find("waveCounterBarr").transform.localPosition.x, 2);
+
+		main.showUpdateSkills_f(0);   // the pause menu, as the Menu key (playerControll) opens it
+		Assert.True(main.updateSkills_v.activeSelf);
+		Assert.Equal(0f, Time.timeScale);
+		main.showUpdateSkills_f(0);
+		Assert.False(main.updateSkills_v.activeSelf);
+		Assert.Equal(1f, Time.timeScale);
+		NoErrors();
+	}
+}
