@@ -342,7 +342,8 @@ public class waveControll : MonoBehaviour {
 			
 			if (atualWaveNum_v == waveBackRotateActive_v)
 			{
-				backRotate_v.enabled = true;
+				if (backRotate_v)
+					backRotate_v.enabled = true;
 			}
 			addEventuais ();
 			addInsertos ();
@@ -444,7 +445,8 @@ public class waveControll : MonoBehaviour {
 				{
 					for (int j = 0; j < eventuais[atualWaveNum_v].enemies[i].tempoEn.Length; j++)
 					{
-						StartCoroutine (addEvenuaisNumerator_f (i, j));
+						eventuaisR_v.Add (addEvenuaisNumerator_f (i, j));
+						StartCoroutine (eventuaisR_v [eventuaisR_v.Count - 1]);
 						quantEventual_v ++;
 					}
 				}
@@ -452,11 +454,13 @@ public class waveControll : MonoBehaviour {
 		}
 	}
 	
+	private List<IEnumerator> eventuaisR_v = new List<IEnumerator> ();
+
 	public void zeraEventuais_f ()
 	{
-		// A name-based stop has no effect on coroutines started from an IEnumerator value, so
-		// timers that are already scheduled keep running.
-		StopCoroutine ("addEvenuaisNumerator_f");
+		foreach (IEnumerator e in eventuaisR_v)
+			StopCoroutine (e);
+		eventuaisR_v.Clear ();
 		quantEventual_v = 0;
 	}
 	

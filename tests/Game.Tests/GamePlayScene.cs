@@ -174,7 +174,6 @@ public static class GamePlayScene
 		Wave.inimigoDestruido_v = new string[quota.Length];
 		for (int w = 0; w < quota.Length; w++) Wave.inimigoDestruido_v[w] = "";
 		Wave.eventuaisDestroyCondition_v = new bool[quota.Length];
-		Wave.waveBackRotateActive_v = 100;
 		waveObj.SetActive(false);
 		Main.waveC_s = new[] { Wave };
 

@@ -43,4 +43,39 @@ public class J17WavesTest : EngineTest
 		Assert.Equal(1f, Time.timeScale);
 		NoErrors();
 	}
+
+	// Kills the field, lets the orbs pass the quota, then kills the one respawned before it.
+	static void PassWave()
+	{
+		foreach (GameObject e in Enemies()) GamePlayScene.Kill(e);
+		Host.RunSeconds(2);
+		GamePlayScene.Kill(Enemies()[0]);
+		Host.RunSeconds(4);
+	}
+
+	[Fact]
+	public void ANewWaveCancelsTheOldWavesEventualEnemies()
+	{
+		GamePlayScene.Load(new[] { 1, 50 }, new[] { 1, 0 }, new[] { new[] { 15 }, new int[0] });
+		Host.RunSeconds(6);
+		Assert.Equal(1, GamePlayScene.Wave.getQuantEventual_f());
+		PassWave();
+		Assert.Equal(1, GamePlayScene.Wave.getAtualWave_f());
+		Host.RunSeconds(15);
+		Assert.Empty(Enemies());
+		NoErrors();
+	}
+
+	[Fact]
+	public void TheLastWaveWrapsToTheFirst()
+	{
+		GamePlayScene.Load(new[] { 1 }, new[] { 1 }, new[] { new int[0] });
+		Host.RunSeconds(6);
+		PlayerPrefs.SetInt("wave", 7);
+		PassWave();
+		Assert.Equal(0, GamePlayScene.Wave.getAtualWave_f());
+		Assert.Equal(0, PlayerPrefs.GetInt("wave"));
+		Assert.Single(Enemies());
+		NoErrors();
+	}
 }
