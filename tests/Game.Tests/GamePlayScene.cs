@@ -251,6 +251,12 @@ public static class GamePlayScene
 		GameObject attack2 = Item(shop.transform, "++Attack", price * 2, new[] { link }, links.activeConnection_v);
 		attack2.GetComponent<itemControle>().esquerda_v = "+Attack";
 
+		for (int n = 1; n <= 2; n++)
+		{
+			indicadorAtributo icon = Picture("attackIcon" + n, shop.transform).gameObject.AddComponent<indicadorAtributo>();
+			icon.attack_v = true; icon.myNum_v = n; icon.mainData_s = Data;
+		}
+
 		upgradeAvaliable up = shop.AddComponent<upgradeAvaliable>();
 		up.mainData_s = Data;
 		up.precos_v = new[] { attack.transform.Find("txtPreco").GetComponent<Text>(), attack2.transform.Find("txtPreco").GetComponent<Text>() };

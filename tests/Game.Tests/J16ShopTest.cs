@@ -17,6 +17,7 @@ public class J16ShopTest : EngineTest
 		main.showUpdateSkills_f(0);   // as the Menu key (playerControll) does
 		Host.RunFrames(15);
 		Assert.Equal(0f, Time.timeScale);
+		Assert.True(GameObject.Find("++Attack").GetComponent<itemControle>().inativo_v);
 		Select();
 		Assert.True(GamePlayScene.Proposal.activeSelf);
 		Assert.Equal("2", GamePlayScene.Proposal.transform.Find("txtPreco").GetComponent<Text>().text);
@@ -43,6 +44,25 @@ public class J16ShopTest : EngineTest
 		Host.RunFrames(1);
 		Assert.False(GamePlayScene.Shop.activeSelf);
 		Assert.Equal(1f, Time.timeScale);
+		NoErrors();
+	}
+
+	[Fact]
+	public void ASavedSkillShowsItsItemBoughtItsLinkLitAndItsIcon()
+	{
+		PlayerPrefs.SetInt("attack", 1);
+		GamePlayScene.Load(new[] { 10 }, new[] { 0 }, new[] { new int[0] });
+		Host.RunFrames(2);
+		GamePlayScene.Main.showUpdateSkills_f(0);
+		Host.RunFrames(2);
+		Assert.False(GameObject.Find("++Attack").GetComponent<itemControle>().inativo_v);
+		GameObject attack = GameObject.Find("+Attack");
+		Assert.True(attack.GetComponent<checkItemPosse>().getItemComprado_f());
+		Assert.False(attack.transform.Find("txtPreco").gameObject.activeSelf);
+		Assert.Equal("comprado", attack.transform.Find("sprite").GetComponent<Image>().sprite.name);
+		Assert.Equal("on", GameObject.Find("link").GetComponent<Image>().sprite.name);
+		Assert.True(GameObject.Find("attackIcon1").GetComponent<Image>().enabled);
+		Assert.False(GameObject.Find("attackIcon2").GetComponent<Image>().enabled);
 		NoErrors();
 	}
 }
