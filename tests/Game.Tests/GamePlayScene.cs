@@ -210,32 +210,21 @@ public static class GamePlayScene
 		hero.playerC_s.enabled = false;
 		hero.playerC_s.malhaGeoPlayer_v = Obj("malha", "Untagged", p.transform);
 		Obj("VisualsGeo_grp", "Untagged", hero.playerC_s.malhaGeoPlayer_v.transform);
-		hero.lifesGr_v = new GameObject[0];
-		hero.lifesPluss_v = new GameObject[0];
+		hero.lifesGr_v = new GameObject[6];
+		for (int n = 0; n < 6; n++) hero.lifesGr_v[n] = Obj("heart" + n, "Untagged", p.transform);
+		hero.lifesPluss_v = new GameObject[3];
+		for (int n = 0; n < 3; n++) { hero.lifesPluss_v[n] = Obj("heartPluss" + n, "Untagged", p.transform); hero.lifesPluss_v[n].SetActive(false); }
 		hero.audioMpCollect_v = Scenes.SoundPrefab("somMp", 0.2f);
 		hero.audioPpCollect_v = Scenes.SoundPrefab("somPp", 0.2f);
 	}
 
-	// The upgrade shop: a "+Attack" item and a "++Attack" item linked to it, and the proposal panel.
+	// The upgrade shop: "+Attack", "++Attack" linked to it, "+Resistance" in three tiers below
+	// "+Attack", and the two proposal panels (the second for +Resistance).
 	static GameObject BuildShop(Transform canvas, int price)
 	{
 		GameObject shop = Obj("UpgradesLabel", "Untagged", canvas, true);
-		Proposal = Obj("propostaCompra", "Untagged", canvas, true);
 		controleDeMenu menu = shop.AddComponent<controleDeMenu>();
-		controleDeMenu prop = Proposal.AddComponent<controleDeMenu>();
-		foreach (controleDeMenu m in new[] { menu, prop })
-		{
-			m.itens_v = new GameObject[0];
-			m.activeOnClick_v = new[] { Proposal };
-			m.changeColorImageOnclick_v = new Image[0];
-			m.audioSelect_v = Scenes.SoundPrefab("somSelect", 0.1f);
-			m.audioConfirm_v = Scenes.SoundPrefab("somConfirm", 0.1f);
-			m.audioCancel_v = Scenes.SoundPrefab("somCancel", 0.1f);
-			m.propostaCompra1_v = m.propostaCompra2_v = Proposal;
-		}
-		menu.selecaoPadrao_v = "+Attack";
-		prop.selecaoPadrao_v = "Cancel";
-		prop.acriveOtherControleMenu_s = menu;
+		Menu(menu, "+Attack");
 		shop.AddComponent<cancelMenuGame>();
 
 		GameObject lines = Obj("connections", "updateLabel", shop.transform, true);
@@ -248,8 +237,17 @@ public static class GamePlayScene
 
 		GameObject attack = Item(shop.transform, "+Attack", price, new Image[0], links.activeConnection_v);
 		attack.GetComponent<itemControle>().direita_v = "++Attack";
+		attack.GetComponent<itemControle>().baixo_v = "+Resistance";
 		GameObject attack2 = Item(shop.transform, "++Attack", price * 2, new[] { link }, links.activeConnection_v);
 		attack2.GetComponent<itemControle>().esquerda_v = "+Attack";
+		GameObject resistance = Item(shop.transform, "+Resistance", price, new Image[0], links.activeConnection_v);
+		resistance.GetComponent<itemControle>().cima_v = "+Attack";
+		for (int n = 2; n <= 3; n++)
+		{
+			Label("txtPreco" + n, resistance.transform, "0");
+			Label("Easy_txtPreco" + n, resistance.transform, (price * n).ToString());
+		}
+		for (int n = 1; n <= 3; n++) Picture("gr", Obj("pt" + n, "Untagged", resistance.transform, true).transform).enabled = false;
 
 		for (int n = 1; n <= 2; n++)
 		{
@@ -260,21 +258,55 @@ public static class GamePlayScene
 		upgradeAvaliable up = shop.AddComponent<upgradeAvaliable>();
 		up.mainData_s = Data;
 		up.precos_v = new[] { attack.transform.Find("txtPreco").GetComponent<Text>(), attack2.transform.Find("txtPreco").GetComponent<Text>() };
-		up.checkPreco_s = new[] { attack.GetComponent<checkItemPosse>(), attack2.GetComponent<checkItemPosse>() };
+		up.checkPreco_s = new[] { attack.GetComponent<checkItemPosse>(), attack2.GetComponent<checkItemPosse>(), resistance.GetComponent<checkItemPosse>() };
+		// The proposals come after the shop's items: the shop is back on in the frame of a purchase.
+		Proposal = BuildProposal(canvas, "propostaCompra", menu);
+		menu.propostaCompra1_v = Proposal;
+		menu.propostaCompra2_v = BuildProposal(canvas, "propostaCompra2", menu);
+		menu.activeOnClick_v = new[] { Proposal };
+		foreach (GameObject g in new[] { Proposal, menu.propostaCompra2_v })
+		{
+			g.GetComponent<controleDeMenu>().propostaCompra1_v = Proposal;
+			g.GetComponent<controleDeMenu>().propostaCompra2_v = menu.propostaCompra2_v;
+		}
+		propostaCompraResist resist = menu.propostaCompra2_v.AddComponent<propostaCompraResist>();
+		resist.cm_s = menu.propostaCompra2_v.GetComponent<controleDeMenu>();
+		resist.child_v = new GameObject[3];
+		for (int n = 0; n < 3; n++) resist.child_v[n] = Obj("resistIcon" + n, "Untagged", menu.propostaCompra2_v.transform, true);
+		shop.SetActive(false);
+		return shop;
+	}
 
-		Label("txtPreco", Proposal.transform);
-		Picture("mp", Proposal.transform);
-		Picture("espacoPreco", Proposal.transform);
-		Label("txtDescription", Proposal.transform);
-		GameObject cancel = Item(Proposal.transform, "Cancel", -1, null, null);
-		GameObject upgrade = Item(Proposal.transform, "Upgrade", -1, null, null);
+	static void Menu(controleDeMenu m, string first)
+	{
+		m.selecaoPadrao_v = first;
+		m.itens_v = new GameObject[0];
+		m.activeOnClick_v = new GameObject[0];
+		m.changeColorImageOnclick_v = new Image[0];
+		m.audioSelect_v = Scenes.SoundPrefab("somSelect", 0.1f);
+		m.audioConfirm_v = Scenes.SoundPrefab("somConfirm", 0.1f);
+		m.audioCancel_v = Scenes.SoundPrefab("somCancel", 0.1f);
+	}
+
+	// A purchase proposal: the price, its description, and the Cancel and Upgrade buttons.
+	static GameObject BuildProposal(Transform canvas, string name, controleDeMenu shop)
+	{
+		GameObject panel = Obj(name, "Untagged", canvas, true);
+		controleDeMenu prop = panel.AddComponent<controleDeMenu>();
+		Menu(prop, "Cancel");
+		prop.acriveOtherControleMenu_s = shop;
+		Label("txtPreco", panel.transform);
+		Picture("mp", panel.transform);
+		Picture("espacoPreco", panel.transform);
+		Label("txtDescription", panel.transform);
+		GameObject cancel = Item(panel.transform, "Cancel", -1, null, null);
+		GameObject upgrade = Item(panel.transform, "Upgrade", -1, null, null);
 		Obj("dark", "Untagged", upgrade.transform, true);
 		cancel.GetComponent<itemControle>().direita_v = "Upgrade";
 		upgrade.GetComponent<itemControle>().esquerda_v = "Cancel";
-		cancel.GetComponent<itemControle>().innactiveOnClick_v = upgrade.GetComponent<itemControle>().innactiveOnClick_v = new[] { Proposal };
-		shop.SetActive(false);
-		Proposal.SetActive(false);
-		return shop;
+		cancel.GetComponent<itemControle>().innactiveOnClick_v = upgrade.GetComponent<itemControle>().innactiveOnClick_v = new[] { panel };
+		panel.SetActive(false);
+		return panel;
 	}
 
 	// A menu item; shop items carry their prices, the bought look and their connections.

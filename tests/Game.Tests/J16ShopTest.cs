@@ -4,7 +4,7 @@ using Xunit;
 
 public class J16ShopTest : EngineTest
 {
-	static void Move(float x) { Host.SetAxis("HorizontalMenu", x); Host.RunFrames(1); Host.SetAxis("HorizontalMenu", 0); Host.RunFrames(15); }
+	static void Move(float x, string axis = "HorizontalMenu") { Host.SetAxis(axis, x); Host.RunFrames(1); Host.SetAxis(axis, 0); Host.RunFrames(15); }
 	static void Select() { Host.TapButton("Select"); Host.RunFrames(15); }
 
 	[Fact]
@@ -63,6 +63,35 @@ public class J16ShopTest : EngineTest
 		Assert.Equal("on", GameObject.Find("link").GetComponent<Image>().sprite.name);
 		Assert.True(GameObject.Find("attackIcon1").GetComponent<Image>().enabled);
 		Assert.False(GameObject.Find("attackIcon2").GetComponent<Image>().enabled);
+		NoErrors();
+	}
+
+	[Fact]
+	public void ResistanceIsBoughtInThreeTiersThroughItsOwnProposal()
+	{
+		PlayerPrefs.SetInt("mp", 20);
+		GamePlayScene.Load(new[] { 10 }, new[] { 0 }, new[] { new int[0] });
+		Host.RunFrames(2);
+		GamePlayScene.Main.showUpdateSkills_f(0);
+		Host.RunFrames(15);
+		Move(-1, "VerticalMenu");
+		Transform item = GameObject.Find("+Resistance").transform;
+		for (int tier = 1; tier <= 3; tier++)
+		{
+			Select();
+			GameObject proposal = GameObject.Find("propostaCompra2");
+			Assert.Equal((2 * tier).ToString(), proposal.transform.Find("txtPreco").GetComponent<Text>().text);
+			Assert.Equal(tier > 1, proposal.transform.Find("resistIcon" + (tier - 2 < 0 ? 0 : tier - 2)).gameObject.activeSelf);
+			Move(1);
+			Select();
+			Assert.Equal(tier, mainData.getResistenciaNum_f());
+			Assert.True(item.Find("pt" + tier + "/gr").GetComponent<Image>().enabled);
+			Host.RunFrames(20);
+			Assert.False(proposal.activeSelf);
+		}
+		Assert.Equal(20 - 2 - 4 - 6, GamePlayScene.Main.getMp_f());
+		Assert.True(item.GetComponent<checkItemPosse>().getItemComprado_f());
+		Assert.True(GameObject.Find("heartPluss2").activeSelf);
 		NoErrors();
 	}
 }
