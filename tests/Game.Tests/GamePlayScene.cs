@@ -16,9 +16,9 @@ public static class GamePlayScene
 
 	// Loads the stage: quota[w] MP ends wave w, fixos[w] enemies of type 0 stay on the field,
 	// eventual[w] seconds at which an eventual enemy comes.
-	public static void Load(int[] quota, int[] fixos, int[][] eventual, int price = 2)
+	public static void Load(int[] quota, int[] fixos, int[][] eventual, int price = 2, int mode = 2)
 	{
-		mainData.setDifficulty_f(0); mainData.setMode_f(2);
+		mainData.setDifficulty_f(0); mainData.setMode_f(mode);
 		mainData.setResistenciaNum_f(0); mainData.setChildNum_f(0);
 		PlayerPrefs.SetInt("primeiroMenuGamePlay", 1);
 		Host.SceneLayout = s => Build(quota, fixos, eventual, price);
@@ -153,7 +153,10 @@ public static class GamePlayScene
 		Main.screenRed_v = Obj("screenRed"); Main.screenRed_v.SetActive(false);
 		Main.gameOver_v = Obj("gameOver"); Main.gameOver_v.SetActive(false);
 		Main.objInativadorDeControle_v = Obj("inativador"); Main.objInativadorDeControle_v.SetActive(false);
-		Main.addEnemie_v = Obj("addEnemie", "Untagged", canvas, true); Main.addEnemie_v.SetActive(false);
+		Main.addEnemie_v = Obj("addEnemie", "Untagged", canvas, true);
+		Text count = Label("countEnemie0", Main.addEnemie_v.transform, "0");
+		foreach (string b in new[] { "+", "-" }) Obj(b, "Untagged", count.transform, true).AddComponent<buttonAddEnemie>().mainData_s = Data;
+		Main.addEnemie_v.SetActive(false);
 		Main.updateSkillsSombra_v = Obj("sombra", "Untagged", canvas, true); Main.updateSkillsSombra_v.SetActive(false);
 		wcb.main_s = Main;
 		notiLook noti = mainObj.AddComponent<notiLook>();

@@ -35,6 +35,8 @@ public class J17WavesTest : EngineTest
 		Assert.Equal(6, main.getMp_f());
 		Assert.Equal(180.7f * (5 - 6 + PlayerPrefs.GetInt("mp")) / 5, GameObject.Find("waveCounterBarr").transform.localPosition.x, 2);
 
+		main.showAddEnemie_f();   // the EnemyMenu key (playerControll): test mode only
+		Assert.False(main.addEnemie_v.activeSelf);
 		main.showUpdateSkills_f(0);   // the pause menu, as the Menu key (playerControll) opens it
 		Assert.True(main.updateSkills_v.activeSelf);
 		Assert.Equal(0f, Time.timeScale);
@@ -75,6 +77,49 @@ public class J17WavesTest : EngineTest
 		PassWave();
 		Assert.Equal(0, GamePlayScene.Wave.getAtualWave_f());
 		Assert.Equal(0, PlayerPrefs.GetInt("wave"));
+		Assert.Single(Enemies());
+		NoErrors();
+	}
+
+	[Fact]
+	public void TheEnemyMenuOfTestModeSetsHowManyEnemiesComeWhilePaused()
+	{
+		PlayerPrefs.SetFloat("volumeMusic", 0.8f);
+		GamePlayScene.Load(new[] { 1 }, new[] { 0 }, new[] { new int[0] }, mode: 1);
+		mainGamePlay main = GamePlayScene.Main;
+		Host.RunSeconds(6);
+		Assert.Empty(Enemies());
+		main.showAddEnemie_f();
+		Host.RunFrames(1);
+		Assert.Equal(0f, Time.timeScale);
+		Assert.Equal(0.4f, main.music_s.source_v.volume, 3);
+		buttonAddEnemie plus = GameObject.Find("+").GetComponent<buttonAddEnemie>(), minus = GameObject.Find("-").GetComponent<buttonAddEnemie>();
+		plus.addEnemie_f(0); plus.addEnemie_f(0); plus.addEnemie_f(0); minus.addEnemie_f(0);   // the buttons' clicks
+		Assert.Equal("2", GameObject.Find("countEnemie0").GetComponent<Text>().text);
+		Assert.Equal(2, main.maxEnemies_v[0]);
+		main.showUpdateSkills_f(0);
+		Assert.False(main.updateSkills_v.activeSelf);
+		Host.RunSeconds(2);
+		Assert.Empty(Enemies());
+		main.showAddEnemie_f();
+		Assert.False(main.addEnemie_v.activeSelf);
+		Assert.Equal(1f, Time.timeScale);
+		Assert.Equal(0.8f, main.music_s.source_v.volume, 3);
+		Host.RunSeconds(1.1f);
+		Assert.Equal(3, Enemies().Length);
+		NoErrors();
+	}
+
+	[Fact]
+	public void WithNoModeChosenTheGuiWaveModeButtonStartsTheWaves()
+	{
+		GamePlayScene.Load(new[] { 1 }, new[] { 1 }, new[] { new int[0] }, mode: 0);
+		Host.RunSeconds(1);
+		Host.Click("Wave mode");
+		Host.RunFrames(1);
+		Assert.Equal(2, GamePlayScene.Main.getMode_f());
+		Assert.True(GamePlayScene.Data.getWaveModeStarted_f());
+		Host.RunSeconds(5);
 		Assert.Single(Enemies());
 		NoErrors();
 	}
