@@ -16,12 +16,12 @@ public static class GamePlayScene
 
 	// Loads the stage: quota[w] MP ends wave w, fixos[w] enemies of type 0 stay on the field,
 	// eventual[w] seconds at which an eventual enemy comes.
-	public static void Load(int[] quota, int[] fixos, int[][] eventual, int price = 2, int mode = 2)
+	public static void Load(int[] quota, int[] fixos, int[][] eventual, int price = 2, int mode = 2, bool search = false)
 	{
 		mainData.setDifficulty_f(0); mainData.setMode_f(mode);
 		mainData.setResistenciaNum_f(0); mainData.setChildNum_f(0);
 		PlayerPrefs.SetInt("primeiroMenuGamePlay", 1);
-		Host.SceneLayout = s => Build(quota, fixos, eventual, price);
+		Host.SceneLayout = s => { Build(quota, fixos, eventual, price); if (search) Searching(); };
 		Host.LoadScene("gamePlay");
 	}
 
@@ -185,6 +185,23 @@ public static class GamePlayScene
 		Main.updateSkills_v = Shop;
 	}
 
+	// The enemy searches its place on the planet before it appears (sorteiaPosicao).
+	static void Searching()
+	{
+		Enemy.tag = "Untagged";
+		Enemy.AddComponent<BoxCollider>();
+		Enemy.AddComponent<Rigidbody>();
+		gravidade g = Enemy.AddComponent<gravidade>();
+		sorteiaPosicao search = Enemy.AddComponent<sorteiaPosicao>();
+		search.mainModel_v = Obj("model", "Untagged", Enemy.transform);
+		search.myTagAtivo_v = "enemie";
+		search.objMyLayerSet_v = new[] { Enemy };
+		search.numMyLayer_v = new[] { 9 };
+		search.enableCollidersOnApear = new Collider[0];
+		search.activeOnApear_v = new GameObject[0];
+		search.velEscolheP = 50;
+	}
+
 	static GameObject Orb(string name)
 	{
 		GameObject orb = Host.MakePrefab(Obj(name + "Orb", name));
@@ -206,6 +223,7 @@ public static class GamePlayScene
 	{
 		GameObject p = Obj("player", "Player");
 		p.transform.position = new Vector3(0, 2, -8);
+		p.AddComponent<BoxCollider>();
 		player hero = p.AddComponent<player>();
 		hero.mainData_s = Data;
 		hero.main_s = Main;

@@ -26,6 +26,10 @@ public class J17WavesTest : EngineTest
 		Host.RunSeconds(0.2f);
 		Assert.Equal(1, wave.getAtualWave_f());
 		Assert.Equal(3, main.maxEnemies_v[0]);
+		Text last = GameObject.Find("txtLastTime").GetComponent<Text>();
+		Assert.True(last.enabled);   // the wave's time stays shown while the clock restarts
+		Assert.Matches("^0:0[1-9]$", last.text);
+		Assert.Equal("0:00", GameObject.Find("txtTime").GetComponent<Text>().text);
 		Host.RunSeconds(4);
 		Assert.Equal(3, Enemies().Length);
 		Assert.Equal(1, PlayerPrefs.GetInt("wave"));
@@ -122,5 +126,46 @@ public class J17WavesTest : EngineTest
 		Host.RunSeconds(5);
 		Assert.Single(Enemies());
 		NoErrors();
+	}
+
+	[Fact]
+	public void ASpawnedEnemySearchesItsPlaceHiddenThenAppears()
+	{
+		GamePlayScene.Load(new[] { 10 }, new[] { 1 }, new[] { new int[0] }, search: true);
+		GameObject e = null;
+		for (int i = 0; i < 500 && !e; i++) { Host.RunFrames(1); e = GameObject.Find("enemieA(Clone)"); }
+		Host.RunFrames(2);
+		Assert.Equal(20, e.layer);
+		Assert.Equal("Untagged", e.tag);
+		Assert.False(e.transform.Find("model").gameObject.activeSelf);
+		Assert.NotEqual(0f, e.rigidbody.velocity.magnitude);
+		Host.RunSeconds(7);
+		Assert.Equal("enemie", e.tag);
+		Assert.Equal(9, e.layer);
+		Assert.True(e.transform.Find("model").gameObject.activeSelf);
+		Assert.Null(e.GetComponent<sorteiaPosicao>());
+		Assert.Null(e.GetComponent<Rigidbody>());
+		Assert.Null(e.GetComponent<gravidade>());
+		NoErrors();
+	}
+
+	[Fact]
+	public void AlingLaysItsChildrenInRows()
+	{
+		aling rows = null;
+		Host.Layout(() =>
+		{
+			rows = new GameObject("buttons").AddComponent<aling>();
+			for (int i = 0; i < 4; i++) new GameObject("b" + i).transform.parent = rows.transform;
+			rows.objs_v = new GameObject[0];
+			rows.autoSetObjs_v = true;
+			rows.initialPosition_v = new Vector3(-10, 5, 0);
+			rows.maxXUnity_v = 3;
+			rows.distanceX_v = 10;
+			rows.distanceY_v = 4;
+		});
+		Host.RunFrames(1);
+		Assert.Equal(new Vector3(10, 5, 0), rows.transform.GetChild(2).localPosition);
+		Assert.Equal(new Vector3(-10, 1, 0), rows.transform.GetChild(3).localPosition);
 	}
 }
