@@ -26,6 +26,44 @@ public class J15DropsTest : EngineTest
 		Assert.Equal("002", main.txtMpCount_v.text);
 		Assert.Equal(1f / 35, main.getPp_f(), 4);
 		Assert.Equal("upgradeAvaliable", GameObject.Find("mpCounterPisca").GetComponent<Animator>().CurrentState);
+		Assert.Equal(180.7f * 8 / 10, GameObject.Find("waveCounterBarr").transform.localPosition.x, 2);   // the wave bar: 2 of 10 steps
+		Host.RunSeconds(3);
+		Assert.Null(GameObject.Find("upgradeAvaliable"));   // the flash's notice goes after 3 s
+		NoErrors();
+	}
+
+	[Fact]
+	public void OverlappingOrbsPushApartAndAPowerUpDropReplacesTheOrbs()
+	{
+		GamePlayScene.Load(new[] { 10 }, new[] { 0 }, NoEventual);
+		Host.RunFrames(2);
+		GameObject a = null, b = null;
+		Host.Layout(() => { a = (GameObject)Object.Instantiate(GamePlayScene.Mp); b = (GameObject)Object.Instantiate(GamePlayScene.Mp); });
+		Host.RunFrames(3);
+		Assert.NotEqual(a.transform.position, b.transform.position);
+
+		GameObject crystal = Host.MakePrefab(new GameObject("powerCrystal"));
+		GameObject enemy = (GameObject)Object.Instantiate(GamePlayScene.Enemy);
+		enemy.GetComponent<dropItem>().powerUp_v = crystal;
+		enemy.GetComponent<dropItem>().drop_f();
+		Assert.NotNull(GameObject.Find("powerCrystal(Clone)"));
+		Assert.Equal(2, GameObject.FindGameObjectsWithTag("mp").Length);
+		NoErrors();
+	}
+
+	[Fact]
+	public void ThePpBarFillsInTheDifficultysPointsAndArmsTheHyperAttack()
+	{
+		GamePlayScene.Load(new[] { 10 }, new[] { 0 }, NoEventual);
+		mainGamePlay main = GamePlayScene.Main;
+		Host.RunFrames(2);
+		for (int i = 0; i < 34; i++) main.setPp_f();   // as 34 PP orbs do
+		Assert.False(main.getHyperAttackLoaded_f());
+		main.setPp_f();
+		Assert.True(main.getHyperAttackLoaded_f());
+		Assert.Equal("piscaBarra", main.barrPPScale_v.GetComponent<Animator>().CurrentState);
+		main.setPp_f();
+		Assert.Equal(1f, main.getPp_f());
 		NoErrors();
 	}
 }
