@@ -16,12 +16,12 @@ public static class GamePlayScene
 
 	// Loads the stage: quota[w] MP ends wave w, fixos[w] enemies of type 0 stay on the field,
 	// eventual[w] seconds at which an eventual enemy comes.
-	public static void Load(int[] quota, int[] fixos, int[][] eventual, int price = 2, int mode = 2, bool search = false)
+	public static void Load(int[] quota, int[] fixos, int[][] eventual, int price = 2, int mode = 2, bool search = false, int goldy = 1000)
 	{
 		mainData.setDifficulty_f(0); mainData.setMode_f(mode);
 		mainData.setResistenciaNum_f(0); mainData.setChildNum_f(0);
 		PlayerPrefs.SetInt("primeiroMenuGamePlay", 1);
-		Host.SceneLayout = s => { Build(quota, fixos, eventual, price); if (search) Searching(); };
+		Host.SceneLayout = s => { Build(quota, fixos, eventual, price, goldy); if (search) Searching(); };
 		Host.LoadScene("gamePlay");
 	}
 
@@ -49,7 +49,7 @@ public static class GamePlayScene
 	}
 	static Image Picture(string name, Transform parent) { return Obj(name, "Untagged", parent, true).AddComponent<Image>(); }
 
-	static void Build(int[] quota, int[] fixos, int[][] eventual, int price)
+	static void Build(int[] quota, int[] fixos, int[][] eventual, int price, int goldy)
 	{
 		Scenes.Camera();
 		Transform canvas = Scenes.Canvas().transform;
@@ -139,12 +139,17 @@ public static class GamePlayScene
 		Main = mainObj.AddComponent<mainGamePlay>();
 		Main.mainData_s = Data;
 		Main.inputManager_s = dataObj.GetComponent<inputManager>();
-		Main.maxEnemies_v = new int[1]; Main.enemiesCount_v = new int[1];
-		Main.timeStartEnemies_v = new[] { 1 }; Main.numMaxEnemies_v = new[] { 5 };
-		Main.ajustTimeApearEnemie_v = new float[1];
-		Main.enemiesStartPosition_v = new[] { new Vector3(0, 6, 0) };
-		Main.enemies_v = new[] { Enemy }; Main.enemiesEs_v = new GameObject[1];
-		Main.goldySecondsStart = 1000;
+		// Enemy type 0 and, in slot 17, the bonus carrier.
+		Main.maxEnemies_v = new int[18]; Main.enemiesCount_v = new int[18];
+		Main.timeStartEnemies_v = new int[18]; Main.timeStartEnemies_v[0] = 1;
+		Main.numMaxEnemies_v = new int[18]; Main.numMaxEnemies_v[0] = 5;
+		Main.ajustTimeApearEnemie_v = new float[18];
+		Main.enemiesStartPosition_v = new Vector3[18]; Main.enemiesStartPosition_v[0] = new Vector3(0, 6, 0);
+		Main.enemies_v = new GameObject[18]; Main.enemies_v[0] = Enemy;
+		Main.enemies_v[17] = Host.MakePrefab(Obj("carrier", "enemie"));
+		Main.enemies_v[17].AddComponent<myNum>();
+		Main.enemiesEs_v = new GameObject[18];
+		Main.goldySecondsStart = goldy;
 		Main.music_s = mpr;
 		Main.txtMpCount_v = GameObject.Find("txtMpCount").GetComponent<Text>();
 		Main.barrPPScale_v = ppBarr.transform;

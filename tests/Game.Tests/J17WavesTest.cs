@@ -5,6 +5,7 @@ using Xunit;
 public class J17WavesTest : EngineTest
 {
 	static GameObject[] Enemies() { return GameObject.FindGameObjectsWithTag("enemie"); }
+	static GameObject[] Fixed() { return System.Array.FindAll(Enemies(), e => e.GetComponent<myNum>().getMyNum_f() == 0); }
 
 	[Fact]
 	public void KillingTheQuotaAdvancesTheWaveAndSaves()
@@ -53,9 +54,9 @@ public class J17WavesTest : EngineTest
 	// Kills the field, lets the orbs pass the quota, then kills the one respawned before it.
 	static void PassWave()
 	{
-		foreach (GameObject e in Enemies()) GamePlayScene.Kill(e);
+		foreach (GameObject e in Fixed()) GamePlayScene.Kill(e);
 		Host.RunSeconds(2);
-		GamePlayScene.Kill(Enemies()[0]);
+		GamePlayScene.Kill(Fixed()[0]);
 		Host.RunSeconds(4);
 	}
 
@@ -167,5 +168,20 @@ public class J17WavesTest : EngineTest
 		Host.RunFrames(1);
 		Assert.Equal(new Vector3(10, 5, 0), rows.transform.GetChild(2).localPosition);
 		Assert.Equal(new Vector3(-10, 1, 0), rows.transform.GetChild(3).localPosition);
+	}
+
+	[Fact]
+	public void TheCarrierComesThreeSecondsEarlierInGamePlayAndDoesNotHoldTheWave()
+	{
+		GamePlayScene.Load(new[] { 1, 50 }, new[] { 3, 0 }, new[] { new int[0], new int[0] }, goldy: 5);
+		Host.RunSeconds(5.5f);
+		Assert.Equal(3, Enemies().Length);
+		Host.RunSeconds(0.6f);
+		GameObject carrier = GameObject.Find("carrier(Clone)");
+		Assert.Equal(17, carrier.GetComponent<myNum>().getMyNum_f());
+		PassWave();
+		Assert.Equal(1, GamePlayScene.Wave.getAtualWave_f());
+		Assert.True(carrier);
+		NoErrors();
 	}
 }
