@@ -30,6 +30,8 @@ public static class GamePlayScene
 	{
 		enemy.GetComponent<dropItem>().drop_f();
 		Object.Destroy(enemy);
+		if (enemy.GetComponent<tags>().tags_v[0] == "Eventual") Wave.decrementEventual_f();
+		if (enemy.GetComponent<myNum>().getFixApear_f()) return;
 		Main.enemiesCount_v[0]--;
 		Main.addEnemie_f(0);
 	}

@@ -63,13 +63,29 @@ public class J17WavesTest : EngineTest
 	[Fact]
 	public void ANewWaveCancelsTheOldWavesEventualEnemies()
 	{
-		GamePlayScene.Load(new[] { 1, 50 }, new[] { 1, 0 }, new[] { new[] { 15 }, new int[0] });
+		GamePlayScene.Load(new[] { 1, 50 }, new[] { 1, 0 }, new[] { new[] { 15 }, new[] { 5 } });
 		Host.RunSeconds(6);
 		Assert.Equal(1, GamePlayScene.Wave.getQuantEventual_f());
 		PassWave();
 		Assert.Equal(1, GamePlayScene.Wave.getAtualWave_f());
 		Host.RunSeconds(15);
-		Assert.Empty(Enemies());
+		Assert.Equal("Eventual", Assert.Single(Enemies()).GetComponent<tags>().tags_v[0]);   // only the new wave's own
+		NoErrors();
+	}
+
+	[Fact]
+	public void AWaveThatNeedsItsEventualEnemiesGoneHoldsUntilTheyAreKilled()
+	{
+		GamePlayScene.Load(new[] { 1, 50 }, new[] { 1, 0 }, new[] { new[] { 12 }, new int[0] });
+		GamePlayScene.Wave.eventuaisDestroyCondition_v[0] = true;
+		Host.RunSeconds(6);
+		PassWave();
+		Assert.Equal(0, GamePlayScene.Wave.getAtualWave_f());
+		Host.RunSeconds(6);
+		GameObject eventual = Assert.Single(Enemies(), e => e.GetComponent<myNum>().getFixApear_f());
+		GamePlayScene.Kill(eventual);
+		Host.RunSeconds(0.2f);
+		Assert.Equal(1, GamePlayScene.Wave.getAtualWave_f());
 		NoErrors();
 	}
 
