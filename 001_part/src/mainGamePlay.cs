@@ -506,16 +506,14 @@ public class mainGamePlay : MonoBehaviour
             achievments_s.notificacaoAch_f(2, null);
         }
         mp_v += evt;
-        // The tutorial hint fires the first time MP reaches exactly 4. The early return then also
-        // skips the rounding and upgrade check below while MP sits at 4.
+        // The tutorial hint fires the first time MP reaches exactly 4.
         if (mp_v == 4)
         {
-            if (getTutorial_f() >= 1)
+            if (getTutorial_f() < 1)
             {
-                return;
+                setTutorial_f(1);
+                instrGamePlay_f(2);
             }
-            setTutorial_f(1);
-            instrGamePlay_f(2);
 
         }
         // Formatting to "000" and parsing back leaves the value unchanged; negative values keep

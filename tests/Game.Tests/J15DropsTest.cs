@@ -66,4 +66,16 @@ public class J15DropsTest : EngineTest
 		Assert.Equal(1f, main.getPp_f());
 		NoErrors();
 	}
+
+	[Fact]
+	public void AnUpgradeOfFourMpFlashesAtFourAlsoAfterTheTutorialHint()
+	{
+		PlayerPrefs.SetInt("mp", 3);
+		PlayerPrefs.SetInt("tutorial", 1);
+		GamePlayScene.Load(new[] { 10 }, new[] { 0 }, NoEventual, price: 4);
+		Host.RunFrames(2);
+		GamePlayScene.Main.setMp_f(1, true);   // as an MP orb does
+		Assert.Equal("upgradeAvaliable", GameObject.Find("mpCounterPisca").GetComponent<Animator>().CurrentState);
+		NoErrors();
+	}
 }
