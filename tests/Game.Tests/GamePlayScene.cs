@@ -4,8 +4,8 @@ using UnityEngine.UI;
 /// <summary>
 /// The "gamePlay" stage of J15-J17, laid out as its inspector would hold it: mainGamePlay (tagged
 /// "mainGamePlay"), the wave controller of the easy difficulty, the HUD (MP counter, PP bar, wave
-/// bar and number, wave clock), the player, the upgrade shop with its proposal panel, and the
-/// enemy and MP/PP orb prefabs. The player's controller is left off (its input is J11's job).
+/// bar and number, wave clock), the player, the upgrade shop with its two proposal panels, and the
+/// enemy, carrier and MP/PP orb prefabs. The player's controller is left off (its input is J11's job).
 /// </summary>
 public static class GamePlayScene
 {
@@ -15,7 +15,8 @@ public static class GamePlayScene
 	public static GameObject Shop, Proposal, Enemy, Mp, Pp;
 
 	// Loads the stage: quota[w] MP ends wave w, fixos[w] enemies of type 0 stay on the field,
-	// eventual[w] seconds at which an eventual enemy comes.
+	// eventual[w] seconds at which an eventual enemy comes; price of +Attack (++Attack costs twice),
+	// the mode chosen in the menu, enemies that search their place first, the carrier's seconds.
 	public static void Load(int[] quota, int[] fixos, int[][] eventual, int price = 2, int mode = 2, bool search = false, int goldy = 1000)
 	{
 		mainData.setDifficulty_f(0); mainData.setMode_f(mode);
@@ -25,7 +26,8 @@ public static class GamePlayScene
 		Host.LoadScene("gamePlay");
 	}
 
-	// An enemy's death as the enemies' own code (J18) does it: drop, count, and a new spawn request.
+	// An enemy's death as the enemies' own code (J18, enemie_a.countEnemie_f/explodeEvent_f) does it:
+	// drop, count, and a new spawn request.
 	public static void Kill(GameObject enemy)
 	{
 		enemy.GetComponent<dropItem>().drop_f();
@@ -34,6 +36,13 @@ public static class GamePlayScene
 		if (enemy.GetComponent<myNum>().getFixApear_f()) return;
 		Main.enemiesCount_v[0]--;
 		Main.addEnemie_f(0);
+	}
+
+	// Puts back the static skill and game-mode values the stage changes (mainData keeps them across scenes).
+	public static void Restore()
+	{
+		mainData.resistencia = 2; mainData.setChildNum_f(0);
+		mainData.setMode_f(0); mainData.setDifficulty_f(0);
 	}
 
 	static GameObject Obj(string name, string tag = "Untagged", Transform parent = null, bool ui = false)

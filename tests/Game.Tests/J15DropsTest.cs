@@ -4,6 +4,7 @@ using Xunit;
 
 public class J15DropsTest : EngineTest
 {
+	public override void Dispose() { GamePlayScene.Restore(); base.Dispose(); }
 	static readonly int[][] NoEventual = { new int[0] };
 
 	[Fact]

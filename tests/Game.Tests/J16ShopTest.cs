@@ -4,6 +4,7 @@ using Xunit;
 
 public class J16ShopTest : EngineTest
 {
+	public override void Dispose() { GamePlayScene.Restore(); base.Dispose(); }
 	static void Move(float x, string axis = "HorizontalMenu") { Host.SetAxis(axis, x); Host.RunFrames(1); Host.SetAxis(axis, 0); Host.RunFrames(15); }
 	static void Select() { Host.TapButton("Select"); Host.RunFrames(15); }
 

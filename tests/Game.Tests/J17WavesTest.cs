@@ -4,6 +4,7 @@ using Xunit;
 
 public class J17WavesTest : EngineTest
 {
+	public override void Dispose() { GamePlayScene.Restore(); base.Dispose(); }
 	static GameObject[] Enemies() { return GameObject.FindGameObjectsWithTag("enemie"); }
 	static GameObject[] Fixed() { return System.Array.FindAll(Enemies(), e => e.GetComponent<myNum>().getMyNum_f() == 0); }
 
