@@ -13,13 +13,15 @@ public static class GamePlayScene
 	public static waveControll Wave;
 	public static mainData Data;
 	public static GameObject Shop, Proposal, Enemy, Mp, Pp;
+	static readonly string[] Difficulties = { "Easy", "Medium", "Hard" };
 
 	// Loads the stage: quota[w] MP ends wave w, fixos[w] enemies of type 0 stay on the field,
 	// eventual[w] seconds at which an eventual enemy comes; price of +Attack (++Attack costs twice),
-	// the mode chosen in the menu, enemies that search their place first, the carrier's seconds.
-	public static void Load(int[] quota, int[] fixos, int[][] eventual, int price = 2, int mode = 2, bool search = false, int goldy = 1000)
+	// the mode chosen in the menu, enemies that search their place first, the carrier's seconds, the
+	// difficulty (the Medium and Hard prices are 1 and 2 MP above the Easy ones).
+	public static void Load(int[] quota, int[] fixos, int[][] eventual, int price = 2, int mode = 2, bool search = false, int goldy = 1000, int difficulty = 0)
 	{
-		mainData.setDifficulty_f(0); mainData.setMode_f(mode);
+		mainData.setDifficulty_f(difficulty); mainData.setMode_f(mode);
 		mainData.setResistenciaNum_f(0); mainData.setChildNum_f(0);
 		PlayerPrefs.SetInt("primeiroMenuGamePlay", 1);
 		Host.SceneLayout = s => { Build(quota, fixos, eventual, price, goldy); if (search) Searching(); };
@@ -178,23 +180,28 @@ public static class GamePlayScene
 		notiLook noti = mainObj.AddComponent<notiLook>();
 		noti.iconLooks_v = new Sprite[7];
 
-		GameObject waveObj = Obj("waveEasy", "Untagged", mainObj.transform);
-		Wave = waveObj.AddComponent<waveControll>();
-		Wave.ac_v = music.GetComponent<AudioSource>();
-		Wave.fade_v = Scenes.FadePrefab();
-		Wave.maxMpWave_v = quota;
-		Wave.fixos = new waveControll.dataFixo[quota.Length];
-		Wave.eventuais = new waveControll.dataEventuais[quota.Length];
-		for (int w = 0; w < quota.Length; w++)
+		// One wave controller a difficulty; only the chosen one is switched on.
+		Main.waveC_s = new waveControll[3];
+		for (int d = 0; d < 3; d++)
 		{
-			Wave.fixos[w].enemies = new[] { fixos[w] };
-			Wave.eventuais[w] = new waveControll.dataEventuais { enemies = new[] { new waveControll.Enemies { tempoEn = eventual[w] } } };
+			GameObject waveObj = Obj("wave" + d, "Untagged", mainObj.transform);
+			waveControll wc = Main.waveC_s[d] = waveObj.AddComponent<waveControll>();
+			wc.ac_v = music.GetComponent<AudioSource>();
+			wc.fade_v = Scenes.FadePrefab();
+			wc.maxMpWave_v = quota;
+			wc.fixos = new waveControll.dataFixo[quota.Length];
+			wc.eventuais = new waveControll.dataEventuais[quota.Length];
+			wc.inimigoDestruido_v = new string[quota.Length];
+			wc.eventuaisDestroyCondition_v = new bool[quota.Length];
+			for (int w = 0; w < quota.Length; w++)
+			{
+				wc.fixos[w].enemies = new[] { fixos[w] };
+				wc.eventuais[w] = new waveControll.dataEventuais { enemies = new[] { new waveControll.Enemies { tempoEn = eventual[w] } } };
+				wc.inimigoDestruido_v[w] = "";
+			}
+			waveObj.SetActive(false);
 		}
-		Wave.inimigoDestruido_v = new string[quota.Length];
-		for (int w = 0; w < quota.Length; w++) Wave.inimigoDestruido_v[w] = "";
-		Wave.eventuaisDestroyCondition_v = new bool[quota.Length];
-		waveObj.SetActive(false);
-		Main.waveC_s = new[] { Wave };
+		Wave = Main.waveC_s[mainData.getDifficulty_f()];
 
 		Hero();
 		Shop = BuildShop(canvas, price);
@@ -282,7 +289,7 @@ public static class GamePlayScene
 		for (int n = 2; n <= 3; n++)
 		{
 			Label("txtPreco" + n, resistance.transform, "0");
-			Label("Easy_txtPreco" + n, resistance.transform, (price * n).ToString());
+			for (int d = 0; d < 3; d++) Label(Difficulties[d] + "_txtPreco" + n, resistance.transform, (price * n + d).ToString());
 		}
 		for (int n = 1; n <= 3; n++) Picture("gr", Obj("pt" + n, "Untagged", resistance.transform, true).transform).enabled = false;
 
@@ -358,7 +365,7 @@ public static class GamePlayScene
 		if (price < 0) return item;
 		item.AddComponent<tags>().tags_v = new[] { "skill" };
 		Label("txtPreco", item.transform, "0");
-		Label("Easy_txtPreco", item.transform, price.ToString());
+		for (int d = 0; d < 3; d++) Label(Difficulties[d] + "_txtPreco", item.transform, (price + d).ToString());
 		foreach (string part in new[] { "icon", "sprite", "mp", "espacoPreco" }) Picture(part, item.transform);
 		checkItemPosse posse = item.AddComponent<checkItemPosse>();
 		posse.mainData_s = Data;

@@ -201,4 +201,18 @@ public class J17WavesTest : EngineTest
 		Assert.True(carrier);
 		NoErrors();
 	}
+
+	[Fact]
+	public void TheHardDifficultyPlaysWithItsOwnWavesPricesAndPpBar()
+	{
+		GamePlayScene.Load(new[] { 3 }, new[] { 2 }, new[] { new int[0] }, difficulty: 2);
+		mainGamePlay main = GamePlayScene.Main;
+		Host.RunSeconds(6);
+		Assert.True(main.getWaveC_f(2).gameObject.activeSelf);
+		Assert.False(main.getWaveC_f(0).gameObject.activeSelf);
+		Assert.Equal(2, Enemies().Length);
+		Assert.Equal(110f, main.getMaxPPBarr_f());
+		Assert.Equal("4", GamePlayScene.Shop.transform.Find("+Attack/txtPreco").GetComponent<Text>().text);
+		NoErrors();
+	}
 }
