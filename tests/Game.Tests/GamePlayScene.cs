@@ -143,6 +143,8 @@ public static class GamePlayScene
 		Enemy.AddComponent<tags>().tags_v = new[] { "Fixo" };
 		dropItem drop = Enemy.AddComponent<dropItem>();
 		drop.mp_v = Mp; drop.pp_v = Pp; drop.numPorcentPP_v = 100;
+		versaoFortePorWave strong = Enemy.AddComponent<versaoFortePorWave>();
+		strong.waveLimit_v = 1; strong.porcentagemVersion_v = 30;
 
 		// mainGamePlay and its wave controller.
 		GameObject mainObj = Obj("mainGamePlay", "mainGamePlay");

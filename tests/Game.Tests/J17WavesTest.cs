@@ -16,6 +16,7 @@ public class J17WavesTest : EngineTest
 		waveControll wave = GamePlayScene.Wave;
 		Host.RunSeconds(6);
 		Assert.Equal(2, Enemies().Length);
+		Assert.Equal(0f, Enemies()[0].GetComponent<versaoFortePorWave>().getPorcent1_f());
 		Assert.Equal("1", GameObject.Find("txtWave").GetComponent<Text>().text);
 		Assert.Equal("0:01", GameObject.Find("txtTime").GetComponent<Text>().text);
 
@@ -35,6 +36,7 @@ public class J17WavesTest : EngineTest
 		Host.RunSeconds(4);
 		Assert.Equal(3, Enemies().Length);
 		Assert.Equal(1, PlayerPrefs.GetInt("wave"));
+		Assert.Equal(30f, Enemies()[0].GetComponent<versaoFortePorWave>().getPorcent1_f());   // stronger versions from the saved wave 1
 		Assert.InRange(PlayerPrefs.GetInt("mp"), 4, 6);   // saved 0.5 s after, while the last orbs fly
 		Assert.Equal("2", GameObject.Find("txtWave").GetComponent<Text>().text);
 		// The bar starts full at the save; the last kill's orbs taken after it are steps of the new quota, 5.
