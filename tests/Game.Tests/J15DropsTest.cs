@@ -48,7 +48,7 @@ public class J15DropsTest : EngineTest
 		enemy.GetComponent<dropItem>().powerUp_v = crystal;
 		enemy.GetComponent<dropItem>().drop_f();
 		Assert.NotNull(GameObject.Find("powerCrystal(Clone)"));
-		Assert.Equal(2, GameObject.FindGameObjectsWithTag("mp").Length);
+		Assert.Equal(2, GameObject.FindGameObjectsWithTag("mp").Length);   // the two above, no new ones
 		NoErrors();
 	}
 
