@@ -3,7 +3,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>The gameplay scene's objects that J21 to J24 rest on, laid out as its inspector holds them.</summary>
-public static class GamePlayScene
+public static class PlayScene
 {
 	public static mainGamePlay main;
 	public static mainData data;
@@ -149,17 +149,17 @@ public class J21PlanetLifeTest : EngineTest
 	[Fact]
 	public void HeartsLostShowGameOverReloadsAndTheLastCoreHeartEndsTheGame()
 	{
-		GamePlayScene.Load("gamePlayNucleo", 2, 3);
+		PlayScene.Load("gamePlayNucleo", 2, 3);
 		Host.RunFrames(2);
-		planetaLife planet = GamePlayScene.planet;
+		planetaLife planet = PlayScene.planet;
 		Assert.False(planet.gameObject.activeSelf);
 		planet.gameObject.SetActive(true);
 		Host.RunFrames(6);
-		Assert.Equal(1f, GamePlayScene.Heart(0, 0).color.a, 3);
+		Assert.Equal(1f, PlayScene.Heart(0, 0).color.a, 3);
 		Host.RunSeconds(1.5f);
-		Assert.False(GamePlayScene.Heart(2, 0).enabled);
-		Assert.True(GamePlayScene.Heart(1, 0).enabled);
-		Assert.Equal(2, GamePlayScene.data.getLifeEsferaNucleo_f());
+		Assert.False(PlayScene.Heart(2, 0).enabled);
+		Assert.True(PlayScene.Heart(1, 0).enabled);
+		Assert.Equal(2, PlayScene.data.getLifeEsferaNucleo_f());
 		Host.RunSeconds(4);
 		Assert.False(planet.gameObject.activeSelf);
 		planet.gameObject.SetActive(true);
@@ -180,7 +180,7 @@ public class J21PlanetLifeTest : EngineTest
 
 		// the ending of the hard difficulty in time trial, its clips' events and achievements
 		mainData.setTimeTrialMode_f(true);
-		endMotion end = GamePlayScene.Ending();
+		endMotion end = PlayScene.Ending();
 		Host.RunFrames(1);
 		end.gameObject.SendMessage("endPart1");
 		Host.RunSeconds(2.6f);
@@ -202,29 +202,29 @@ public class J21PlanetLifeTest : EngineTest
 	[Fact]
 	public void GameOverPausesAndAttackReloadsSurfaceHeartsRaiseTheBarAndTheLastLoadsTheCore()
 	{
-		GamePlayScene.Load("gamePlay", 1, 8);
+		PlayScene.Load("gamePlay", 1, 8);
 		Host.RunFrames(2);
-		GamePlayScene.main.gameOver_f();
+		PlayScene.main.gameOver_f();
 		Host.RunSeconds(1);
-		Assert.True(GamePlayScene.gameOver.activeSelf);
-		Assert.True(GamePlayScene.main.getScreeRedActive_f());
+		Assert.True(PlayScene.gameOver.activeSelf);
+		Assert.True(PlayScene.main.getScreeRedActive_f());
 		Assert.Equal(0f, Time.timeScale);
-		Assert.Equal("gameOver", GamePlayScene.main.music_v.clip.name);
-		Assert.False(GamePlayScene.main.music_s.enabled);
+		Assert.Equal("gameOver", PlayScene.main.music_v.clip.name);
+		Assert.False(PlayScene.main.music_s.enabled);
 		Host.Tap(KeyCode.Z);
 		Host.RunFrames(2);
 		Assert.Equal("loadScene", Application.loadedLevelName);
 		Assert.Equal("gamePlay", PlayerPrefs.GetString("carregarCena"));
 		Assert.Equal(1f, Time.timeScale);
 
-		GamePlayScene.Load("gamePlay", 1, 8);
+		PlayScene.Load("gamePlay", 1, 8);
 		Host.RunFrames(2);
-		planetaLife planet = GamePlayScene.planet;
+		planetaLife planet = PlayScene.planet;
 		for (int lost = 1; lost <= 8; lost++)
 		{
 			planet.gameObject.SetActive(true);
 			Host.RunSeconds(0.1f);
-			if (lost == 2) Assert.Equal(70f, GamePlayScene.main.getMaxPPBarr_f());
+			if (lost == 2) Assert.Equal(70f, PlayScene.main.getMaxPPBarr_f());
 			if (lost == 4) Assert.Same(planet.sprite_v[1], planet.spriteDano_v.sprite);
 			Host.RunSeconds(6);
 		}
@@ -238,7 +238,7 @@ public class J21PlanetLifeTest : EngineTest
 	{
 		mainData.setDifficulty_f(1); mainData.idioma_v = "Portugues"; mainData.setHardCoreMode_f(true);
 		Host.LoadScene("ending");
-		endMotion end = GamePlayScene.Ending();
+		endMotion end = PlayScene.Ending();
 		Host.RunFrames(1);
 		end.gameObject.SendMessage("endPart2");
 		Host.RunSeconds(3);

@@ -72,20 +72,20 @@ public class J22TimeTrialTest : EngineTest
 		Assert.False(mainData.getHardCoreMode_f());
 		Assert.Equal(1, mainData.getDifficulty_f());
 
-		GamePlayScene.Load("gamePlay", 1, 8, 2);
+		PlayScene.Load("gamePlay", 1, 8, 2);
 		Object.Destroy(GameObject.Find("fadeStart"));
-		Assert.True(GamePlayScene.timeTrial.gameObject.activeSelf);
-		Assert.Equal(-40f, GamePlayScene.waveBar.localPosition.y);
+		Assert.True(PlayScene.timeTrial.gameObject.activeSelf);
+		Assert.Equal(-40f, PlayScene.waveBar.localPosition.y);
 		Host.RunSeconds(5.5f);
-		Text txt = GamePlayScene.timeTrial.txt_v;
+		Text txt = PlayScene.timeTrial.txt_v;
 		Assert.Equal("1:00", txt.text);
 		Host.RunSeconds(1);
 		Assert.Equal("0:59", txt.text);
 		Host.RunSeconds(59);
 		Assert.Equal("0:00", txt.text);
-		Assert.False(GamePlayScene.gameOver.activeSelf);
+		Assert.False(PlayScene.gameOver.activeSelf);
 		Host.RunSeconds(3);
-		Assert.True(GamePlayScene.gameOver.activeSelf);
+		Assert.True(PlayScene.gameOver.activeSelf);
 		Assert.Equal(0f, Time.timeScale);
 		NoErrors();
 	}
@@ -122,9 +122,9 @@ public class J22TimeTrialTest : EngineTest
 		// a hard-core death wipes the save and keeps the mode
 		mainData.setHardCoreMode_f(true);
 		PlayerPrefs.SetInt("wave", 5); PlayerPrefs.SetInt("mp", 300);
-		GamePlayScene.Load("gamePlay", 2, 8);
+		PlayScene.Load("gamePlay", 2, 8);
 		Host.RunFrames(2);
-		GamePlayScene.main.gameOver_f();
+		PlayScene.main.gameOver_f();
 		Assert.Equal(0, PlayerPrefs.GetInt("wave"));
 		Assert.Equal(0, PlayerPrefs.GetInt("mp"));
 		Assert.True(mainData.getHardCoreMode_f());

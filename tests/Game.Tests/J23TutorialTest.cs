@@ -11,11 +11,11 @@ public class J23TutorialTest : EngineTest
 	// The gameplay scene with its instruction screen and the tutorial's seven steps (inactive until shown).
 	void Scene()
 	{
-		GamePlayScene.Load("gamePlay", 0, 8, 1, () =>
+		PlayScene.Load("gamePlay", 0, 8, 1, () =>
 		{
-			mainGamePlay main = GamePlayScene.main;
+			mainGamePlay main = PlayScene.main;
 			instrucoes screen = main.instrucoes_v.gameObject.AddComponent<instrucoes>();
-			screen.main_s = main; screen.mainData_s = GamePlayScene.data;
+			screen.main_s = main; screen.mainData_s = PlayScene.data;
 			control = new GameObject("playerControll"); control.SetActive(false);
 			screen.PC_s = control.AddComponent<playerControll>(); screen.PC_s.enabled = false;
 			GameObject g = main.instrGamePlay_v = new GameObject("instrGamePlay");
@@ -40,7 +40,7 @@ public class J23TutorialTest : EngineTest
 	public void FirstPlayShowsTheStepsPausedAndAttackResumesAtThePracticeSteps()
 	{
 		Scene();
-		SpriteRenderer screen = GamePlayScene.main.instrucoes_v;
+		SpriteRenderer screen = PlayScene.main.instrucoes_v;
 		Assert.True(screen.enabled);
 		Host.Tap(KeyCode.Z);
 		Host.RunFrames(2);
@@ -49,7 +49,7 @@ public class J23TutorialTest : EngineTest
 		Assert.True(control.GetComponent<playerControll>().enabled);
 		Assert.Null(GameObject.Find("instrucoes"));
 
-		GamePlayScene.main.instrGamePlay_f(0);
+		PlayScene.main.instrGamePlay_f(0);
 		Host.RunFrames(2);
 		AssertStep(0);
 		Assert.Equal(window, GameObject.Find("conteudo(Clone)").transform.parent);
@@ -62,7 +62,7 @@ public class J23TutorialTest : EngineTest
 		Assert.Equal(1f, Time.timeScale);
 		Assert.False(window.gameObject.activeSelf);
 
-		GamePlayScene.main.setMp_f(4, false);
+		PlayScene.main.setMp_f(4, false);
 		AssertStep(2);
 		Attack(); Attack();
 		AssertStep(4);
@@ -70,7 +70,7 @@ public class J23TutorialTest : EngineTest
 		Assert.False(tutorial.gameObject.activeSelf);
 		Assert.Equal(1f, Time.timeScale);
 
-		GamePlayScene.main.getWaveC_f(0).addMaxMpCounter_f(11);
+		PlayScene.main.getWaveC_f(0).addMaxMpCounter_f(11);
 		AssertStep(5);
 		Attack(); Attack();
 		Assert.False(tutorial.gameObject.activeSelf);
@@ -84,16 +84,16 @@ public class J23TutorialTest : EngineTest
 	{
 		mainData.setHardCoreMode_f(true);
 		Scene();
-		GamePlayScene.main.instrGamePlay_f(0);
+		PlayScene.main.instrGamePlay_f(0);
 		Host.RunFrames(1);
 		Assert.False(tutorial.gameObject.activeSelf);
 		mainData.setHardCoreMode_f(false);
 		PlayerPrefs.SetInt("tutorial", 1);
-		GamePlayScene.main.setMp_f(4, false);
+		PlayScene.main.setMp_f(4, false);
 		Assert.False(tutorial.gameObject.activeSelf);
 
 		mainData.setSingleButtonDash_f(1);
-		GamePlayScene.main.instrGamePlay_f(1);
+		PlayScene.main.instrGamePlay_f(1);
 		Host.RunFrames(2);
 		Assert.True(steps[1].activeSelf);
 		Assert.False(dashWindow.gameObject.activeSelf);

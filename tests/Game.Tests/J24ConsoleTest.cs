@@ -14,18 +14,18 @@ public class J24ConsoleTest : EngineTest
 	// The gameplay scene with the developer console and the admin keys.
 	void Scene()
 	{
-		GamePlayScene.Load("gamePlay", 0, 8, 1, () =>
+		PlayScene.Load("gamePlay", 0, 8, 1, () =>
 		{
 			console = new GameObject("chat").AddComponent<chat>();
 			console.txt = Host.NewUIObject("chatText").AddComponent<Text>();
 			console.comandosAdm = Commands;
-			console.main_s = GamePlayScene.main; console.mainData_s = GamePlayScene.data;
+			console.main_s = PlayScene.main; console.mainData_s = PlayScene.data;
 			console.player_s = GameObject.Find("player").GetComponent<player>();
 			console.countTime_s = GameObject.Find("countWave").GetComponent<countTime>();
 			countText = Host.NewUIObject("Text").AddComponent<Text>();
 			countText.transform.parent = console.countTime_s.transform;
 			admController keys = new GameObject("adm").AddComponent<admController>();
-			keys.gameOverEnableCode = "f9"; keys.deleteEnableCode = "f10"; keys.mainData_s = GamePlayScene.data;
+			keys.gameOverEnableCode = "f9"; keys.deleteEnableCode = "f10"; keys.mainData_s = PlayScene.data;
 		});
 		Host.RunFrames(2);
 	}
@@ -38,12 +38,12 @@ public class J24ConsoleTest : EngineTest
 	{
 		Scene();
 		Host.Type("gold"); Host.RunFrames(1);
-		Assert.Equal(0, GamePlayScene.main.getMp_f());
+		Assert.Equal(0, PlayScene.main.getMp_f());
 		Send("command");
 		foreach (string c in Commands) Assert.Contains(c + " \n", console.txt.text);
 		Host.Tap(KeyCode.Return); Host.RunFrames(1);
 		Host.Type("gold"); Host.Click("Enviar"); Host.RunFrames(1);
-		Assert.Equal(500, GamePlayScene.main.getMp_f());
+		Assert.Equal(500, PlayScene.main.getMp_f());
 		Assert.StartsWith("' gold '", console.txt.text);
 		Host.RunSeconds(5.1f);
 		Assert.Equal("", console.txt.text);
@@ -55,7 +55,7 @@ public class J24ConsoleTest : EngineTest
 		PlayerPrefs.SetInt("wave", 7);
 		Host.Tap("f10"); Host.RunFrames(1);
 		Assert.Equal(0, PlayerPrefs.GetInt("wave"));
-		Assert.True(GamePlayScene.main == null);
+		Assert.True(PlayScene.main == null);
 
 		Host.SceneLayout = s => new GameObject("devMenu").AddComponent<devMenu>();
 		Host.LoadScene("menu");
@@ -70,7 +70,7 @@ public class J24ConsoleTest : EngineTest
 	public void EachCommandDoesItsActionAndAnUnknownOneShowsTheHint()
 	{
 		Scene();
-		mainGamePlay main = GamePlayScene.main;
+		mainGamePlay main = PlayScene.main;
 		Send("mute");
 		Assert.True(main.music_v.mute);
 		Send("unmute");
