@@ -69,8 +69,8 @@ public class levaHitAir : MonoBehaviour
     void Awake()
     {
         // The script starts disabled and is switched on by levaCounter_f, so the raycast and
-        // trigger logic run only after a hit point forwards a collider; Start still runs when the
-        // script is first enabled.
+        // trigger logic run only after a hit point forwards a collider; levaCounter_f runs Start
+        // itself, since that first hit comes before the engine's Start.
         enabled = false;// nao funciona no awake, coloquei para nao ocartar multiplas coroutines no clone
     }
 
@@ -260,6 +260,7 @@ public class levaHitAir : MonoBehaviour
     // hit chamado pelo ponto colider
     public void levaCounter_f(Collider evt)
     {
+        if (!main_s) Start();// o primeiro hit chega antes do Start
         enabled = true;
         OnTriggerEnter(evt);
     }

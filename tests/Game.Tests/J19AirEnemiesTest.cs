@@ -132,4 +132,102 @@ public class J19AirEnemiesTest : EngineTest
 		Assert.True(late == null);
 		NoErrors();
 	}
+
+	// An air enemy of the universal kind: universalEnemieAir holds its point, sorteiaPosicaoAirEnemie
+	// its entry, levaHitAir its life; the spikes' hitPlayer hands counters on to levaHitAir.
+	internal static levaHitAir Universal(string realName, int num)
+	{
+		GameObject e = Air(realName, num);
+		e.transform.position = new Vector3(0, 8.5f, 0);
+		universalEnemieAir u = e.AddComponent<universalEnemieAir>();
+		u.segue_s = e.GetComponent<segue>();
+		u.rotationMirror_s = e.GetComponent<rotationMirror>();
+		u.forceRegulaDesce_v = u.forceRegulaEntradaDesce_v = 20000;
+		u.forceRegulaSobe_v = 10000;
+		u.alturaRay_v = 0.5f;
+		u.gravidade_v = 0.1f;
+		u.minAltura_v = 5;
+		u.alturaFlutuaBaixa_v = 7;
+		u.alturaFlutuaAlta_v = 8.5f;
+		u.anNameStand_v = "fly";
+		u.an_v = Stage.Child(e, "an").AddComponent<Animator>();
+		sorteiaPosicaoAirEnemie s = e.AddComponent<sorteiaPosicaoAirEnemie>();
+		u.sorteiaPosicaoAir_s = s;
+		s.uniEnemieAir_s = u;
+		s.randomTimeEscolhaPosicao_v = new Vector2(1, 1.5f);
+		s.velEscolhendoPosicao_v = 100;
+		s.activeScrOnEntrada_v = new MonoBehaviour[0];
+		levaHitAir l = e.AddComponent<levaHitAir>();
+		l.an_v = u.an_v;
+		l.uniEnemieAir_s = u;
+		l.sorteiaPosicao_s = s;
+		l.dropItem_s = e.GetComponent<dropItem>();
+		l.life_v = 8;
+		l.forceDanoR = 90000;
+		l.anNameHit_v = "hit";
+		l.anNameHitSmash_v = "hitSmash";
+		l.hitEffect_v = Prefabs("hitEffect", 4);
+		l.hitEffectStrong_v = Stage.Prefab("hitEffectStrong");
+		Stage.Child(l.hitEffectStrong_v, "an");
+		l.effectDeath_v = Stage.Prefab("effectDeath");
+		l.audioEnemieDead_v = Scenes.SoundPrefab("enemieDead", 0.2f);
+		l.centerPoint_v = Stage.Child(e, "centerP");
+		l.targetRotation_v = Stage.Child(e, "geo").transform;
+		l.destroyScrOnDead_v = new MonoBehaviour[0];
+		l.destroyObjOnDead_v = new GameObject[0];
+		GameObject spikes = Stage.Child(e, "colliderEspinhos");
+		BoxCollider box = spikes.AddComponent<BoxCollider>();
+		box.isTrigger = true;
+		box.size = new Vector3(2, 2, 2);
+		spikes.AddComponent<hitPlayer>().levaHitAir_s = l;
+		s.activeColliderOnEntrada_v = new Collider[] { box };
+		return l;
+	}
+
+	// levaHitAir with universalEnemieAir: hits do nothing until its entry is done; a counter on its
+	// spikes (hitPlayer) wakes it and takes life; then hits on its body do; at 1 it dies, is counted,
+	// explodes and drops.
+	[Fact]
+	public void UniversalEnemyEntersThenCounterAndHitsKillIt()
+	{
+		Random.InitState(19);
+		levaHitAir l = null;
+		Host.Layout(() => { Layout(); l = Universal("roundy", 5); });
+		Host.RunFrames(2);
+		Assert.False(l.enabled);
+		sorteiaPosicaoAirEnemie s = l.sorteiaPosicao_s;
+		Assert.False(s.activeColliderOnEntrada_v[0].enabled);
+		GameObject hit = Stage.Hit("gp_a", l.transform.position);
+		Host.RunFrames(2);
+		Assert.Equal(8, l.life_v);
+		Object.Destroy(hit);
+		Host.RunSeconds(4);
+		Assert.True(s == null);
+		Assert.Equal(9, l.gameObject.layer);
+		Assert.InRange(Height(l), 6, 7.5f);
+		Assert.True(l.GetComponent<universalEnemieAir>().getMyPoint_f().GetComponent<bateNoTeto>().enabled);
+
+		Stage.Main.enemiesCount_v[5] = 1;
+		hit = Stage.Hit("hamerA", l.transform.Find("colliderEspinhos").position);
+		Host.RunFrames(1);
+		Assert.True(l.enabled);
+		Assert.True(l.life_v < 8);
+		Object.Destroy(hit);
+		for (int life = l.life_v; life > 0; life = l.life_v)
+		{
+			Host.RunSeconds(0.6f);
+			hit = Stage.Hit("gp_b", l.transform.position);
+			Host.RunFrames(2);
+			Assert.True(l.life_v < life);
+			Object.Destroy(hit);
+		}
+		Assert.Equal("enemieDead", l.tag);
+		Assert.Equal(0, Stage.Main.enemiesCount_v[5]);
+		Assert.Equal(1, PlayerPrefs.GetInt("roundy"));
+		Host.RunSeconds(1.1f);
+		Assert.True(l == null);
+		Assert.NotNull(GameObject.Find("effectDeath(Clone)"));
+		Assert.NotNull(GameObject.Find("mp(Clone)"));
+		NoErrors();
+	}
 }
