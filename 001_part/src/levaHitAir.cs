@@ -69,8 +69,9 @@ public class levaHitAir : MonoBehaviour
     void Awake()
     {
         // The script starts disabled and is switched on by levaCounter_f, so the raycast and
-        // trigger logic run only after a hit point forwards a collider; levaCounter_f runs Start
-        // itself, since that first hit comes before the engine's Start.
+        // trigger logic run only after a hit point forwards a collider; Start's lookups run here
+        // too, since hits and deaths can come before the engine's Start.
+        Start();
         enabled = false;// nao funciona no awake, coloquei para nao ocartar multiplas coroutines no clone
     }
 
@@ -260,7 +261,6 @@ public class levaHitAir : MonoBehaviour
     // hit chamado pelo ponto colider
     public void levaCounter_f(Collider evt)
     {
-        if (!main_s) Start();// o primeiro hit chega antes do Start
         enabled = true;
         OnTriggerEnter(evt);
     }

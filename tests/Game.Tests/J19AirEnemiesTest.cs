@@ -8,11 +8,12 @@ public class J19AirEnemiesTest : EngineTest
 	internal static void Layout()
 	{
 		Stage.Layout();
+		Camera.main.transform.parent = GameObject.FindWithTag("smashCamera").transform;
 		Stage.Planet.GetComponent<SphereCollider>().radius = 4;
 		Stage.Player.transform.position = new Vector3(0, 4.5f, 0);
 	}
 
-	// An air enemy's body: it follows its point (segue) and copies its rotation, high above the planet.
+	// An air enemy's body: it follows its point (segue), high above the planet.
 	static GameObject Air(string realName, int num)
 	{
 		GameObject e = new GameObject(realName);
@@ -30,7 +31,6 @@ public class J19AirEnemiesTest : EngineTest
 		s.tagNameTarget_v = "";
 		s.cordenadasEnablex_v = s.cordenadasEnabley_v = true;
 		s.sensibilityx_v = s.sensibilityy_v = 10;
-		e.AddComponent<rotationMirror>().tagTarget_v = "";
 		return e;
 	}
 
@@ -56,7 +56,8 @@ public class J19AirEnemiesTest : EngineTest
 		b.alturaFlutuaAlta_v = 12;
 		b.dropItem_s = e.GetComponent<dropItem>();
 		b.segue_s = e.GetComponent<segue>();
-		b.rotationMirror_s = e.GetComponent<rotationMirror>();
+		b.rotationMirror_s = e.AddComponent<rotationMirror>();
+		b.rotationMirror_s.tagTarget_v = "";
 		b.centerPoint_v = Stage.Child(e, "centerP");
 		b.targetRotation_v = Stage.Child(e, "geo").transform;
 		b.gr_v = Stage.Child(e, "gr");
@@ -141,7 +142,8 @@ public class J19AirEnemiesTest : EngineTest
 		e.transform.position = new Vector3(0, 8.5f, 0);
 		universalEnemieAir u = e.AddComponent<universalEnemieAir>();
 		u.segue_s = e.GetComponent<segue>();
-		u.rotationMirror_s = e.GetComponent<rotationMirror>();
+		u.rotationMirror_s = e.AddComponent<rotationMirror>();
+		u.rotationMirror_s.tagTarget_v = "";
 		u.forceRegulaDesce_v = u.forceRegulaEntradaDesce_v = 20000;
 		u.forceRegulaSobe_v = 10000;
 		u.alturaRay_v = 0.5f;
@@ -179,6 +181,7 @@ public class J19AirEnemiesTest : EngineTest
 		BoxCollider box = spikes.AddComponent<BoxCollider>();
 		box.isTrigger = true;
 		box.size = new Vector3(2, 2, 2);
+		spikes.AddComponent<Rigidbody>().isKinematic = true;
 		spikes.AddComponent<hitPlayer>().levaHitAir_s = l;
 		s.activeColliderOnEntrada_v = new Collider[] { box };
 		return l;
@@ -228,6 +231,87 @@ public class J19AirEnemiesTest : EngineTest
 		Assert.True(l == null);
 		Assert.NotNull(GameObject.Find("effectDeath(Clone)"));
 		Assert.NotNull(GameObject.Find("mp(Clone)"));
+		NoErrors();
+	}
+
+	// A roundy: the universal enemy with iaRoundy, which turns to the player (lookPlayer) and charges
+	// with its spikes out (roundy) or chases it and blows up near it (bomby); its detector tells it.
+	internal static iaRoundy Roundy(bool bomby)
+	{
+		levaHitAir l = Universal(bomby ? "bomby" : "roundy", bomby ? 6 : 5);
+		GameObject e = l.gameObject;
+		e.transform.position = new Vector3(bomby ? 4 : -4, 7, 0);
+		Object.DestroyImmediate(e.GetComponent<rotationMirror>());
+		iaRoundy r = e.AddComponent<iaRoundy>();
+		r.bombyIA_v = bomby;
+		r.uniEnemieAir_s = e.GetComponent<universalEnemieAir>();
+		r.levaHit_s = l;
+		r.mirrorRotation_s = r.uniEnemieAir_s.mirrorRotation_s = e.AddComponent<mirrorRotation>();
+		r.lookPlayer_s = e.AddComponent<lookPlayer>();
+		r.lookPlayer_s.enabled = false;
+		r.randomMove_s = e.AddComponent<randomMoveEnemieAir>();
+		r.randomMove_s.uniEnemieAir_s = r.uniEnemieAir_s;
+		r.randomMove_s.enabled = false;
+		GameObject kick = Stage.Child(e, "kickJump");
+		r.kickJump_s = kick.AddComponent<kickJump2>();
+		r.kickJump_v = kick.transform;
+		r.targetRotate_v = l.targetRotation_v;
+		r.targetRotate_v.gameObject.AddComponent<MeshRenderer>();
+		r.geoMetria_v = new[] { r.targetRotate_v.gameObject };
+		r.espinhos_v = Stage.Child(e, "espinhos");
+		r.espinhos_v.SetActive(false);
+		r.colliderEspinhos_v = e.transform.Find("colliderEspinhos").gameObject;
+		r.accInvestida_v = 50000;
+		r.minDistancePersegueBomby_v = 1;
+		r.minDistancePiscaBomby_v = 2;
+		r.secondsChangeRotation_v = new Vector2(1, 2);
+		GameObject detector = Stage.Child(e, "detector");
+		BoxCollider box = detector.AddComponent<BoxCollider>();
+		box.isTrigger = true;
+		box.size = new Vector3(14, 14, 2);
+		detector.AddComponent<Rigidbody>().isKinematic = true;
+		detector.AddComponent<collidersEnemies>().enemieRoundy_s = r;
+		return r;
+	}
+
+	// iaRoundy: the roundy sees the player, puts its spikes out (it cannot be hit nor kick-jumped),
+	// turns to where the player stood and charges there, then draws them in; a counter while it
+	// charges stops it. The bomby chases the player and, once near, flashes and blows up.
+	[Fact]
+	public void RoundyChargesAtThePlayerAndBombyBlowsUpNearIt()
+	{
+		Random.InitState(19);
+		iaRoundy r = null, bomby = null;
+		Host.Layout(() => { Layout(); r = Roundy(false); bomby = Roundy(true); });
+		Stage.Main.enemiesCount_v[6] = 1;
+		Host.RunSeconds(0.3f);
+		Assert.True(r.espinhos_v.activeSelf);
+		Assert.False(r.levaHit_s.enabled);
+		Assert.False(r.kickJump_s.enabled);
+		Rigidbody point = r.uniEnemieAir_s.getMyPoint_f();
+		Vector3 at = point.position;
+		Host.RunSeconds(1.2f);
+		Assert.True(Vector3.Distance(point.position, Stage.Player.transform.position) < Vector3.Distance(at, Stage.Player.transform.position) - 1);
+		Assert.NotNull(bomby.targetRotate_v.GetComponent<piscaColorInstantaneo>());
+		Assert.True(Vector3.Distance(bomby.uniEnemieAir_s.getMyPoint_f().position, Stage.Player.transform.position) <= 2);
+		Host.RunSeconds(0.6f);
+		Assert.False(r.espinhos_v.activeSelf);
+		Assert.True(r.levaHit_s.enabled);
+		Assert.True(r.mirrorRotation_s.enabled);
+		Host.RunSeconds(2.2f);
+		Assert.True(bomby == null);
+		Assert.Equal(0, Stage.Main.enemiesCount_v[6]);
+
+		for (int i = 0; i < 200 && !r.espinhos_v.activeSelf; i++) Host.RunFrames(1);
+		Host.RunSeconds(0.6f);
+		Assert.False(r.mirrorRotation_s.enabled);
+		GameObject hit = Stage.Hit("hamerA", r.colliderEspinhos_v.transform.position);
+		Host.RunFrames(2);
+		Assert.True(r.levaHit_s.getLevaDano_f());
+		Assert.True(r.mirrorRotation_s.enabled);
+		at = point.position;
+		Host.RunSeconds(0.3f);
+		Assert.True(Vector3.Distance(at, point.position) < 0.5f);
 		NoErrors();
 	}
 }
