@@ -187,15 +187,24 @@ public class J19AirEnemiesTest : EngineTest
 		return l;
 	}
 
-	// levaHitAir with universalEnemieAir: hits do nothing until its entry is done; a counter on its
-	// spikes (hitPlayer) wakes it and takes life; then hits on its body do; at 1 it dies, is counted,
-	// explodes and drops.
+	// levaHitAir with universalEnemieAir: hits do nothing until its entry is done; one thrown past its
+	// limit (limitDistanceForExplode) blows up; a counter on the spikes (hitPlayer) wakes levaHitAir
+	// and takes life; then hits on its body do; at 1 it dies, is counted, explodes and drops.
 	[Fact]
 	public void UniversalEnemyEntersThenCounterAndHitsKillIt()
 	{
 		Random.InitState(19);
-		levaHitAir l = null;
-		Host.Layout(() => { Layout(); l = Universal("roundy", 5); });
+		levaHitAir l = null, far = null;
+		Host.Layout(() =>
+		{
+			Layout();
+			l = Universal("roundy", 5);
+			far = Universal("bomby", 6);
+			limitDistanceForExplode limit = far.gameObject.AddComponent<limitDistanceForExplode>();
+			limit.levaHitAir_s = far;
+			limit.sorteiaPosicaoAir_s = far.sorteiaPosicao_s;
+			limit.explodeLimitDistance_v = 8;
+		});
 		Host.RunFrames(2);
 		Assert.False(l.enabled);
 		sorteiaPosicaoAirEnemie s = l.sorteiaPosicao_s;
@@ -209,6 +218,11 @@ public class J19AirEnemiesTest : EngineTest
 		Assert.Equal(9, l.gameObject.layer);
 		Assert.InRange(Height(l), 6, 7.5f);
 		Assert.True(l.GetComponent<universalEnemieAir>().getMyPoint_f().GetComponent<bateNoTeto>().enabled);
+		Stage.Main.enemiesCount_v[6] = 1;
+		far.transform.position = new Vector3(0, 10, 0); // knocked out beyond its limit
+		Host.RunFrames(1);
+		Assert.True(far == null);
+		Assert.Equal(0, Stage.Main.enemiesCount_v[6]);
 
 		Stage.Main.enemiesCount_v[5] = 1;
 		hit = Stage.Hit("hamerA", l.transform.Find("colliderEspinhos").position);
