@@ -328,4 +328,48 @@ public class J19AirEnemiesTest : EngineTest
 		Assert.True(Vector3.Distance(at, point.position) < 0.5f);
 		NoErrors();
 	}
+
+	// enemieAir_b IA2 with IA3: after its entry it bobs between minAltura and its low height and
+	// shoots its package at the top; sairDoPalco, past its time, sends it up and away.
+	[Fact]
+	public void EnemieBIA2BobsShootsAtTheTopAndFlees()
+	{
+		Random.InitState(19);
+		enemieAir_b b = null;
+		sairDoPalco sai = null;
+		Host.Layout(() =>
+		{
+			Layout();
+			b = EnemieB();
+			b.GetComponent<myNum>().fixApear_v = true;
+			b.ia1_v = false;
+			b.ia2_v = b.ia3_v = true;
+			b.shotPackageIA3_di_v = Stage.Prefab("shotDi");
+			b.shotPackageIA3_es_v = Stage.Prefab("shotEs");
+			sai = b.gameObject.AddComponent<sairDoPalco>();
+			sai.enemieAir_s = b;
+			sai.timeLimit_v = 8;
+			sai.falturaFuga_v = 12.5f;
+			sai.forceRegulaSobe_v = 20000;
+		});
+		Host.RunSeconds(3);
+		Assert.True(b.entrataFeita_v);
+		float min = 99, max = 0;
+		for (int i = 0; i < 200; i++)
+		{
+			Host.RunFrames(1);
+			min = Mathf.Min(min, b.distancePlaneta_v);
+			max = Mathf.Max(max, b.distancePlaneta_v);
+		}
+		Assert.InRange(min, 5.8f, 6.8f);
+		Assert.InRange(max, 7.2f, 8.5f);
+		Transform shot = b.transform.Find("shotDi(Clone)") ?? b.transform.Find("shotEs(Clone)");
+		Assert.NotNull(shot);
+		Assert.False(sai.saindo_v);
+		Host.RunSeconds(4);
+		Assert.True(sai.saindo_v);
+		Host.RunSeconds(4);
+		Assert.True(b == null);
+		NoErrors();
+	}
 }
