@@ -372,4 +372,67 @@ public class J19AirEnemiesTest : EngineTest
 		Assert.True(b == null);
 		NoErrors();
 	}
+
+	// enemieAir_b IA5: it flashes, then shields itself in its electric loop (player hits do nothing);
+	// its detectors tell it the player's side and it shocks that side; the shock turns into the ray
+	// (destroyEletricAttackIa5) and the cycle starts again; out of the shield, hits take life.
+	[Fact]
+	public void EnemieBIA5ShieldsAndShocksThePlayersSide()
+	{
+		Random.InitState(19);
+		enemieAir_b b = null;
+		Host.Layout(() =>
+		{
+			Layout();
+			b = EnemieB();
+			b.transform.position = new Vector3(-2, 12, 0);
+			b.GetComponent<myNum>().fixApear_v = true;
+			b.ia1_v = false;
+			b.ia5_v = true;
+			b.vel_v = b.velEscolhendoPosicao_v = 0;
+			b.piscaIA5_v = Stage.Child(b.gameObject, "pisca");
+			b.piscaIA5_v.AddComponent<MeshRenderer>();
+			b.eletricLoop_v = Stage.Prefab("eletricLoop");
+			b.eletricLoop_v.AddComponent<segueInstantaneo>();
+			b.eletricAttack_v = Stage.Prefab("eletricAttack");
+			b.eletricAttack_v.AddComponent<segueInstantaneo>();
+			destroyEletricAttackIa5 d = Stage.Child(b.eletricAttack_v, "an").AddComponent<destroyEletricAttackIa5>();
+			d.objDestroy_v = b.eletricAttack_v;
+			d.addOnDestroy_v = Stage.Prefab("raioEnemieAirD");
+			d.addOnDestroy_v.AddComponent<segueInstantaneo>();
+			foreach (string n in new[] { "raio", "colliderEs", "colliderDi" }) Stage.Child(d.addOnDestroy_v, n);
+			foreach (string n in new[] { "detectorDi", "detectorEs" })
+			{
+				GameObject det = Stage.Child(b.gameObject, n);
+				det.transform.localPosition = new Vector3(n == "detectorDi" ? 3 : -3, 0, 0);
+				det.AddComponent<BoxCollider>().size = new Vector3(4, 8, 2);
+				det.GetComponent<BoxCollider>().isTrigger = true;
+				det.AddComponent<Rigidbody>().isKinematic = true;
+				det.AddComponent<detectorEnemieAir_d_ia5>().enemie_s = b;
+			}
+		});
+		mainGamePlay.planeta = Stage.Planet.transform; // as mainGamePlay's Start sets it
+		Host.RunSeconds(5.1f);
+		Assert.True(b.getProtegido_f());
+		Assert.NotNull(GameObject.Find("eletricLoop(Clone)"));
+		GameObject hit = Stage.Hit("gp_a", b.transform.position);
+		Host.RunFrames(2);
+		Assert.Equal(4, b.life_v);
+		Object.Destroy(hit);
+		Host.RunSeconds(5);
+		GameObject shock = GameObject.Find("eletricAttack(Clone)");
+		Assert.NotNull(shock);
+		Assert.True(shock.transform.localScale.x > 0);
+		Assert.Null(GameObject.Find("eletricLoop(Clone)"));
+		Assert.False(b.getProtegido_f());
+		Host.RunSeconds(1);
+		Transform ray = GameObject.Find("raioEnemieAirD(Clone)").transform;
+		Assert.True(ray.Find("colliderDi").gameObject.activeSelf);
+		Assert.False(ray.Find("colliderEs").gameObject.activeSelf);
+		Assert.True(shock == null);
+		hit = Stage.Hit("gp_a", b.transform.position);
+		Host.RunFrames(2);
+		Assert.True(b.life_v < 4);
+		NoErrors();
+	}
 }
