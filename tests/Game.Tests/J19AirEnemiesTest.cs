@@ -435,4 +435,64 @@ public class J19AirEnemiesTest : EngineTest
 		Assert.True(b.life_v < 4);
 		NoErrors();
 	}
+
+	// enemieAir_b IA8 (droppyB) with cowardmodfy: seeing the player from its low height it flashes
+	// and shoots bubbles (the clip's shotAngle: addForceAngule throws them, changeGravityInTime makes
+	// them heavier later), shrinking at each shot; after its shots it rests low, then climbs back.
+	[Fact]
+	public void DroppyBShootsBubblesShrinksAndRests()
+	{
+		Random.InitState(19);
+		enemieAir_b b = null;
+		cowardmodfy c = null;
+		Host.Layout(() =>
+		{
+			Layout();
+			Stage.Child(Stage.Player, "pointHead");
+			b = EnemieB();
+			b.GetComponent<myNum>().fixApear_v = true;
+			b.ia1_v = false;
+			b.ia8_v = true;
+			c = b.gameObject.AddComponent<cowardmodfy>();
+			c.enemieAir_s = b;
+			c.targetScale_v = b.targetRotation_v;
+			c.targetScale_v.localScale = new Vector3(2, 2, 2);
+			c.targetScale_v.gameObject.AddComponent<MeshRenderer>();
+			c.pisca_s = c.targetScale_v.gameObject.AddComponent<piscaColorInstantaneo>();
+			c.pisca_s.enabled = false;
+			anEnemieAir_b an = b.an_v.GetComponent<anEnemieAir_b>();
+			an.bolha_v = Stage.Prefab("bolha");
+			an.bolha_v.AddComponent<Rigidbody>();
+			an.bolha_v.AddComponent<gravidade>();
+			an.bolhaEffect_v = Stage.Prefab("bolhaEffect");
+			GameObject det = Stage.Child(b.gameObject, "detectorDi");
+			det.AddComponent<BoxCollider>().size = new Vector3(16, 16, 2);
+			det.GetComponent<BoxCollider>().isTrigger = true;
+			det.AddComponent<Rigidbody>().isKinematic = true;
+			det.AddComponent<collidersEnemies>().enemieAir_s = b;
+		});
+		Host.RunSeconds(3);
+		Assert.True(b.getShotingDropyB_f());
+		Assert.Equal("attack", b.an_v.CurrentState);
+		Assert.True(c.pisca_s.enabled);
+		Assert.Equal(2, c.targetScale_v.localScale.x);
+		float scale = 2;
+		for (int shot = 0; shot < 4; shot++)
+		{
+			b.an_v.gameObject.SendMessage("shotAngle"); // the shot clip's events
+			b.an_v.gameObject.SendMessage("countDroppyBShot");
+			Assert.True(c.targetScale_v.localScale.x < scale);
+			scale = c.targetScale_v.localScale.x;
+			Host.RunSeconds(0.4f);
+		}
+		GameObject bolha = GameObject.Find("bolha(Clone)");
+		Assert.NotNull(bolha.GetComponent<addForceAngule>());
+		Assert.True(bolha.GetComponent<gravidade>().velGAir < 1);
+		Assert.False(b.getShotingDropyB_f());
+		Assert.Equal(b.minAltura_v, b.getAlturaFlutua_f());
+		Host.RunSeconds(4);
+		Assert.Equal(b.alturaFlutuaBaixa_v, b.getAlturaFlutua_f());
+		Assert.Equal(1, bolha.GetComponent<gravidade>().velGAir);
+		NoErrors();
+	}
 }
