@@ -495,4 +495,42 @@ public class J19AirEnemiesTest : EngineTest
 		Assert.Equal(1, bolha.GetComponent<gravidade>().velGAir);
 		NoErrors();
 	}
+
+	// enemieAir_b IA4 with identificadorEnemieAirC: it runs around until the player is under it,
+	// stops there and, the player staying, dives at it.
+	[Fact]
+	public void EnemieBIA4StopsOverThePlayerAndDives()
+	{
+		Random.InitState(19);
+		enemieAir_b b = null;
+		Host.Layout(() =>
+		{
+			Layout();
+			b = EnemieB();
+			b.transform.position = new Vector3(-6, 10, 0);
+			b.GetComponent<myNum>().fixApear_v = true;
+			b.ia1_v = false;
+			b.ia4_v = true;
+			GameObject id = Stage.Child(b.gameObject, "identificador");
+			id.transform.localPosition = new Vector3(0, -3, 0);
+			id.AddComponent<BoxCollider>().size = new Vector3(1, 4, 2);
+			id.GetComponent<BoxCollider>().isTrigger = true;
+			id.AddComponent<Rigidbody>().isKinematic = true;
+			id.AddComponent<identificadorEnemieAirC>().enemieAir_s = b;
+		});
+		bool ran = false;
+		for (int i = 0; i < 1000 && !b.getAtack_f(); i++)
+		{
+			Host.RunFrames(1);
+			ran |= b.getCorre_f();
+		}
+		Assert.True(ran);
+		Assert.True(b.getAtack_f());
+		Assert.False(b.getCorre_f());
+		Assert.True(Vector3.Distance(b.transform.position, Stage.Player.transform.position) < 4);
+		float h = Height(b);
+		Host.RunSeconds(0.6f);
+		Assert.True(Height(b) < h - 1);
+		NoErrors();
+	}
 }
