@@ -533,4 +533,53 @@ public class J19AirEnemiesTest : EngineTest
 		Assert.True(Height(b) < h - 1);
 		NoErrors();
 	}
+
+	// The parts of an enemieAir_b: a weak point (levaEspesifcHit) takes its life from the hits it
+	// does not ignore; a contact part (stopRunOnColliderEnemieAir) stops its run at the player.
+	[Fact]
+	public void EnemieBWeakPointAndContactStop()
+	{
+		Random.InitState(19);
+		enemieAir_b b = null;
+		levaEspesifcHit weak = null;
+		GameObject stop = null;
+		Host.Layout(() =>
+		{
+			Layout();
+			b = EnemieB();
+			b.GetComponent<myNum>().fixApear_v = true;
+			GameObject w = Stage.Child(b.gameObject, "weakPoint");
+			w.transform.localPosition = new Vector3(0, 2, 0);
+			w.AddComponent<BoxCollider>().isTrigger = true;
+			w.AddComponent<Rigidbody>().isKinematic = true;
+			weak = w.AddComponent<levaEspesifcHit>();
+			weak.enemieAir_s = b;
+			weak.noHitNames_v = new[] { "gp_c" };
+			weak.hitEffect_v = Prefabs("weakEffect", 2);
+			weak.audioHit_v = new[] { Scenes.SoundPrefab("weak0", 0.2f), Scenes.SoundPrefab("weak1", 0.2f) };
+			stop = Stage.Child(b.gameObject, "stopRun");
+			stop.AddComponent<BoxCollider>().isTrigger = true;
+			stop.AddComponent<Rigidbody>().isKinematic = true;
+			stop.AddComponent<stopRunOnColliderEnemieAir>().enemie_s = b;
+			stop.SetActive(false);
+		});
+		Host.RunSeconds(11);
+		for (int i = 0; i < 500 && !b.getCorre_f(); i++) Host.RunFrames(1);
+		stop.transform.position = Stage.Player.transform.position; // it reaches the player
+		stop.SetActive(true);
+		Host.RunFrames(2);
+		Assert.False(b.getCorre_f());
+		Object.Destroy(stop);
+
+		Vector3 at = weak.transform.position;
+		GameObject hit = Stage.Hit("gp_c", at);
+		Host.RunFrames(2);
+		Object.Destroy(hit);
+		Assert.Equal(4, b.life_v);
+		hit = Stage.Hit("gp_a", at);
+		Host.RunFrames(2);
+		Assert.True(b.life_v < 4);
+		Assert.NotNull(GameObject.Find("weakEffect0(Clone)"));
+		NoErrors();
+	}
 }
