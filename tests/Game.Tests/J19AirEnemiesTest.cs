@@ -3,9 +3,10 @@ using Xunit;
 
 public class J19AirEnemiesTest : EngineTest
 {
-	// The stage of J18 with a planet of radius 4: air enemies hover between 4.5 and 9 from its
-	// centre, the floor and ceiling universalEnemieAir gives their point.
-	internal static void Layout()
+	// The stage of J18, its camera under the smashCamera shake (as kickJump2 finds it), with a planet
+	// of radius 4: air enemies hover between 4.5 and 9 from its centre, the floor and ceiling
+	// universalEnemieAir gives their point.
+	static void Layout()
 	{
 		Stage.Layout();
 		Camera.main.transform.parent = GameObject.FindWithTag("smashCamera").transform;
@@ -41,7 +42,7 @@ public class J19AirEnemiesTest : EngineTest
 		return r;
 	}
 
-	internal static enemieAir_b EnemieB()
+	static enemieAir_b EnemieB()
 	{
 		GameObject e = Air("enemieB", 3);
 		enemieAir_b b = e.AddComponent<enemieAir_b>();
@@ -136,7 +137,7 @@ public class J19AirEnemiesTest : EngineTest
 
 	// An air enemy of the universal kind: universalEnemieAir holds its point, sorteiaPosicaoAirEnemie
 	// its entry, levaHitAir its life; the spikes' hitPlayer hands counters on to levaHitAir.
-	internal static levaHitAir Universal(string realName, int num)
+	static levaHitAir Universal(string realName, int num)
 	{
 		GameObject e = Air(realName, num);
 		e.transform.position = new Vector3(0, 8.5f, 0);
@@ -250,7 +251,7 @@ public class J19AirEnemiesTest : EngineTest
 
 	// A roundy: the universal enemy with iaRoundy, which turns to the player (lookPlayer) and charges
 	// with its spikes out (roundy) or chases it and blows up near it (bomby); its detector tells it.
-	internal static iaRoundy Roundy(bool bomby)
+	static iaRoundy Roundy(bool bomby)
 	{
 		levaHitAir l = Universal(bomby ? "bomby" : "roundy", bomby ? 6 : 5);
 		GameObject e = l.gameObject;
