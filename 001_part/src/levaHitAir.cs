@@ -69,8 +69,9 @@ public class levaHitAir : MonoBehaviour
     void Awake()
     {
         // The script starts disabled and is switched on by levaCounter_f, so the raycast and
-        // trigger logic run only after a hit point forwards a collider; Start still runs when the
-        // script is first enabled.
+        // trigger logic run only after a hit point forwards a collider; Start's lookups run here
+        // too, since hits and deaths can come before the engine's Start.
+        Start();
         enabled = false;// nao funciona no awake, coloquei para nao ocartar multiplas coroutines no clone
     }
 
