@@ -1780,7 +1780,7 @@ public class playerControll : MonoBehaviour {
 		ladingSmash_v = false;
 	}
 	
-	IEnumerator blockKickJump_f(int evt){
+	IEnumerator blockKickJump_f(float evt){
 		blockKickJump_v = true;
 		yield return new WaitForSeconds(evt);
 		blockKickJump_v = false;

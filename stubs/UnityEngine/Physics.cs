@@ -27,16 +27,19 @@ namespace UnityEngine
 		public Quaternion rotation { get { return transform.rotation; } set { transform.rotation = value; } }
 		public void AddForce(Vector3 f) { AddForce(f, ForceMode.Force); }
 		public void AddForce(float x, float y, float z) { AddForce(new Vector3(x, y, z), ForceMode.Force); }
+		// As in Unity, forces are applied at the next physics step: a velocity set in between
+		// does not cancel them.
+		internal Vector3 pending;
 		public void AddForce(Vector3 f, ForceMode mode)
 		{
 			if (isKinematic) return;
 			float dt = Time.fixedDeltaTime;
 			switch (mode)
 			{
-				case ForceMode.Force: velocity += f / mass * dt; break;
-				case ForceMode.Acceleration: velocity += f * dt; break;
-				case ForceMode.Impulse: velocity += f / mass; break;
-				default: velocity += f; break;
+				case ForceMode.Force: pending += f / mass * dt; break;
+				case ForceMode.Acceleration: pending += f * dt; break;
+				case ForceMode.Impulse: pending += f / mass; break;
+				default: pending += f; break;
 			}
 		}
 		public void AddRelativeForce(Vector3 f) { AddForce(transform.TransformDirection(f)); }
@@ -51,6 +54,7 @@ namespace UnityEngine
 		internal void Move(float dt)
 		{
 			if (isKinematic) return;
+			velocity += pending; pending = Vector3.zero;
 			if (drag > 0) velocity *= Math.Max(0, 1 - drag * dt);
 			if ((constraints & RigidbodyConstraints.FreezePositionX) != 0) velocity.x = 0;
 			if ((constraints & RigidbodyConstraints.FreezePositionY) != 0) velocity.y = 0;
