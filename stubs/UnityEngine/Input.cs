@@ -20,7 +20,7 @@ namespace UnityEngine
 	{
 		internal static HashSet<string> held = new HashSet<string>(), down = new HashSet<string>(), up = new HashSet<string>();
 		internal static List<KeyValuePair<string, bool>> queued = new List<KeyValuePair<string, bool>>();
-		internal static HashSet<string> tapped = new HashSet<string>();
+		internal static HashSet<string> tapped = new HashSet<string>(), tappedDown = new HashSet<string>();
 		internal static Dictionary<string, float> axes = new Dictionary<string, float>();
 		internal static Touch[] touches_v = new Touch[0];
 		public static Vector3 mousePosition;
@@ -50,16 +50,19 @@ namespace UnityEngine
 		internal static void BeginFrame()
 		{
 			down.Clear(); up.Clear();
-			foreach (string k in tapped) if (held.Remove(k)) up.Add(k);
-			tapped.Clear();
+			// A tapped key goes up the frame after the one it went down in.
+			foreach (string k in tappedDown) if (held.Remove(k)) up.Add(k);
+			tappedDown.Clear();
 			foreach (KeyValuePair<string, bool> q in queued)
 			{
 				if (q.Value) { if (held.Add(q.Key)) down.Add(q.Key); }
 				else if (held.Remove(q.Key)) up.Add(q.Key);
 			}
 			queued.Clear();
+			tappedDown.UnionWith(tapped);
+			tapped.Clear();
 		}
-		internal static void Reset() { held.Clear(); down.Clear(); up.Clear(); queued.Clear(); tapped.Clear(); axes.Clear(); touches_v = new Touch[0]; mousePosition = Vector3.zero; inputString = ""; }
+		internal static void Reset() { held.Clear(); down.Clear(); up.Clear(); queued.Clear(); tapped.Clear(); tappedDown.Clear(); axes.Clear(); touches_v = new Touch[0]; mousePosition = Vector3.zero; inputString = ""; }
 
 		public static bool GetKey(KeyCode k) { return held.Contains(KeyName(k)); }
 		public static bool GetKeyDown(KeyCode k) { return down.Contains(KeyName(k)); }

@@ -181,9 +181,11 @@ public class PlayerScene
 		anDash.dash_v = Effect("dashEffect");
 		An.collider_v = Hit.GetComponent<Collider>();
 		An.playerC_s = Pc;
-		Vector3[] six = { Vector3.right, Vector3.right, Vector3.right, Vector3.right, Vector3.right, Vector3.right, Vector3.right };
-		An.configPositionCollider_gp = An.configScaleCollider_gp = An.configPositionCollider_ap = An.configScaleCollider_ap = six;
-		An.configPositionCollider_hamer = An.configScaleCollider_hamer = six;
+		An.superAttack_s = Super;
+		Vector3[] at = new Vector3[7], size = new Vector3[7];
+		for (int i = 0; i < 7; i++) { at[i] = Vector3.right; size[i] = Vector3.one; }
+		An.configPositionCollider_gp = An.configPositionCollider_ap = An.configPositionCollider_hamer = at;
+		An.configScaleCollider_gp = An.configScaleCollider_ap = An.configScaleCollider_hamer = size;
 		An.configScaleCollider_strong = An.configScaleCollider_smash = An.configScaleCollider_strongCharge = Vector3.one;
 
 		P.mainData_s = Data;
@@ -284,7 +286,8 @@ public class PlayerScene
 		Game.updateSkills_v.AddComponent<upgradeAvaliable>().mainData_s = Data;
 		Game.updateSkills_v.GetComponent<upgradeAvaliable>().precos_v = new Text[0];
 		Game.updateSkills_v.GetComponent<upgradeAvaliable>().checkPreco_s = new checkItemPosse[0];
-		GameObject pp = Obj("barrPP", null);
+		GameObject pp = Obj("barrPP", Obj("barrPPBase", null).transform);
+		pp.transform.parent.gameObject.AddComponent<Animation>();
 		pp.AddComponent<Animator>();
 		Game.barrPPScale_v = pp.transform;
 		Game.AnPiscadaVermelhaMpCounterHeall_v = Obj("mpCounterHeall", null).AddComponent<Animation>();

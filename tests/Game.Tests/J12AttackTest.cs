@@ -1,0 +1,90 @@
+using UnityEngine;
+using Xunit;
+
+public class J12AttackTest : EngineTest
+{
+	// An enemy's body that takes hits, laid out beside the player.
+	static levaHit Enemy(string name, Vector3 at, int life)
+	{
+		levaHit enemy = null;
+		Host.Layout(() =>
+		{
+			GameObject g = new GameObject(name);
+			g.transform.position = at;
+			g.AddComponent<BoxCollider>();
+			enemy = g.AddComponent<levaHit>();
+			enemy.life_v = life;
+			enemy.anDano_v = enemy.animatorDano_v = enemy.nameAnMorre_v = "";
+			GameObject spark = Host.MakePrefab(new GameObject("hitEffect"));
+			enemy.hitEffect_v = new[] { spark, spark, spark, spark, spark };
+		});
+		return enemy;
+	}
+
+	[Fact]
+	public void AttackHitsForItsDamageHeadBouncesAndUltraRunsTheSuperAttack()
+	{
+		PlayerScene s = PlayerScene.Landing();
+		s.Anim.SendMessage("amortece");
+		levaHit bully = Enemy("Bully", new Vector3(1.2f, 5.9f, 0), 10);
+		Host.RunFrames(2);
+
+		// The attack key, released, starts the first ground attack and names the hitbox after it.
+		Host.Tap(KeyCode.Z);
+		Host.RunFrames(2);
+		Assert.Equal("gp_a", s.Pc.atackStatus);
+		Assert.Equal("gp_a", s.Anim.CurrentState);
+		Assert.Equal("gp_a", s.Hit.name);
+		s.Anim.SendMessage("startAnimate", 0);
+		s.Anim.SendMessage("enableCollider", "start");
+		Host.RunFrames(2);
+		Assert.Equal(10 - damageValue.getValueGP_f(0), bully.life_v);
+		s.Anim.SendMessage("enableCollider", "end");
+		s.Anim.SendMessage("endAnimate");
+		Host.RunFrames(2);
+		Assert.Equal("", s.Pc.atackStatus);
+
+		// Falling onto an enemy's head bounces the player up.
+		GameObject head = null;
+		Host.Layout(() =>
+		{
+			head = new GameObject("head");
+			head.transform.position = new Vector3(-2, 8, 0);
+			head.AddComponent<BoxCollider>().isTrigger = true;
+			head.AddComponent<kickJump>().force_v = 25;
+		});
+		s.Player.transform.position = new Vector3(-2, 10, 0);
+		bool bounced = false;
+		for (int i = 0; i < 20 && !bounced; i++) { Host.RunFrames(1); bounced = s.Player.rigidbody.velocity.y > 2f; }
+		Assert.True(bounced);
+		Assert.True(s.Height > 9f);
+		Assert.StartsWith("playerJump", s.Anim.CurrentState);
+		Object.Destroy(head);
+		Host.RunSeconds(3f);
+		Assert.True(s.Landed);
+		s.Anim.SendMessage("amortece");
+		Host.RunFrames(2);
+
+		// The ultra key with a full bar runs the super attack, its clip's events end it.
+		Host.Tap(KeyCode.Space);
+		Host.RunFrames(2);
+		Assert.False(s.Super.superAttacking_v);
+		while (!s.Game.getHyperAttackLoaded_f()) s.Game.setPp_f();
+		Host.Tap(KeyCode.Space);
+		Host.RunFrames(2);
+		Assert.True(s.Super.superAttacking_v);
+		Assert.False(s.Pc.enabled);
+		Assert.Equal("startSuperAttack", s.Anim.CurrentState);
+		Assert.False(s.Game.getHyperAttackLoaded_f());
+		s.Anim.SendMessage("addEnergyAttack");
+		Assert.True(s.BackEffect.GetComponent<paralaxOfSet>().enabled);
+		s.Anim.SendMessage("addSuperSmashAttack_f");
+		Host.RunSeconds(0.6f);
+		Assert.False(s.BackEffect.GetComponent<paralaxOfSet>().enabled);
+		s.Anim.SendMessage("endSuperAttack");
+		Host.RunFrames(2);
+		Assert.True(s.Pc.enabled);
+		Assert.False(s.Super.superAttacking_v);
+		NoErrors();
+	}
+}
