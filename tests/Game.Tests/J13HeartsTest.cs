@@ -1,0 +1,70 @@
+using UnityEngine;
+using Xunit;
+
+public class J13HeartsTest : EngineTest
+{
+	// An enemy's damage zone laid out on the player.
+	public static GameObject Biter(PlayerScene s)
+	{
+		GameObject g = null;
+		Host.Layout(() =>
+		{
+			g = new GameObject("attackEnemie");
+			g.transform.position = s.Player.transform.position;
+			g.AddComponent<BoxCollider>().isTrigger = true;
+			hitPlayer h = g.AddComponent<hitPlayer>();
+			h.unicDirection_v = "";
+			h.hitEffect_v = new[] { Host.MakePrefab(new GameObject("hitEffect")) };
+		});
+		return g;
+	}
+
+	static void Heal(PlayerScene s)
+	{
+		Host.Tap(KeyCode.R);
+		Host.RunFrames(2);
+	}
+
+	[Fact]
+	public void HealSpendsMpForAHeartHitsTakeHeartsAndTheLastEndsTheGame()
+	{
+		PlayerPrefs.SetInt("coracao", 1);
+		PlayerPrefs.SetInt("mp", 25);
+		PlayerScene s = PlayerScene.Build();
+		Host.Layout(() => s.Main.AddComponent<recuperaHP>().main_s = s.Game);
+		Host.RunSeconds(1.5f);
+		Assert.Equal(1, s.P.getLife_f());
+		Assert.False(s.P.lifesGr_v[1].activeSelf);
+
+		// The heal key spends the difficulty's price (20 MP) for a heart; then MP runs short.
+		Heal(s);
+		Assert.Equal(5, s.Game.getMp_f());
+		Assert.Equal(2, s.P.getLife_f());
+		Assert.True(s.P.lifesGr_v[1].activeSelf);
+		Heal(s);
+		Assert.Equal(2, s.P.getLife_f());
+		Assert.Equal("semMpSuficiente", GameObject.FindWithTag("mpCounterPiscaSemMp").GetComponent<Animator>().CurrentState);
+
+		// An enemy hit takes a heart and makes the player immune for a while.
+		GameObject biter = Biter(s);
+		Host.RunFrames(3);
+		Assert.Equal(1, s.P.getLife_f());
+		Assert.False(s.P.lifesGr_v[1].activeSelf);
+		Assert.True(s.Pc.immuneDano_v);
+		biter.transform.position = s.Player.transform.position;
+		Host.RunFrames(3);
+		Assert.Equal(1, s.P.getLife_f());
+		Host.RunSeconds(1.6f);
+		Assert.False(s.Pc.immuneDano_v);
+
+		// With no hearts left the game is over.
+		biter.transform.position = s.Player.transform.position;
+		Host.RunFrames(3);
+		Assert.Equal(0, s.P.getLife_f());
+		Assert.True(s.Game.getScreeRedActive_f());
+		Host.RunSeconds(1f);
+		Assert.True(s.Game.getGameOver_f().activeSelf);
+		Assert.Equal(0f, Time.timeScale);
+		NoErrors();
+	}
+}
