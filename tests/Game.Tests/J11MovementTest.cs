@@ -212,11 +212,8 @@ public class PlayerScene
 
 		// The HUD power-up bar registers itself on the player.
 		BarBase = Inactive("barrXPowerBase", null);
-		GameObject bar = Host.NewUIObject("barrXPower");
-		bar.transform.parent = BarBase.transform;
-		Barr = bar.AddComponent<barr>();
+		Barr = Host.NewUIObject("barrXPower").AddComponent<barr>();
 		Barr.targetBaseBar_v = BarBase;
-		bar.SetActive(true);
 
 		// The super attack: camera hand-over, its collider and the background effect.
 		Super.inputManager_s = keys;
@@ -266,6 +263,7 @@ public class PlayerScene
 		Game.mainData_s = Data;
 		Game.inputManager_s = keys;
 		Game.noGUI_v = true;
+		Game.goldySecondsStart = 100;
 		P.main_s = Game;
 		Obj("xpowerFill", null, "xpowerFill");
 		Obj("mainBackGround", null, "mainBackGround");
