@@ -70,8 +70,9 @@ public class PlayerScene
 		Data.attacks_v = new int[] { 4, 5, 6, 7 };
 		Data.powerUpTimes_v = new float[] { 2, 3 };
 		Data.invencibilitys_v = new float[] { 1.5f, 2 };
-		Data.upgradesNames_v = new string[0];
-		Data.upgradesComprados_v = new bool[0];
+		Data.upgradesNames_v = new string[] { "+Attack", "++Attack", "HyperCombo", "Stompy", "+Stompy", "StompyDiag", "Throw", "+Throw",
+			"AirDash", "+Invencibility", "+Resistance1", "+Resistance2", "+Resistance3", "+PowerUp" };
+		Data.upgradesComprados_v = new bool[14];
 		inputManager keys = data.GetComponent<inputManager>();
 
 		// The planet: radius 5 at the origin, on the planet layer the ground ray looks for.
@@ -373,6 +374,57 @@ public class J11MovementTest : EngineTest
 		Assert.True(s.Player.transform.position.x > x0 + 2f, "ran " + s.Player.transform.position);
 		Assert.True(s.Player.transform.up.x > 0.2f, "turned " + s.Player.transform.up);
 		Assert.True(s.Landed);
+		NoErrors();
+	}
+
+	[Fact]
+	public void HighJumpPressDivesIntoASmashAndDashKeyAndTouchArrowsMove()
+	{
+		PlayerPrefs.SetInt("smash", 1);
+		PlayerScene s = PlayerScene.Landing();
+		s.Anim.SendMessage("amortece");
+		Host.Tap(KeyCode.UpArrow);
+		Host.RunSeconds(0.3f);
+		Host.Tap(KeyCode.UpArrow);
+		Host.RunFrames(2);
+		Assert.True(s.Pc.smash_v);
+		Assert.Equal("antiSmash", s.Anim.CurrentState);
+		float held = s.Height;
+		Host.RunSeconds(0.2f);
+		Assert.Equal(held, s.Height, 2);
+		s.Anim.SendMessage("startSmash");
+		Assert.Equal("diveSmash", s.Anim.CurrentState);
+		Host.RunSeconds(0.5f);
+		Assert.True(s.Landed);
+		Assert.Equal("ladingSmash", s.Anim.CurrentState);
+		s.Anim.SendMessage("endSmash");
+		Assert.False(s.Pc.smash_v);
+		s.Anim.SendMessage("amortece");
+		Host.RunFrames(2);
+
+		// With single-button dash on, the dash key dashes.
+		mainData.setSingleButtonDash_f(1);
+		try
+		{
+			Host.Tap(KeyCode.Q);
+			Host.RunFrames(2);
+			Assert.True(s.Pc.getDash_f());
+			Assert.Equal("dash", s.Anim.CurrentState);
+		}
+		finally { mainData.setSingleButtonDash_f(0); }
+		s.Anim.SendMessage("endDashAn");
+		Host.RunSeconds(0.3f);
+
+		// A finger held on the right arrow runs right.
+		s.Mobile.SetActive(true);
+		s.Mobile.transform.Find("setaDi").GetComponent<GUITexture>().pixelInset = new Rect(0, 0, 100, 100);
+		float x0 = s.Player.transform.position.x;
+		Host.SetTouches(new Touch { phase = TouchPhase.Stationary, position = new Vector2(50, 50) });
+		Host.RunSeconds(0.3f);
+		Assert.True(s.P.touch_v);
+		Assert.Equal(1f, s.Pc.ipn);
+		Assert.Equal("playerRun", s.Anim.CurrentState);
+		Assert.True(s.Player.transform.position.x > x0 + 1f);
 		NoErrors();
 	}
 }
