@@ -88,3 +88,87 @@ public class J12AttackTest : EngineTest
 		NoErrors();
 	}
 }
+
+public class J12AttackRulesTest : EngineTest
+{
+	static void Press(PlayerScene s) { Host.Tap(KeyCode.Z); Host.RunFrames(2); }
+	// The clip of the attack playing reaches its swing and then its combo window.
+	static void Swing(PlayerScene s, int n) { s.Anim.SendMessage("startAnimate", n); s.Anim.SendMessage("enableCollider", "start"); Host.RunFrames(2); }
+	static void Window(PlayerScene s) { s.Anim.SendMessage("enableCollider", "end"); Host.RunFrames(1); s.Anim.SendMessage("noCombo", "start"); }
+
+	[Fact]
+	public void UnhitChainRestartsAHitOneAdvancesAndAirAttacksNeedHeight()
+	{
+		PlayerScene s = PlayerScene.Landing();
+		s.Anim.SendMessage("amortece");
+		Host.RunFrames(2);
+		Press(s);
+		Swing(s, 0);
+		Press(s);
+		Assert.Equal("gp_a", s.Anim.CurrentState);
+		Window(s);
+		Assert.Equal("gp_b", s.Anim.CurrentState);
+		Swing(s, 1);
+		Press(s);
+		Window(s);
+		Assert.Equal("gp_a", s.Anim.CurrentState);
+
+		// A swing that lands lets the next press go on to the third attack.
+		levaHit bully = null;
+		Host.Layout(() =>
+		{
+			GameObject g = new GameObject("Bully");
+			g.transform.position = new Vector3(1.2f, 5.9f, 0);
+			g.AddComponent<BoxCollider>();
+			bully = g.AddComponent<levaHit>();
+			bully.life_v = 50;
+			bully.anDano_v = bully.animatorDano_v = "";
+			GameObject spark = Host.MakePrefab(new GameObject("hitEffect"));
+			bully.hitEffect_v = new[] { spark, spark, spark, spark, spark };
+		});
+		Swing(s, 0);
+		Assert.True(s.Pc.hit_v);
+		Press(s);
+		Window(s);
+		Assert.Equal("gp_b", s.Anim.CurrentState);
+		Swing(s, 1);
+		Press(s);
+		Window(s);
+		Assert.Equal("gp_c", s.Anim.CurrentState);
+		Assert.Equal(50 - 1 - 1, bully.life_v);
+		s.Anim.SendMessage("endAnimate");
+		Object.Destroy(bully.gameObject);
+
+		// In the air the attack key is refused close to the planet and works higher up.
+		Host.RunSeconds(0.5f);
+		s.Anim.SendMessage("amortece");
+		Host.Tap(KeyCode.UpArrow);
+		Host.RunFrames(1);
+		Press(s);
+		Assert.Equal("", s.Pc.atackStatus);
+		Host.RunSeconds(0.2f);
+		Press(s);
+		Assert.Equal("ap_a", s.Pc.atackStatus);
+		Assert.Equal("ap_a", s.Anim.CurrentState);
+		NoErrors();
+	}
+
+	[Fact]
+	public void DamageDependsOnTheAttackNameAndAPerfectHit()
+	{
+		achievments ach = null;
+		Host.Layout(() => ach = new GameObject("mainGamePlay").AddComponent<achievments>());
+		System.Func<string, string, int, bool, string, int> hit = (n, tag, life, pluss, who) => damageValue.damageValue_f(n, tag, life, pluss, who, ach);
+		Assert.Equal(100 - 8, hit("smash", "hit", 100, false, "Bully"));
+		Assert.Equal(100 - 24, hit("smash", "hit", 100, true, "Bully"));
+		Assert.Equal(100 - 12, hit("smashPlussDi", "hit", 100, false, "Bully"));
+		Assert.Equal(100 - 16, hit("hamerC_air", "hit", 100, false, "Bully"));
+		Assert.Equal(100 - 8, hit("misselEs", "missel", 100, false, "Bully"));
+		Assert.Equal(100, hit("missel", "missel", 100, false, "Bully"));
+		Assert.Equal(100 - 12, hit("gp_f2", "hit", 100, false, "Bully"));
+		Assert.Equal(100 - 24, hit("gp_a", "perfectHit", 100, false, "Bruty"));
+		Assert.Equal(-1, hit("gp_a", "perfectHit", 100, false, "Bully"));
+		Assert.Equal(-3, hit("drill", "hit", 1, false, "Spiky"));
+		NoErrors();
+	}
+}
