@@ -68,3 +68,48 @@ public class J13HeartsTest : EngineTest
 		NoErrors();
 	}
 }
+
+public class J13HeartsRulesTest : EngineTest
+{
+	[Fact]
+	public void FirstPlayOpensTheSkillsMenuOnce()
+	{
+		PlayerScene s = PlayerScene.Build(false);
+		Host.RunSeconds(2f);
+		Assert.False(s.Game.updateSkills_v.activeSelf);
+		Host.RunSeconds(1f);
+		Assert.Equal(1, PlayerPrefs.GetInt("primeiroMenuGamePlay"));
+		Assert.True(s.Game.updateSkills_v.activeSelf);
+		Assert.Equal(0f, Time.timeScale);
+		NoErrors();
+	}
+
+	[Fact]
+	public void BonusHeartAbsorbsAHitAndHealAtFullLifeCostsNothing()
+	{
+		PlayerPrefs.SetInt("coracao", 1);
+		PlayerPrefs.SetInt("child", 1);
+		PlayerPrefs.SetInt("resistencia", 1);
+		PlayerScene s = PlayerScene.Build();
+		Host.RunSeconds(1.5f);
+		Assert.True(s.P.lifesPluss_v[0].activeSelf);
+		J13HeartsTest.Biter(s);
+		Host.RunFrames(3);
+		Assert.True(s.Pc.immuneDano_v);
+		Assert.Equal(1, s.P.getLife_f());
+		Assert.False(s.P.lifesPluss_v[0].activeSelf);
+		Assert.Equal(0, mainData.getChildNum_f());
+
+		Host.Reset();
+		PlayerPrefs.SetInt("mp", 25);
+		s = PlayerScene.Build();
+		Host.Layout(() => s.Main.AddComponent<recuperaHP>().main_s = s.Game);
+		Host.RunSeconds(1.5f);
+		Assert.Equal(6, s.P.getLife_f());
+		Host.Tap(KeyCode.R);
+		Host.RunFrames(2);
+		Assert.Equal(25, s.Game.getMp_f());
+		Assert.Equal(6, s.P.getLife_f());
+		NoErrors();
+	}
+}
