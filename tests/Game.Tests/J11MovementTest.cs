@@ -130,12 +130,14 @@ public class PlayerScene
 		// Power-ups: hammer, rocket launcher, drill, tornado, asteroid.
 		GameObject rocket = Inactive("rocketLancher", Player.transform, "rocketLancher");
 		roketLancher rl = rocket.AddComponent<roketLancher>();
-		rl.segue_s = follow;
+		rl.segue_s = rocket.AddComponent<segue>();
+		rl.segue_s.target_v = Player;
 		rl.an_v = rocket.AddComponent<Animation>();
 		rl.ps_v = Obj("ps", rocket.transform).transform;
 		rl.pointShot_v = new Transform[] { Obj("shotEs", rocket.transform).transform, Obj("shotDi", rocket.transform).transform };
 		Broca = Inactive("broca", Player.transform, "drill");
 		addScale brocaScale = Broca.AddComponent<addScale>();
+		brocaScale.inativeOnScalado_v = Broca;
 		GameObject drill = Obj("drill", Broca.transform, "hit");
 		Box(drill, 1, true);
 		colliderBroca cb = drill.AddComponent<colliderBroca>();
@@ -206,6 +208,22 @@ public class PlayerScene
 		P.hitEffectUp_v = P.hitEffectUp2_v = P.hitEffectSmash_v = P.hitEffectSmashPunch_v = Effect("hitEffect");
 		P.smashPluss_v = Effect("smashPluss");
 		foreach (string n in new[] { "smashPluss", "smashPlussEs", "smashPlussDi" }) Obj(n, P.smashPluss_v.transform.Find("an"));
+		foreach (string side in new[] { "Di", "Es" })
+		{
+			GameObject missel = new GameObject("missel" + side);
+			missel.AddComponent<Rigidbody>();
+			missel.AddComponent<gravidade>().altura_v = 0.3f;
+			playAnimation flight = missel.AddComponent<playAnimation>();
+			flight.watSeconds = -1;
+			flight.objAnimation = missel.AddComponent<Animation>();
+			missel.AddComponent<dono>();
+			GameObject head = Obj("missel" + side, missel.transform, "hit");
+			Box(head, 0.5f, true);
+			head.AddComponent<apontGameObject>();
+			missel.AddComponent<apontGameObject>().target_v = head;
+			if (side == "Di") { P.misselObjDi_v = Host.MakePrefab(missel); P.effectStartMisselDi_v = Effect("startMissel"); }
+			else { P.misselObjEs_v = Host.MakePrefab(missel); P.effectStartMisselEs_v = P.effectStartMisselDi_v; }
+		}
 		P.audioHit_v = new GameObject[5];
 		for (int i = 0; i < 5; i++) P.audioHit_v[i] = Scenes.SoundPrefab("hit" + i, 0.2f);
 		P.audioBounce_v = P.audioJumpA_v = P.audioWooshA_v = P.audioWooshB_v = P.audioImpactA_v = Scenes.SoundPrefab("sfx", 0.2f);

@@ -59,3 +59,54 @@ public class J14PowerUpTest : EngineTest
 		NoErrors();
 	}
 }
+
+public class J14PowerUpRulesTest : EngineTest
+{
+	[Fact]
+	public void TornadoMissileAndDrillShowTheirObjects()
+	{
+		PlayerScene s = PlayerScene.Landing();
+		s.Anim.SendMessage("amortece");
+		Host.RunFrames(2);
+
+		// The tornado: the attack key throws one ahead of the player.
+		J14PowerUpTest.PickUp(s, "tornado");
+		Host.Tap(KeyCode.Z);
+		Host.RunFrames(2);
+		Assert.Equal("gpTornado", s.Anim.CurrentState);
+		GameObject tornado = GameObject.Find("tornado(Clone)");
+		Assert.NotNull(tornado);
+		float x0 = tornado.transform.position.x;
+		Host.RunSeconds(0.3f);
+		Assert.True(tornado.transform.position.x > x0 + 1, "tornado at " + tornado.transform.position);
+		Assert.Same(s.Player, tornado.GetComponent<apontGameObject>().target_v.GetComponent<dono>().getDono_f());
+		Host.RunSeconds(2.5f);
+		Assert.False(s.Pc.getUsingPower_f());
+
+		// The rocket launcher: the attack key fires a missile.
+		J14PowerUpTest.PickUp(s, "missel");
+		Assert.True(s.P.powerUps_v[1].activeSelf);
+		Assert.Null(s.P.powerUps_v[1].transform.parent);
+		Host.Tap(KeyCode.Z);
+		Host.RunFrames(2);
+		GameObject missel = GameObject.Find("misselDi(Clone)");
+		Assert.NotNull(missel);
+		Assert.Same(s.Player, missel.GetComponent<dono>().getDono_f());
+		Host.RunSeconds(2.5f);
+		Assert.False(s.P.powerUps_v[1].activeSelf);
+
+		// The drill: held, it shows the drill and drives the player on; released, it shrinks away.
+		J14PowerUpTest.PickUp(s, "drill");
+		Host.Press(KeyCode.Z);
+		Host.RunSeconds(0.3f);
+		Assert.True(s.Broca.activeSelf);
+		Assert.True(s.Pc.getDrilling_f());
+		Assert.True(s.Player.rigidbody.velocity.magnitude > 1);
+		Host.Release(KeyCode.Z);
+		Host.RunSeconds(0.5f);
+		Assert.False(s.Pc.getDrilling_f());
+		Assert.Equal("drillPunchEnd", s.Anim.CurrentState);
+		Assert.False(s.Broca.activeSelf);
+		NoErrors();
+	}
+}
