@@ -190,6 +190,7 @@ public class PlayerScene
 		An.configPositionCollider_gp = An.configPositionCollider_ap = An.configPositionCollider_hamer = at;
 		An.configScaleCollider_gp = An.configScaleCollider_ap = An.configScaleCollider_hamer = size;
 		An.configScaleCollider_strong = An.configScaleCollider_smash = An.configScaleCollider_strongCharge = Vector3.one;
+		An.configPositionCollider_strong = An.configPositionCollider_strongCharge = Vector3.right;
 
 		P.mainData_s = Data;
 		P.camera_v = follow;

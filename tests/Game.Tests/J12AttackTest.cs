@@ -4,7 +4,7 @@ using Xunit;
 public class J12AttackTest : EngineTest
 {
 	// An enemy's body that takes hits, laid out beside the player.
-	static levaHit Enemy(string name, Vector3 at, int life)
+	public static levaHit Enemy(string name, Vector3 at, int life)
 	{
 		levaHit enemy = null;
 		Host.Layout(() =>
@@ -114,18 +114,7 @@ public class J12AttackRulesTest : EngineTest
 		Assert.Equal("gp_a", s.Anim.CurrentState);
 
 		// A swing that lands lets the next press go on to the third attack.
-		levaHit bully = null;
-		Host.Layout(() =>
-		{
-			GameObject g = new GameObject("Bully");
-			g.transform.position = new Vector3(1.2f, 5.9f, 0);
-			g.AddComponent<BoxCollider>();
-			bully = g.AddComponent<levaHit>();
-			bully.life_v = 50;
-			bully.anDano_v = bully.animatorDano_v = "";
-			GameObject spark = Host.MakePrefab(new GameObject("hitEffect"));
-			bully.hitEffect_v = new[] { spark, spark, spark, spark, spark };
-		});
+		levaHit bully = J12AttackTest.Enemy("Bully", new Vector3(1.2f, 5.9f, 0), 50);
 		Swing(s, 0);
 		Assert.True(s.Pc.hit_v);
 		Press(s);
@@ -169,6 +158,35 @@ public class J12AttackRulesTest : EngineTest
 		Assert.Equal(100 - 24, hit("gp_a", "perfectHit", 100, false, "Bruty"));
 		Assert.Equal(-1, hit("gp_a", "perfectHit", 100, false, "Bully"));
 		Assert.Equal(-3, hit("drill", "hit", 1, false, "Spiky"));
+		NoErrors();
+	}
+
+	[Fact]
+	public void HeldAttackWindsUpAndThrowsTheStrongStrike()
+	{
+		PlayerPrefs.SetInt("strong", 1);
+		PlayerScene s = PlayerScene.Landing();
+		s.Anim.SendMessage("amortece");
+		levaHit bully = J12AttackTest.Enemy("Bully", new Vector3(1.2f, 5.9f, 0), 50);
+		Host.RunFrames(2);
+		Host.Press(KeyCode.Z);
+		Host.RunSeconds(0.3f);
+		Assert.Equal("antStrong", s.Anim.CurrentState);
+		Assert.True(s.Pc.strong_v);
+		s.Anim.SendMessage("enableStrong");
+		Host.Release(KeyCode.Z);
+		Host.RunFrames(2);
+		Assert.Equal("strong 0", s.Anim.CurrentState);
+		Assert.Equal("", s.Pc.atackStatus);
+		s.Anim.SendMessage("setColliderName", "strong");
+		s.Anim.SendMessage("enableCollider", "start");
+		Host.RunFrames(2);
+		Assert.Equal(50 - 6, bully.life_v);
+		s.Anim.SendMessage("enableCollider", "end");
+		s.Anim.SendMessage("endStrong");
+		Host.RunFrames(2);
+		Assert.False(s.Pc.strong_v);
+		Assert.False(s.Pc.atacando_v);
 		NoErrors();
 	}
 }
