@@ -446,4 +446,60 @@ public class J11MovementTest : EngineTest
 		Assert.True(s.Player.transform.position.x > x0 + 1f);
 		NoErrors();
 	}
+
+	[Fact]
+	public void EnemyHeadsBounceSwipeDownSmashesAndGiraZonesHoldThePlayer()
+	{
+		PlayerScene s = PlayerScene.Landing();
+		s.Anim.SendMessage("amortece");
+		GameObject head = null, gira = null;
+		Host.Layout(() =>
+		{
+			head = new GameObject("head");
+			head.tag = "colliderHeadEnemie";
+			head.transform.position = new Vector3(0, 8.5f, 0);
+			head.AddComponent<BoxCollider>();
+		});
+
+		// Jumping into an enemy's head collider bounces the player on.
+		Host.Tap(KeyCode.UpArrow);
+		Host.RunSeconds(0.3f);
+		Assert.True(s.Player.rigidbody.velocity.y > 15f, "bounce " + s.Player.rigidbody.velocity);
+		Object.Destroy(head);
+
+		// A swipe down in the air starts the smash.
+		Host.RunSeconds(0.2f);
+		s.Mobile.SetActive(true);
+		Host.SetTouches(new Touch { phase = TouchPhase.Began, position = new Vector2(200, 300) });
+		Host.RunFrames(1);
+		Host.SetTouches(new Touch { phase = TouchPhase.Moved, position = new Vector2(200, 200) });
+		Host.RunFrames(1);
+		Host.SetTouches();
+		s.Mobile.SetActive(false);
+		Assert.True(s.Pc.smash_v);
+		Assert.Equal("antiSmash", s.Anim.CurrentState);
+		s.Anim.SendMessage("startSmash");
+		Host.RunSeconds(1f);
+		Assert.True(s.Landed);
+		s.Anim.SendMessage("endSmash");
+		s.Anim.SendMessage("amortece");
+
+		// A gira zone stops the player, pushes him and keeps him from moving.
+		Host.Layout(() =>
+		{
+			gira = new GameObject("gira");
+			gira.transform.position = s.Player.transform.position;
+			gira.AddComponent<BoxCollider>().isTrigger = true;
+			colliderGira g = gira.AddComponent<colliderGira>();
+			g.force_v = new Vector2(0, 20000);
+			g.imovel_v = true;
+		});
+		Host.SetAxis("MovePlayer", 1);
+		float h = s.Height;
+		Host.RunFrames(3);
+		Assert.True(s.Pc.imovel_v);
+		Assert.Equal(0f, s.Pc.ipn);
+		Assert.True(s.Height > h + 0.1f, "pushed to " + s.Height);
+		NoErrors();
+	}
 }
