@@ -4,13 +4,13 @@ using Xunit;
 public class J14PowerUpTest : EngineTest
 {
 	// A power crystal laid out where the player stands.
-	public static GameObject Crystal(PlayerScene s)
+	public static GameObject Crystal(PlayerScene s, string tag = "cromo")
 	{
 		GameObject g = null;
 		Host.Layout(() =>
 		{
 			g = new GameObject("cromo");
-			g.tag = "cromo";
+			g.tag = tag;
 			g.transform.position = s.Player.transform.position;
 			g.AddComponent<powerUp>().minDistanceOnCollider_v = 1;
 		});
@@ -107,6 +107,30 @@ public class J14PowerUpRulesTest : EngineTest
 		Assert.False(s.Pc.getDrilling_f());
 		Assert.Equal("drillPunchEnd", s.Anim.CurrentState);
 		Assert.False(s.Broca.activeSelf);
+		NoErrors();
+	}
+
+	[Fact]
+	public void AsteroidIsLeftFreeAndAHeartCrystalHeals()
+	{
+		PlayerPrefs.SetInt("coracao", 2);
+		PlayerScene s = PlayerScene.Landing();
+		s.Anim.SendMessage("amortece");
+		Host.RunFrames(2);
+		GameObject asteroid = s.P.powerUps_v[4];
+		J14PowerUpTest.PickUp(s, "asteroid");
+		Assert.True(asteroid.activeSelf);
+		Assert.Null(asteroid.transform.parent);
+		Assert.True(s.Pc.enableSmash_v && s.Pc.enableStrong_v);
+		Host.RunSeconds(2.5f);
+		Assert.False(asteroid.activeSelf);
+		Assert.False(s.Pc.getUsingPower_f());
+
+		GameObject heart = J14PowerUpTest.Crystal(s, "lifePoint");
+		Host.RunFrames(2);
+		Assert.True(heart == null);
+		Assert.Equal(3, s.P.getLife_f());
+		Assert.True(s.P.lifesGr_v[2].activeSelf);
 		NoErrors();
 	}
 }
