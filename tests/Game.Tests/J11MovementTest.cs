@@ -502,4 +502,29 @@ public class J11MovementTest : EngineTest
 		Assert.True(s.Height > h + 0.1f, "pushed to " + s.Height);
 		NoErrors();
 	}
+
+	[Fact]
+	public void CameraEasesSlowlyNearTheCentreAndFullyInTheAir()
+	{
+		PlayerScene s = PlayerScene.Landing();
+		s.Anim.SendMessage("amortece");
+		suavisarCamera smooth = null;
+		Host.Layout(() =>
+		{
+			GameObject rig = GameObject.FindWithTag("smashCamera");
+			smooth = rig.AddComponent<suavisarCamera>();
+			smooth.s = Camera.main.GetComponent<segue>();
+			smooth.mr_s = rig.AddComponent<mirrorRotation>();
+			smooth.center_v = new GameObject("center").transform;
+			smooth.center_v.position = s.Player.transform.position + new Vector3(1.2f, 0, 0);
+		});
+		Host.RunFrames(2);
+		Assert.Equal(1.2f * 0.2f, smooth.s.sensibilityx_v, 3);
+		Host.Tap(KeyCode.UpArrow);
+		Host.RunSeconds(0.1f);
+		Assert.True(smooth.distanceX < 2f);
+		Assert.Equal(smooth.distanceX, smooth.s.sensibilityx_v, 3);
+		Assert.Equal(smooth.distanceX, smooth.mr_s.sens, 3);
+		NoErrors();
+	}
 }

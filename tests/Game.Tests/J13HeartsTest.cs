@@ -113,3 +113,32 @@ public class J13HeartsRulesTest : EngineTest
 		NoErrors();
 	}
 }
+
+public class J13ImmuneHitTest : EngineTest
+{
+	[Fact]
+	public void AnImmunePartOnlySparksWhenHit()
+	{
+		PlayerScene s = PlayerScene.Landing();
+		s.Anim.SendMessage("amortece");
+		Host.Layout(() =>
+		{
+			GameObject shell = new GameObject("shell");
+			shell.transform.position = new Vector3(1.2f, 5.9f, 0);
+			shell.AddComponent<BoxCollider>();
+			immuneHit i = shell.AddComponent<immuneHit>();
+			i.hitEffect_v = Host.MakePrefab(new GameObject("spark"));
+			i.audioHit_v = Scenes.SoundPrefab("clank", 0.2f);
+		});
+		Host.RunFrames(2);
+		Host.Tap(KeyCode.Z);
+		Host.RunFrames(2);
+		s.Anim.SendMessage("startAnimate", 0);
+		s.Anim.SendMessage("enableCollider", "start");
+		Host.RunFrames(2);
+		Assert.NotNull(GameObject.Find("spark(Clone)"));
+		Assert.True(GameObject.Find("clank(Clone)").GetComponent<AudioSource>().isPlaying);
+		Assert.False(s.Pc.hit_v);
+		NoErrors();
+	}
+}
