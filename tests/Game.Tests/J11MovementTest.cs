@@ -160,7 +160,6 @@ public class PlayerScene
 		Pc.inputManager_s = keys;
 		Pc.velR = 300;
 		Pc.powerJump_v = 10;
-		Pc.ipn = 0;
 		Pc.an_v = Anim;
 		Pc.dash_s = Dash;
 		Pc.player_s = P;
