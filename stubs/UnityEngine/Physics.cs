@@ -27,18 +27,19 @@ namespace UnityEngine
 		public Quaternion rotation { get { return transform.rotation; } set { transform.rotation = value; } }
 		public void AddForce(Vector3 f) { AddForce(f, ForceMode.Force); }
 		public void AddForce(float x, float y, float z) { AddForce(new Vector3(x, y, z), ForceMode.Force); }
-		// Forces are gathered and change the velocity at the next physics step, as in Unity.
-		internal Vector3 added;
+		// As in Unity, forces are applied at the next physics step: a velocity set in between
+		// does not cancel them.
+		internal Vector3 pending;
 		public void AddForce(Vector3 f, ForceMode mode)
 		{
 			if (isKinematic) return;
 			float dt = Time.fixedDeltaTime;
 			switch (mode)
 			{
-				case ForceMode.Force: added += f / mass * dt; break;
-				case ForceMode.Acceleration: added += f * dt; break;
-				case ForceMode.Impulse: added += f / mass; break;
-				default: added += f; break;
+				case ForceMode.Force: pending += f / mass * dt; break;
+				case ForceMode.Acceleration: pending += f * dt; break;
+				case ForceMode.Impulse: pending += f / mass; break;
+				default: pending += f; break;
 			}
 		}
 		public void AddRelativeForce(Vector3 f) { AddForce(transform.TransformDirection(f)); }
@@ -53,7 +54,7 @@ namespace UnityEngine
 		internal void Move(float dt)
 		{
 			if (isKinematic) return;
-			velocity += added; added = Vector3.zero;
+			velocity += pending; pending = Vector3.zero;
 			if (drag > 0) velocity *= Math.Max(0, 1 - drag * dt);
 			if ((constraints & RigidbodyConstraints.FreezePositionX) != 0) velocity.x = 0;
 			if ((constraints & RigidbodyConstraints.FreezePositionY) != 0) velocity.y = 0;
