@@ -75,4 +75,81 @@ public class J20NucleoTest : EngineTest
 		Assert.NotNull(GameObject.Find("calombo(Clone)"));
 		NoErrors();
 	}
+	static T Tumor<T>(string name) where T : Component
+	{
+		GameObject t = new GameObject(name);
+		t.AddComponent<Animation>().wrapMode = WrapMode.Loop;
+		return t.AddComponent<T>();
+	}
+
+	// The core's tumors fire their bubbles: the bomber once at 2 s, the bombing tumor a volley
+	// every 3.5 s, the atomic one its attack (8 s before its cycle), the other its bombing loop;
+	// in "gamePlayNucleo" a tumor takes the core's texture, and a destroyed one leaves its effect.
+	[Fact]
+	public void TumorsFireTheirBubbles()
+	{
+		GameObject bolha = Stage.Prefab("bolha"), atomic = Stage.Prefab("atomic");
+		bolha.AddComponent<Rigidbody>();
+		for (int i = 0; i < 3; i++) atomic.AddComponent<playAnimation>().watSeconds = -1;
+		anTumorIAtomic at = null, ab = null;
+		anTumorBombingT bt = null;
+		anTumorGenerate gen = null;
+		GameObject model = null;
+		Host.SceneLayout = s => Host.Layout(() =>
+		{
+			Nucleo();
+			anTumorBomber b = Tumor<anTumorBomber>("tumorBomber");
+			b.bolhas_v = bolha;
+			b.enemie_v = b.transform;
+			b.colliderBolha_v = b.gameObject.AddComponent<SphereCollider>();
+			bt = Tumor<anTumorBombingT>("bombingT");
+			bt.pointAdd_v = bt.enemie_v = bt.transform;
+			bt.bolhas_v = bolha;
+			bt.bolhasForceX_v = bt.bolhasForceY_v = new Vector2[4];
+			bt.difXCountVez_0 = new[] { 0, 5, 0, 5 };
+			at = Tumor<anTumorIAtomic>("tumorAtomic");
+			ab = Tumor<anTumorIAtomic>("tumorIBombing");
+			foreach (anTumorIAtomic a in new[] { at, ab })
+			{
+				a.pointAdd_v = a.transform;
+				a.animation_v = a.animation;
+				a.timeCicle_v = 10;
+			}
+			at.atomic_v = true;
+			at.attack_v = atomic;
+			ab.attack_v = bolha;
+			ab.timmingShot_v = new Vector2(30, 30);
+			ab.timmingDontShot_v = new Vector2(1, 1);
+			tumorNucleoModfy m = bt.gameObject.AddComponent<tumorNucleoModfy>();
+			m.renderer_v = bt.gameObject;
+			bt.gameObject.AddComponent<MeshRenderer>();
+			m.textureNucleo_v = new Texture2D(1, 1);
+			gen = Tumor<anTumorGenerate>("tumorGenerate");
+			gen.effectDestroyTumor_v = Stage.Prefab("effectDestroyTumor");
+			model = Stage.Child(gen.gameObject, "model");
+			model.transform.parent = null;
+			model.SetActive(false);
+			gen.mainModel_v = model;
+			gen.activeOnDestroy = new GameObject[0];
+			gen.playAnimatorOnDestroy = "";
+		});
+		Host.LoadScene("gamePlayNucleo");
+		System.Func<int> bolhas = () => System.Array.FindAll(Object.FindObjectsOfType<Rigidbody>(), r => r.name == "bolha(Clone)").Length;
+		Host.RunSeconds(2.1f);
+		Assert.Equal(1, bolhas());
+		GameObject shot = GameObject.Find("atomic(Clone)");
+		Assert.Equal(at.transform, shot.transform.parent);
+		Assert.Equal(at.animation, shot.GetComponents<playAnimation>()[2].objAnimation);
+		Assert.True(bt.renderer.material.mainTexture is Texture2D);
+		Host.RunSeconds(1.5f);
+		Assert.Equal(6, bolhas());
+		Assert.True(bt.animation.IsPlaying("bombingTShot"));
+		Host.RunSeconds(6.5f);
+		Assert.Equal(12, bolhas());
+		gen.destroyTumor(); // the tumor's destroy clip event
+		Host.RunFrames(1);
+		Assert.True(gen == null && model.activeSelf);
+		Assert.NotNull(GameObject.Find("effectDestroyTumor(Clone)"));
+		NoErrors();
+	}
 }
