@@ -152,4 +152,75 @@ public class J20NucleoTest : EngineTest
 		Assert.NotNull(GameObject.Find("effectDestroyTumor(Clone)"));
 		NoErrors();
 	}
+	// An air enemy's controller, its own flight (J19) held off: the boss and its minion prefab.
+	static enemieAir_b Air(GameObject g)
+	{
+		g.AddComponent<Rigidbody>();
+		g.AddComponent<myNum>();
+		enemieAir_b e = g.AddComponent<enemieAir_b>();
+		e.dropItem_s = g.AddComponent<dropItem>();
+		e.timeForStartCorre_v = new float[] { 0.5f, 4 };
+		e.vel_v = 50;
+		e.enabled = false;
+		return e;
+	}
+
+	// The boss spawns a minion into each empty slot 2 s apart, holds still until both reach their
+	// anchors, respawns one lost, and on its death lets both go around anchors left in place.
+	[Fact]
+	public void BossKeepsAndRespawnsItsTwoMinions()
+	{
+		GameObject minion = Stage.Prefab("minion");
+		Air(minion);
+		Stage.Child(minion, "kickJump").AddComponent<kickJump2>();
+		minion.AddComponent<rotationMirror>().tagTarget_v = "";
+		segue sg = minion.AddComponent<segue>();
+		sg.tagNameTarget_v = "";
+		sg.cordenadasEnablex_v = sg.cordenadasEnabley_v = true;
+		enemieBossModfy boss = null;
+		Host.Layout(() =>
+		{
+			Stage.Layout();
+			Camera.main.transform.parent = GameObject.FindWithTag("smashCamera").transform;
+			GameObject b = new GameObject("boss");
+			b.transform.position = new Vector3(0, 16, 0);
+			boss = b.AddComponent<enemieBossModfy>();
+			boss.enemie_s = Air(b);
+			boss.enemie_s.entrataFeita_v = true;
+			boss.enemie_s.centerPoint_v = Stage.Child(b, "center");
+			boss.minion_v = minion;
+			boss.pointMinion_v = new int[2];
+			boss.pointMiinon_v = new Transform[2];
+			for (int i = 0; i < 2; i++)
+			{
+				boss.pointMiinon_v[i] = Stage.Child(b, "pointMinion" + i).transform;
+				boss.pointMiinon_v[i].localPosition = new Vector3(i * 12 - 6, 0, 0);
+			}
+		});
+		Host.RunSeconds(2.1f);
+		Assert.NotNull(boss.minion_a[0]);
+		Assert.Null(boss.minion_a[1]);
+		Assert.Equal(0, boss.enemie_s.vel_v);
+		Host.RunSeconds(3);
+		for (int i = 0; i < 2; i++)
+		{
+			Assert.Equal(1, boss.pointMinion_v[i]);
+			Assert.Equal(12, boss.minion_a[i].GetComponent<segue>().sensibilityx_v);
+			Assert.True(Vector3.Distance(boss.minion_a[i].transform.position, boss.pointMiinon_v[i].position) < 5);
+		}
+
+		Object.Destroy(boss.minion_a[1]);
+		Host.RunSeconds(1);
+		Assert.True(boss.minion_a[1] == null);
+		Host.RunSeconds(1.1f);
+		Assert.NotNull(boss.minion_a[1]);
+		Assert.Equal(2, Object.FindObjectsOfType<enemieAir_b>().Length - 1);
+		Host.RunSeconds(1);
+		Assert.Equal(1, boss.pointMinion_v[1]);
+
+		boss.desprende_f(); // the boss's death (enemieAir_b.morre_f, IA6)
+		Assert.Null(boss.pointMiinon_v[0].parent);
+		Assert.Same(boss.pointMiinon_v[1].gameObject, boss.minion_a[1].GetComponent<enemieAir_b>().getMyPoint_f());
+		NoErrors();
+	}
 }
