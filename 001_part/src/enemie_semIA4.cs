@@ -1396,6 +1396,7 @@ void perdeLife_f(string evt)
 		if (life_v > 1)
 		{
 	        print("WTF WTF WTF ---------------------------------------------------------------------------------------------------------");
+		life_v = damageValue.damageValue_f(evt, "none", life_v, PC_s.getDiveSmashPluss_f(), name, main_s.GetComponent<achievments>());
 		player_v.GetComponent<player>().checkAudioHit_f(evt);
 			if (evt == damageValue.getNameGP_f(7))
 			{
