@@ -72,4 +72,94 @@ public class J18OtherControllersTest : EngineTest
 		Assert.NotNull(GameObject.Find("mp(Clone)"));
 		NoErrors();
 	}
+	// A shell enemy: comumIA drives it, levaHit2 takes its hits, anUniversal and grEnemieShell relay
+	// its clips' events.
+	static levaHit2 Shell()
+	{
+		GameObject e = Stage.Body("enemieShell", 3);
+		levaHit2 l = e.AddComponent<levaHit2>();
+		comumIA ia = e.AddComponent<comumIA>();
+		l.targetThis_v = e;
+		l.maxLife_v = 4;
+		l.distanceMultC1_v = 0.769f;
+		l.gravidade_s = e.GetComponent<gravidade>();
+		l.dropItem_s = e.GetComponent<dropItem>();
+		l.centerP_v = e.transform.Find("centerP").gameObject;
+		l.comumIA_s = ia;
+		l.hitAnName_v = new[] { "hit_a", "hit_b", "hit_c" };
+		l.hitAnNameStrong_v = "dead_b2";
+		l.hitAnNameSmash_v = "hit_c";
+		l.anNameMorreGps_v = "dead_a";
+		l.hitEffect_v = new[] { Stage.Prefab("hitEffect0"), Stage.Prefab("hitEffect1"), Stage.Prefab("hitEffect2"), Stage.Prefab("hitEffect3") };
+		l.hitEffectStrong_v = Stage.Prefab("hitEffectStrong");
+		l.effectDeath_v = Stage.Prefab("effectDeath");
+		l.destroyThisOnDead_v = new MonoBehaviour[0];
+		l.gr_v = ia.gr_v = Stage.Child(e, "gr");
+		l.gr_v.AddComponent<Animation>();
+		grEnemieShell gs = l.gr_v.AddComponent<grEnemieShell>();
+		gs.IA_s = ia;
+		gs.collidersDirection = new Transform[0];
+		GameObject an = Stage.Child(l.gr_v, "an");
+		l.an_v = ia.an_v = an.AddComponent<Animator>();
+		anUniversal au = an.AddComponent<anUniversal>();
+		au.levaHit2_s = l;
+		au.comumIA_s = ia;
+		GameObject attack = Stage.Child(e, "colliderAttack");
+		attack.AddComponent<BoxCollider>().isTrigger = true;
+		l.colliderAttack_v = new[] { attack.AddComponent<hitPlayer>() };
+		ia.levaHit2_s = l;
+		ia.probabilidadeAtaque_v = 40;
+		ia.velocidadeCorre_v = 6000;
+		ia.segundosParado_v = new[] { 1, 2 };
+		ia.segundosCorre_v = new[] { 1, 2 };
+		ia.segundosAtaque_v = new[] { 1, 2 };
+		ia.segundosProtege_v = new[] { 1f, 2f };
+		ia.anNomeCorre_v = "run";
+		ia.anNomeParado_v = "stand";
+		ia.anNomeAtaque_v = "atack";
+		ia.disableOnProtege_v = ia.enableOnProtege_v = new Collider[0];
+		ia.anNomeBlockThisIA_v = new[] { "hit_a", "hit_a 0" };
+		e.tag = "enemie";
+		return l;
+	}
+
+	// levaHit2 with comumIA: it stands, runs and attacks in turn; the player's hits take its life;
+	// at 1 it dies, is counted for the wave and the stats, and drops its items.
+	[Fact]
+	public void ShellRunsAttacksAndDiesCounted()
+	{
+		Random.InitState(18);
+		levaHit2 l = null;
+		Host.Layout(() => { Stage.Layout(); l = Shell(); });
+		Stage.Player.GetComponent<playerControll>().player_s = Stage.Player.GetComponent<player>(); // its Start, held off
+		comumIA ia = l.comumIA_s;
+		bool ran = false, attacked = false;
+		for (int i = 0; i < 1000 && !(ran && attacked); i++)
+		{
+			Vector3 at = l.transform.position;
+			Host.RunFrames(1);
+			ran |= ia.getCorre_f() && l.an_v.CurrentState == "run" && l.transform.position != at;
+			attacked |= ia.getAtaque_f() && l.an_v.CurrentState == "atack";
+		}
+		Assert.True(ran && attacked);
+
+		Stage.Main.enemiesCount_v[3] = 1;
+		for (int life = l.life_v; life > 1; life = l.life_v)
+		{
+			GameObject hit = Stage.Hit("gp_a", l.transform.position);
+			Host.RunFrames(2);
+			Assert.True(l.life_v < life);
+			Object.Destroy(hit);
+			l.an_v.GetComponent<anUniversal>().endAnimate(); // the hit clip's event
+			Host.RunSeconds(0.5f);
+		}
+		Assert.True(l.morre_v);
+		Assert.True(ia == null);
+		Assert.Equal(0, Stage.Main.enemiesCount_v[3]);
+		Assert.Equal(1, PlayerPrefs.GetInt("enemieShell"));
+		Host.RunSeconds(1);
+		Assert.True(l == null);
+		Assert.NotNull(GameObject.Find("mp(Clone)"));
+		NoErrors();
+	}
 }
