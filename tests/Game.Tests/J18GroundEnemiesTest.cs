@@ -195,6 +195,30 @@ public class J18GroundEnemiesTest : EngineTest
 		NoErrors();
 	}
 
+	// enemie_a (IA2): on the ground it winds up and leaps with its attack collider armed; landing
+	// ends the attack.
+	[Fact]
+	public void EnemieAIA2LeapsWithItsAttackArmed()
+	{
+		Random.InitState(18);
+		enemie_a a = null;
+		Host.Layout(() => { Stage.Layout(); a = EnemieA(); a.ia1_v = false; a.ia2_v = true; });
+		Host.RunSeconds(6.1f);
+		a.destroyTumorEvent_f(); // the shell clip's event
+		for (int i = 0; i < 1000 && !a.attacking_v; i++) Host.RunFrames(1);
+		Host.RunFrames(1);
+		Assert.Equal("antiAtack", a.an_v.CurrentState); // IA2 on the two easy difficulties
+		float ground = a.transform.position.magnitude;
+		a.an_v.Play("atack"); // the controller's move from the wind-up into the leap
+		Host.RunFrames(10);
+		Assert.True(a.colliderAttack_v[0].collider.enabled);
+		Assert.True(a.transform.position.magnitude > ground + 0.1f, a.transform.position.ToString());
+		for (int i = 0; i < 500 && a.attacking_v; i++) Host.RunFrames(1);
+		Assert.False(a.attacking_v);
+		Assert.False(a.colliderAttack_v[0].collider.enabled);
+		NoErrors();
+	}
+
 	// levaHit (an enemy only special attacks hurt): the tornado pushes it along the tornado's own
 	// course; at 1 life it dies, is counted and drops its items.
 	[Fact]
