@@ -4436,12 +4436,12 @@ public void OnTriggerEnter(Collider evt) {
     public void detectPlayerOff_f(GameObject myDetect, GameObject detected) {
 
             if (ia7_v) {
-                     if (myDetect.name == "detectaDi" && directionDettect_v == 1) {
+                     if (myDetect.name == "detectaDi" && directionDettect_v == -1) {
 
                         directionDettect_v = 0;
                      }
 
-                     if (myDetect.name == "detectaEs" && directionDettect_v == -1) {
+                     if (myDetect.name == "detectaEs" && directionDettect_v == 1) {
 
                         directionDettect_v = 0;
                      }

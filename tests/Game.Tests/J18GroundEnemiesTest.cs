@@ -219,6 +219,43 @@ public class J18GroundEnemiesTest : EngineTest
 		NoErrors();
 	}
 
+	// enemie_a (IA7): while the player uses a power inside one of its detection zones, each attack
+	// starts away from that side; once the player has left, it picks its side at random again.
+	[Fact]
+	public void EnemieAIA7FleesAPowerOnlyWhileItIsInAZone()
+	{
+		Random.InitState(18);
+		enemie_a a = null;
+		Host.Layout(() =>
+		{
+			Stage.Layout();
+			a = EnemieA();
+			a.ia1_v = false;
+			a.ia7_v = true;
+			foreach (string zone in new[] { "detectaDi", "detectaEs" })
+			{
+				GameObject z = Stage.Child(a.gameObject, zone);
+				z.transform.localPosition = new Vector3(zone == "detectaDi" ? 2 : -2, 0, 0);
+				z.AddComponent<BoxCollider>().isTrigger = true;
+				z.AddComponent<collidersEnemies>();
+			}
+		});
+		Host.RunSeconds(6.1f);
+		a.destroyTumorEvent_f(); // the shell clip's event
+		Host.RunFrames(2);
+		Stage.Player.GetComponent<playerControll>().usingHamer_f();
+		System.Func<string> restart = () => { a.setAtacking_f(false); Host.RunFrames(1); return a.direcao_v; };
+		Stage.Player.transform.position = a.transform.Find("detectaDi").position;
+		Host.RunFrames(2);
+		for (int i = 0; i < 6; i++) Assert.Equal("es", restart());
+		Stage.Player.transform.position = new Vector3(0, 30, 0);
+		Host.RunFrames(2);
+		string seen = "";
+		for (int i = 0; i < 12; i++) seen += restart();
+		Assert.Contains("di", seen);
+		NoErrors();
+	}
+
 	// levaHit (an enemy only special attacks hurt): the tornado pushes it along the tornado's own
 	// course; at 1 life it dies, is counted and drops its items.
 	[Fact]
