@@ -162,4 +162,47 @@ public class J18OtherControllersTest : EngineTest
 		Assert.NotNull(GameObject.Find("mp(Clone)"));
 		NoErrors();
 	}
+	// A shell with a cannon: while the player stands in its detection zone it stops, flashes and
+	// fires a bubble to the side it faces, then waits before the next shot.
+	[Fact]
+	public void ShellCannonFiresAtThePlayerInItsZone()
+	{
+		Random.InitState(18);
+		levaHit2 l = null;
+		canhaoEnemieShell c = null;
+		Host.Layout(() =>
+		{
+			Stage.Layout();
+			l = Shell();
+			GameObject canhao = Stage.Child(l.gameObject, "canhao");
+			c = canhao.AddComponent<canhaoEnemieShell>();
+			c.ia_s = l.comumIA_s;
+			l.comumIA_s.canhao_s = c;
+			c.geoPisca_v = l.gr_v;
+			l.gr_v.AddComponent<MeshRenderer>();
+			c.pointFire_v = canhao.transform;
+			c.bolhaVerdeDi_v = Stage.Prefab("bolhaVerdeDi");
+			c.bolhaVerdeEs_v = Stage.Prefab("bolhaVerdeEs");
+			GameObject zone = Stage.Child(l.gameObject, "detecta");
+			zone.AddComponent<BoxCollider>().size = new Vector3(6, 2, 1);
+			zone.GetComponent<BoxCollider>().isTrigger = true;
+			zone.AddComponent<collidersEnemies>().canhaoEnemieShell_v = c;
+		});
+		Host.RunFrames(2);
+		Assert.Null(GameObject.Find("bolhaVerdeDi(Clone)") ?? GameObject.Find("bolhaVerdeEs(Clone)"));
+		Stage.Player.transform.position = l.transform.position;
+		Host.RunFrames(2);
+		Assert.True(c.getAttacking_f() && l.comumIA_s.getParado_f());
+		Assert.NotNull(l.gr_v.GetComponent<piscaColorInstantaneo>());
+		Host.RunSeconds(1);
+		string side = l.comumIA_s.getDirecao_f() ? "bolhaVerdeDi(Clone)" : "bolhaVerdeEs(Clone)";
+		Assert.Single(System.Array.FindAll(Object.FindObjectsOfType<Transform>(), t => t.name == side));
+		Assert.Null(l.gr_v.GetComponent<piscaColorInstantaneo>());
+		Host.RunSeconds(1.9f);
+		Assert.Single(System.Array.FindAll(Object.FindObjectsOfType<Transform>(), t => t.name == side));
+		Stage.Player.transform.position = new Vector3(0, 30, 0);
+		Host.RunFrames(2);
+		Assert.False(c.getAttacking_f());
+		NoErrors();
+	}
 }
