@@ -205,4 +205,54 @@ public class J18OtherControllersTest : EngineTest
 		Assert.False(c.getAttacking_f());
 		NoErrors();
 	}
+	// The core's spiked roller (iaRollyNucleo over levaHit): it arms its colliders after 0.3 s and
+	// rises, when any hit takes its life; lowered again, only the special attacks hurt it.
+	[Fact]
+	public void RollyTakesHitsOnlyWhileRaised()
+	{
+		levaHit l = null;
+		iaRollyNucleo r = null;
+		Host.Layout(() =>
+		{
+			Stage.Layout();
+			GameObject e = Stage.Body("rolly", 4);
+			l = e.AddComponent<levaHit>();
+			l.life_v = 10;
+			l.nameAnMorre_v = l.anDano_v = "";
+			l.hitEffect_v = new GameObject[6];
+			for (int i = 0; i < 6; i++) l.hitEffect_v[i] = Stage.Prefab("hitEffect" + i);
+			l.effectDead_v = Stage.Prefab("effectDead");
+			l.inactiveOnDeath_v = new GameObject[0];
+			l.inactiveColliderOnDeath_v = new Collider[0];
+			l.dropItem_s = e.GetComponent<dropItem>();
+			l.an_v = Stage.Child(e, "an").AddComponent<Animator>();
+			l.enabled = false;
+			r = e.AddComponent<iaRollyNucleo>();
+			r.ant_v = l.an_v;
+			r.levaHit_s = l;
+			r.timeRoloEspinhos_v = 3;
+			r.collider1_v = Stage.Child(e, "espinho1");
+			r.collider2_v = Stage.Child(e, "espinho2");
+			r.collider1_v.SetActive(false);
+			r.collider2_v.SetActive(false);
+		});
+		Stage.Player.GetComponent<playerControll>().player_s = Stage.Player.GetComponent<player>();
+		System.Action hit = () =>
+		{
+			GameObject h = Stage.Hit("gp_a", l.transform.position);
+			Host.RunFrames(2);
+			Object.Destroy(h);
+			Host.RunSeconds(0.5f);
+		};
+		Host.RunSeconds(0.4f);
+		Assert.True(l.enabled && r.collider1_v.activeSelf && r.collider2_v.activeSelf);
+		Assert.Equal("levantaRolo", r.ant_v.CurrentState);
+		hit();
+		Assert.Equal(9, l.life_v);
+		Host.RunSeconds(3);
+		Assert.Equal("abaixaRolo", r.ant_v.CurrentState);
+		hit();
+		Assert.Equal(9, l.life_v);
+		NoErrors();
+	}
 }
