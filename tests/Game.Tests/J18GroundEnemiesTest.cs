@@ -256,6 +256,61 @@ public class J18GroundEnemiesTest : EngineTest
 		NoErrors();
 	}
 
+	// enemie_a (IA5, the bomb): once its perception zone holds the player it runs at the player's
+	// side, flashes, and 4 s later explodes: counted for the wave and the stats, with its drops.
+	[Fact]
+	public void EnemieAIA5ChasesThePlayerAndExplodesCounted()
+	{
+		Random.InitState(18);
+		enemie_a a = null;
+		Host.Layout(() =>
+		{
+			Stage.Layout();
+			a = EnemieA();
+			a.ia1_v = false;
+			a.ia5_v = true;
+			a.noPush_s = a.gameObject.AddComponent<pushOnCollider>();
+			a.noPush_s.tagPlayer_v = "Player";
+			a.noPush_s.minDistance_v = 1;
+			a.noPush_s.enemie_s = a;
+			a.noPush_s.enabled = false;
+			a.ps_v.gameObject.AddComponent<Animation>();
+			a.geoMetria_v = Stage.Child(a.gr_v, "geo");
+			a.geoMetria_v.AddComponent<MeshRenderer>();
+			GameObject p = Stage.Child(a.gameObject, "percepcao");
+			p.AddComponent<BoxCollider>().size = new Vector3(8, 3, 1);
+			p.GetComponent<BoxCollider>().isTrigger = true;
+			p.AddComponent<percepcaoEnemieD>().enemie_s = a;
+			foreach (string side in new[] { "di", "es" })
+			{
+				GameObject z = Stage.Child(a.gameObject, "detecta" + side);
+				z.tag = side;
+				z.transform.localPosition = new Vector3(side == "di" ? 2 : -2, 0, 0);
+				z.AddComponent<BoxCollider>().size = new Vector3(4, 3, 1);
+				z.GetComponent<BoxCollider>().isTrigger = true;
+				z.AddComponent<collidersEnemies>();
+			}
+		});
+		Stage.Player.transform.position = new Vector3(0, 30, 0);
+		Host.RunSeconds(6.1f);
+		a.destroyTumorEvent_f(); // the shell clip's event
+		Host.RunFrames(2);
+		Stage.Main.enemiesCount_v[1] = 1;
+		Stage.Player.transform.position = a.transform.position - a.transform.right * 2.5f;
+		float far = Vector3.Distance(a.transform.position, Stage.Player.transform.position);
+		Host.RunSeconds(1.3f);
+		Assert.Equal("es", a.direcao_v);
+		Assert.True(Vector3.Distance(a.transform.position, Stage.Player.transform.position) < far);
+		Assert.NotNull(a.geoMetria_v.GetComponent<piscaColorInstantaneo>());
+		Host.RunSeconds(2.8f);
+		Assert.True(a == null);
+		Assert.NotNull(GameObject.Find("effectDeath(Clone)"));
+		Assert.Equal(0, Stage.Main.enemiesCount_v[1]);
+		Assert.Equal(1, PlayerPrefs.GetInt("enemieA"));
+		Assert.NotNull(GameObject.Find("mp(Clone)"));
+		NoErrors();
+	}
+
 	// levaHit (an enemy only special attacks hurt): the tornado pushes it along the tornado's own
 	// course; at 1 life it dies, is counted and drops its items.
 	[Fact]
