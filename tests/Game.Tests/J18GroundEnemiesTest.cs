@@ -256,6 +256,41 @@ public class J18GroundEnemiesTest : EngineTest
 		NoErrors();
 	}
 
+	// enemie_a (IA4): besides its own rolls, it attacks at once when the player stands in its
+	// detection zone, and then not again for 1.5 s.
+	[Fact]
+	public void EnemieAIA4AttacksThePlayerInItsZone()
+	{
+		Random.InitState(18);
+		enemie_a a = null;
+		Host.Layout(() =>
+		{
+			Stage.Layout();
+			a = EnemieA();
+			a.ia1_v = false;
+			a.ia4_v = true;
+			GameObject z = Stage.Child(a.gameObject, "detecta");
+			z.AddComponent<BoxCollider>().size = new Vector3(6, 3, 1);
+			z.GetComponent<BoxCollider>().isTrigger = true;
+			z.AddComponent<collidersEnemies>();
+		});
+		Stage.Player.transform.position = new Vector3(0, 30, 0);
+		Host.RunSeconds(6.1f);
+		a.destroyTumorEvent_f(); // the shell clip's event
+		Host.RunSeconds(3);
+		Assert.False(a.attacking_v); // by this seed its own rolls have not attacked yet
+		Stage.Player.transform.position = a.transform.position + a.transform.right * 2;
+		Host.RunFrames(2);
+		Assert.True(a.attacking_v);
+		Assert.Equal("antiAtack", a.an_v.CurrentState);
+		a.setAtacking_f(false); // the attack clip's end
+		Host.RunSeconds(1);
+		Assert.False(a.attacking_v);
+		Host.RunSeconds(0.6f);
+		Assert.True(a.attacking_v);
+		NoErrors();
+	}
+
 	// enemie_a (IA5, the bomb): once its perception zone holds the player it runs at the player's
 	// side, flashes, and 4 s later explodes: counted for the wave and the stats, with its drops.
 	[Fact]
