@@ -154,6 +154,16 @@ public class J18GroundEnemiesTest : EngineTest
 		return a;
 	}
 
+	// The pushOnCollider that IA3, IA5 and IA6 enemies switch on when they leave their shell.
+	static void NoPush(enemie_a a)
+	{
+		a.noPush_s = a.gameObject.AddComponent<pushOnCollider>();
+		a.noPush_s.tagPlayer_v = "Player";
+		a.noPush_s.minDistance_v = 1;
+		a.noPush_s.enemie_s = a;
+		a.noPush_s.enabled = false;
+	}
+
 	// enemie_a (IA1): it leaves its shell, winds up and lunges with its attack collider armed;
 	// the player's hits take its life; at 0 it dies, is counted for the wave and the stats, drops.
 	[Fact]
@@ -291,6 +301,43 @@ public class J18GroundEnemiesTest : EngineTest
 		NoErrors();
 	}
 
+	// enemie_a (IA6): it turns to a player seen close behind it, and winds up a punch or raises
+	// its guard against one seen close ahead.
+	[Fact]
+	public void EnemieAIA6TurnsToThePlayerAndActsClose()
+	{
+		Random.InitState(18);
+		enemie_a a = null;
+		Host.Layout(() =>
+		{
+			Stage.Layout();
+			a = EnemieA();
+			a.ia1_v = false;
+			a.ia6_v = true;
+			NoPush(a);
+			a.blockSmashObj_v = Stage.Child(a.gameObject, "blockSmash");
+			GameObject caida = Stage.Child(a.gameObject, "colliderAttackCaida");
+			caida.AddComponent<BoxCollider>().isTrigger = true;
+			caida.AddComponent<levaHit>().enabled = false;
+			caida.AddComponent<hitPlayer>().enabled = false;
+			a.an_v.GetComponent<anEnemieA>().cAttackCaida_v = caida;
+		});
+		Stage.Player.transform.position = new Vector3(0, 30, 0);
+		Host.RunSeconds(6.1f);
+		a.destroyTumorEvent_f(); // the shell clip's event
+		Host.RunFrames(2);
+		string facing = a.direcao_v;
+		Vector3 ahead = a.transform.right * (facing == "di" ? 1.2f : -1.2f);
+		Stage.Player.transform.position = a.transform.position - ahead;
+		Host.RunFrames(2);
+		Assert.NotEqual(facing, a.direcao_v);
+		a.setAtacking_f(false); // the end of an attack its own roll may have begun
+		Stage.Player.transform.position = a.transform.position - ahead;
+		Host.RunFrames(2);
+		Assert.True(a.an_v.CurrentState == "antiSoco" || a.an_v.CurrentState == "startBlock", a.an_v.CurrentState);
+		NoErrors();
+	}
+
 	// enemie_a (IA5, the bomb): once its perception zone holds the player it runs at the player's
 	// side, flashes, and 4 s later explodes: counted for the wave and the stats, with its drops.
 	[Fact]
@@ -304,11 +351,7 @@ public class J18GroundEnemiesTest : EngineTest
 			a = EnemieA();
 			a.ia1_v = false;
 			a.ia5_v = true;
-			a.noPush_s = a.gameObject.AddComponent<pushOnCollider>();
-			a.noPush_s.tagPlayer_v = "Player";
-			a.noPush_s.minDistance_v = 1;
-			a.noPush_s.enemie_s = a;
-			a.noPush_s.enabled = false;
+			NoPush(a);
 			a.ps_v.gameObject.AddComponent<Animation>();
 			a.geoMetria_v = Stage.Child(a.gr_v, "geo");
 			a.geoMetria_v.AddComponent<MeshRenderer>();
