@@ -266,6 +266,32 @@ public class J18GroundEnemiesTest : EngineTest
 		NoErrors();
 	}
 
+	// enemie_a (IA3): it rests, then runs for a while; against a player on the ground its attack
+	// colliders are armed only while it runs.
+	[Fact]
+	public void EnemieAIA3ArmsItsSpikesOnlyWhileRunning()
+	{
+		Random.InitState(18);
+		enemie_a a = null;
+		Host.Layout(() => { Stage.Layout(); a = EnemieA(); a.ia1_v = false; a.ia3_v = true; NoPush(a); });
+		Stage.Player.transform.position = new Vector3(0, 30, 0);
+		Stage.Player.GetComponent<playerControll>().grounded_v = true;
+		Host.RunSeconds(6.1f);
+		a.destroyTumorEvent_f(); // the shell clip's event
+		for (int i = 0; i < 1000 && !a.corre_v; i++) Host.RunFrames(1);
+		Host.RunFrames(1);
+		Assert.Equal("abaixa", a.an_v.CurrentState);
+		a.an_v.Play("run"); // the controller's move from crouching into the roll
+		Vector3 at = a.transform.position;
+		Host.RunSeconds(1);
+		Assert.NotEqual(at, a.transform.position);
+		Assert.True(a.colliderAttack_v[0].collider.enabled);
+		for (int i = 0; i < 1000 && a.corre_v; i++) Host.RunFrames(1);
+		Host.RunFrames(1);
+		Assert.False(a.colliderAttack_v[0].collider.enabled);
+		NoErrors();
+	}
+
 	// enemie_a (IA4): besides its own rolls, it attacks at once when the player stands in its
 	// detection zone, and then not again for 1.5 s.
 	[Fact]
