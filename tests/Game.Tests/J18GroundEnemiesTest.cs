@@ -164,6 +164,17 @@ public class J18GroundEnemiesTest : EngineTest
 		a.noPush_s.enabled = false;
 	}
 
+	// The bully's guard and its falling-attack collider (IA6, IA8).
+	static void Caida(enemie_a a)
+	{
+		a.blockSmashObj_v = Stage.Child(a.gameObject, "blockSmash");
+		GameObject caida = Stage.Child(a.gameObject, "colliderAttackCaida");
+		caida.AddComponent<BoxCollider>().isTrigger = true;
+		caida.AddComponent<levaHit>().enabled = false;
+		caida.AddComponent<hitPlayer>().enabled = false;
+		a.an_v.GetComponent<anEnemieA>().cAttackCaida_v = caida;
+	}
+
 	// enemie_a (IA1): it leaves its shell, winds up and lunges with its attack collider armed;
 	// the player's hits take its life; at 0 it dies, is counted for the wave and the stats, drops.
 	[Fact]
@@ -341,12 +352,7 @@ public class J18GroundEnemiesTest : EngineTest
 			a.ia1_v = false;
 			a.ia6_v = true;
 			NoPush(a);
-			a.blockSmashObj_v = Stage.Child(a.gameObject, "blockSmash");
-			GameObject caida = Stage.Child(a.gameObject, "colliderAttackCaida");
-			caida.AddComponent<BoxCollider>().isTrigger = true;
-			caida.AddComponent<levaHit>().enabled = false;
-			caida.AddComponent<hitPlayer>().enabled = false;
-			a.an_v.GetComponent<anEnemieA>().cAttackCaida_v = caida;
+			Caida(a);
 		});
 		Stage.Player.transform.position = new Vector3(0, 30, 0);
 		Host.RunSeconds(6.1f);
@@ -361,6 +367,47 @@ public class J18GroundEnemiesTest : EngineTest
 		Stage.Player.transform.position = a.transform.position - ahead;
 		Host.RunFrames(2);
 		Assert.True(a.an_v.CurrentState == "antiSoco" || a.an_v.CurrentState == "startBlock", a.an_v.CurrentState);
+		NoErrors();
+	}
+
+	// enemie_a (IA8, the bully boss): a player in one of its zones turns it to that side and,
+	// 0.1 s later, starts its attack; the attack clip's end frees it again.
+	[Fact]
+	public void EnemieAIA8TurnsToThePlayerAndAttacks()
+	{
+		Random.InitState(18);
+		enemie_a a = null;
+		Host.Layout(() =>
+		{
+			Stage.Layout();
+			a = EnemieA();
+			a.ia1_v = false;
+			a.ia8_v = true;
+			Caida(a);
+			foreach (string zone in new[] { "detectDi", "detectEs" })
+			{
+				GameObject z = Stage.Child(a.gameObject, zone);
+				z.transform.localPosition = new Vector3(zone == "detectDi" ? 2 : -2, 0, 0);
+				z.AddComponent<BoxCollider>().size = new Vector3(3, 3, 1);
+				z.GetComponent<BoxCollider>().isTrigger = true;
+				z.AddComponent<collidersEnemies>();
+			}
+		});
+		Stage.Player.transform.position = new Vector3(0, 30, 0);
+		Host.RunSeconds(6.1f);
+		a.destroyTumorEvent_f(); // the shell clip's event (attacks held off for 2 s)
+		Host.RunSeconds(2.1f);
+		string side = a.direcao_v == "di" ? "Es" : "Di";
+		Stage.Player.transform.position = a.transform.Find("detect" + side).position;
+		Host.RunFrames(2);
+		Assert.Equal(side.ToLower(), a.direcao_v);
+		Host.RunSeconds(0.1f);
+		Assert.True(a.attacking_v);
+		Assert.Equal("antiAtack", a.an_v.CurrentState);
+		Stage.Player.transform.position = new Vector3(0, 30, 0);
+		a.endAttackBrutty_f(); // the attack clip's end
+		Host.RunSeconds(0.2f);
+		Assert.False(a.attacking_v);
 		NoErrors();
 	}
 
