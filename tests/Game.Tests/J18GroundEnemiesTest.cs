@@ -154,6 +154,27 @@ public class J18GroundEnemiesTest : EngineTest
 		return a;
 	}
 
+	// The pushOnCollider that IA3, IA5 and IA6 enemies switch on when they leave their shell.
+	static void NoPush(enemie_a a)
+	{
+		a.noPush_s = a.gameObject.AddComponent<pushOnCollider>();
+		a.noPush_s.tagPlayer_v = "Player";
+		a.noPush_s.minDistance_v = 1;
+		a.noPush_s.enemie_s = a;
+		a.noPush_s.enabled = false;
+	}
+
+	// The bully's guard and its falling-attack collider (IA6, IA8).
+	static void Caida(enemie_a a)
+	{
+		a.blockSmashObj_v = Stage.Child(a.gameObject, "blockSmash");
+		GameObject caida = Stage.Child(a.gameObject, "colliderAttackCaida");
+		caida.AddComponent<BoxCollider>().isTrigger = true;
+		caida.AddComponent<levaHit>().enabled = false;
+		caida.AddComponent<hitPlayer>().enabled = false;
+		a.an_v.GetComponent<anEnemieA>().cAttackCaida_v = caida;
+	}
+
 	// enemie_a (IA1): it leaves its shell, winds up and lunges with its attack collider armed;
 	// the player's hits take its life; at 0 it dies, is counted for the wave and the stats, drops.
 	[Fact]
@@ -191,6 +212,252 @@ public class J18GroundEnemiesTest : EngineTest
 		Assert.Equal(1, PlayerPrefs.GetInt("enemieA"));
 		Host.RunSeconds(1);
 		Assert.True(a == null);
+		Assert.NotNull(GameObject.Find("mp(Clone)"));
+		NoErrors();
+	}
+
+	// enemie_a (IA2): on the ground it winds up and leaps with its attack collider armed; landing
+	// ends the attack.
+	[Fact]
+	public void EnemieAIA2LeapsWithItsAttackArmed()
+	{
+		Random.InitState(18);
+		enemie_a a = null;
+		Host.Layout(() => { Stage.Layout(); a = EnemieA(); a.ia1_v = false; a.ia2_v = true; });
+		Host.RunSeconds(6.1f);
+		a.destroyTumorEvent_f(); // the shell clip's event
+		for (int i = 0; i < 1000 && !a.attacking_v; i++) Host.RunFrames(1);
+		Host.RunFrames(1);
+		Assert.Equal("antiAtack", a.an_v.CurrentState); // IA2 on the two easy difficulties
+		float ground = a.transform.position.magnitude;
+		a.an_v.Play("atack"); // the controller's move from the wind-up into the leap
+		Host.RunFrames(10);
+		Assert.True(a.colliderAttack_v[0].collider.enabled);
+		Assert.True(a.transform.position.magnitude > ground + 0.1f, a.transform.position.ToString());
+		for (int i = 0; i < 500 && a.attacking_v; i++) Host.RunFrames(1);
+		Assert.False(a.attacking_v);
+		Assert.False(a.colliderAttack_v[0].collider.enabled);
+		NoErrors();
+	}
+
+	// enemie_a (IA7): while the player uses a power inside one of its detection zones, each attack
+	// starts away from that side; once the player has left, it picks its side at random again.
+	[Fact]
+	public void EnemieAIA7FleesAPowerOnlyWhileItIsInAZone()
+	{
+		Random.InitState(18);
+		enemie_a a = null;
+		Host.Layout(() =>
+		{
+			Stage.Layout();
+			a = EnemieA();
+			a.ia1_v = false;
+			a.ia7_v = true;
+			foreach (string zone in new[] { "detectaDi", "detectaEs" })
+			{
+				GameObject z = Stage.Child(a.gameObject, zone);
+				z.transform.localPosition = new Vector3(zone == "detectaDi" ? 2 : -2, 0, 0);
+				z.AddComponent<BoxCollider>().isTrigger = true;
+				z.AddComponent<collidersEnemies>();
+			}
+		});
+		Host.RunSeconds(6.1f);
+		a.destroyTumorEvent_f(); // the shell clip's event
+		Host.RunFrames(2);
+		Stage.Player.GetComponent<playerControll>().usingHamer_f();
+		System.Func<string> restart = () => { a.setAtacking_f(false); Host.RunFrames(1); return a.direcao_v; };
+		Stage.Player.transform.position = a.transform.Find("detectaDi").position;
+		Host.RunFrames(2);
+		for (int i = 0; i < 6; i++) Assert.Equal("es", restart());
+		Stage.Player.transform.position = new Vector3(0, 30, 0);
+		Host.RunFrames(2);
+		string seen = "";
+		for (int i = 0; i < 12; i++) seen += restart();
+		Assert.Contains("di", seen);
+		NoErrors();
+	}
+
+	// enemie_a (IA3): it rests, then runs for a while; against a player on the ground its attack
+	// colliders are armed only while it runs.
+	[Fact]
+	public void EnemieAIA3ArmsItsSpikesOnlyWhileRunning()
+	{
+		Random.InitState(18);
+		enemie_a a = null;
+		Host.Layout(() => { Stage.Layout(); a = EnemieA(); a.ia1_v = false; a.ia3_v = true; NoPush(a); });
+		Stage.Player.transform.position = new Vector3(0, 30, 0);
+		Stage.Player.GetComponent<playerControll>().grounded_v = true;
+		Host.RunSeconds(6.1f);
+		a.destroyTumorEvent_f(); // the shell clip's event
+		for (int i = 0; i < 1000 && !a.corre_v; i++) Host.RunFrames(1);
+		Host.RunFrames(1);
+		Assert.Equal("abaixa", a.an_v.CurrentState);
+		a.an_v.Play("run"); // the controller's move from crouching into the roll
+		Vector3 at = a.transform.position;
+		Host.RunSeconds(1);
+		Assert.NotEqual(at, a.transform.position);
+		Assert.True(a.colliderAttack_v[0].collider.enabled);
+		for (int i = 0; i < 1000 && a.corre_v; i++) Host.RunFrames(1);
+		Host.RunFrames(1);
+		Assert.False(a.colliderAttack_v[0].collider.enabled);
+		NoErrors();
+	}
+
+	// enemie_a (IA4): besides its own rolls, it attacks at once when the player stands in its
+	// detection zone, and then not again for 1.5 s.
+	[Fact]
+	public void EnemieAIA4AttacksThePlayerInItsZone()
+	{
+		Random.InitState(18);
+		enemie_a a = null;
+		Host.Layout(() =>
+		{
+			Stage.Layout();
+			a = EnemieA();
+			a.ia1_v = false;
+			a.ia4_v = true;
+			GameObject z = Stage.Child(a.gameObject, "detecta");
+			z.AddComponent<BoxCollider>().size = new Vector3(6, 3, 1);
+			z.GetComponent<BoxCollider>().isTrigger = true;
+			z.AddComponent<collidersEnemies>();
+		});
+		Stage.Player.transform.position = new Vector3(0, 30, 0);
+		Host.RunSeconds(6.1f);
+		a.destroyTumorEvent_f(); // the shell clip's event
+		Host.RunSeconds(3);
+		Assert.False(a.attacking_v); // by this seed its own rolls have not attacked yet
+		Stage.Player.transform.position = a.transform.position + a.transform.right * 2;
+		Host.RunFrames(2);
+		Assert.True(a.attacking_v);
+		Assert.Equal("antiAtack", a.an_v.CurrentState);
+		a.setAtacking_f(false); // the attack clip's end
+		Host.RunSeconds(1);
+		Assert.False(a.attacking_v);
+		Host.RunSeconds(0.6f);
+		Assert.True(a.attacking_v);
+		NoErrors();
+	}
+
+	// enemie_a (IA6): it turns to a player seen close behind it, and winds up a punch or raises
+	// its guard against one seen close ahead.
+	[Fact]
+	public void EnemieAIA6TurnsToThePlayerAndActsClose()
+	{
+		Random.InitState(18);
+		enemie_a a = null;
+		Host.Layout(() =>
+		{
+			Stage.Layout();
+			a = EnemieA();
+			a.ia1_v = false;
+			a.ia6_v = true;
+			NoPush(a);
+			Caida(a);
+		});
+		Stage.Player.transform.position = new Vector3(0, 30, 0);
+		Host.RunSeconds(6.1f);
+		a.destroyTumorEvent_f(); // the shell clip's event
+		Host.RunFrames(2);
+		string facing = a.direcao_v;
+		Vector3 ahead = a.transform.right * (facing == "di" ? 1.2f : -1.2f);
+		Stage.Player.transform.position = a.transform.position - ahead;
+		Host.RunFrames(2);
+		Assert.NotEqual(facing, a.direcao_v);
+		a.setAtacking_f(false); // the end of an attack its own roll may have begun
+		Stage.Player.transform.position = a.transform.position - ahead;
+		Host.RunFrames(2);
+		Assert.True(a.an_v.CurrentState == "antiSoco" || a.an_v.CurrentState == "startBlock", a.an_v.CurrentState);
+		NoErrors();
+	}
+
+	// enemie_a (IA8, the bully boss): a player in one of its zones turns it to that side and,
+	// 0.1 s later, starts its attack; the attack clip's end frees it again.
+	[Fact]
+	public void EnemieAIA8TurnsToThePlayerAndAttacks()
+	{
+		Random.InitState(18);
+		enemie_a a = null;
+		Host.Layout(() =>
+		{
+			Stage.Layout();
+			a = EnemieA();
+			a.ia1_v = false;
+			a.ia8_v = true;
+			Caida(a);
+			foreach (string zone in new[] { "detectDi", "detectEs" })
+			{
+				GameObject z = Stage.Child(a.gameObject, zone);
+				z.transform.localPosition = new Vector3(zone == "detectDi" ? 2 : -2, 0, 0);
+				z.AddComponent<BoxCollider>().size = new Vector3(3, 3, 1);
+				z.GetComponent<BoxCollider>().isTrigger = true;
+				z.AddComponent<collidersEnemies>();
+			}
+		});
+		Stage.Player.transform.position = new Vector3(0, 30, 0);
+		Host.RunSeconds(6.1f);
+		a.destroyTumorEvent_f(); // the shell clip's event (attacks held off for 2 s)
+		Host.RunSeconds(2.1f);
+		string side = a.direcao_v == "di" ? "Es" : "Di";
+		Stage.Player.transform.position = a.transform.Find("detect" + side).position;
+		Host.RunFrames(2);
+		Assert.Equal(side.ToLower(), a.direcao_v);
+		Host.RunSeconds(0.1f);
+		Assert.True(a.attacking_v);
+		Assert.Equal("antiAtack", a.an_v.CurrentState);
+		Stage.Player.transform.position = new Vector3(0, 30, 0);
+		a.endAttackBrutty_f(); // the attack clip's end
+		Host.RunSeconds(0.2f);
+		Assert.False(a.attacking_v);
+		NoErrors();
+	}
+
+	// enemie_a (IA5, the bomb): once its perception zone holds the player it runs at the player's
+	// side, flashes, and 4 s later explodes: counted for the wave and the stats, with its drops.
+	[Fact]
+	public void EnemieAIA5ChasesThePlayerAndExplodesCounted()
+	{
+		Random.InitState(18);
+		enemie_a a = null;
+		Host.Layout(() =>
+		{
+			Stage.Layout();
+			a = EnemieA();
+			a.ia1_v = false;
+			a.ia5_v = true;
+			NoPush(a);
+			a.ps_v.gameObject.AddComponent<Animation>();
+			a.geoMetria_v = Stage.Child(a.gr_v, "geo");
+			a.geoMetria_v.AddComponent<MeshRenderer>();
+			GameObject p = Stage.Child(a.gameObject, "percepcao");
+			p.AddComponent<BoxCollider>().size = new Vector3(8, 3, 1);
+			p.GetComponent<BoxCollider>().isTrigger = true;
+			p.AddComponent<percepcaoEnemieD>().enemie_s = a;
+			foreach (string side in new[] { "di", "es" })
+			{
+				GameObject z = Stage.Child(a.gameObject, "detecta" + side);
+				z.tag = side;
+				z.transform.localPosition = new Vector3(side == "di" ? 2 : -2, 0, 0);
+				z.AddComponent<BoxCollider>().size = new Vector3(4, 3, 1);
+				z.GetComponent<BoxCollider>().isTrigger = true;
+				z.AddComponent<collidersEnemies>();
+			}
+		});
+		Stage.Player.transform.position = new Vector3(0, 30, 0);
+		Host.RunSeconds(6.1f);
+		a.destroyTumorEvent_f(); // the shell clip's event
+		Host.RunFrames(2);
+		Stage.Main.enemiesCount_v[1] = 1;
+		Stage.Player.transform.position = a.transform.position - a.transform.right * 2.5f;
+		float far = Vector3.Distance(a.transform.position, Stage.Player.transform.position);
+		Host.RunSeconds(1.3f);
+		Assert.Equal("es", a.direcao_v);
+		Assert.True(Vector3.Distance(a.transform.position, Stage.Player.transform.position) < far);
+		Assert.NotNull(a.geoMetria_v.GetComponent<piscaColorInstantaneo>());
+		Host.RunSeconds(2.8f);
+		Assert.True(a == null);
+		Assert.NotNull(GameObject.Find("effectDeath(Clone)"));
+		Assert.Equal(0, Stage.Main.enemiesCount_v[1]);
+		Assert.Equal(1, PlayerPrefs.GetInt("enemieA"));
 		Assert.NotNull(GameObject.Find("mp(Clone)"));
 		NoErrors();
 	}
