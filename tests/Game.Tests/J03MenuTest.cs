@@ -72,6 +72,23 @@ public class J03MenuTest : EngineTest
 	}
 
 	[Fact]
+	public void TheEndingClearsTheSaveSoContinueIsGreyedAfter()
+	{
+		PlayerPrefs.SetInt("gravacao", 1);
+		Host.LoadScene("ending");
+		PlayScene.Ending();
+		Host.Layout(() => new GameObject("desabilitaContinue").AddComponent<desabilitaContinue>());
+		Host.RunFrames(1);
+		Assert.Equal(0, mainData.getGravacao_f());
+		PlayerPrefs.SetInt("assistiuVideo", 1);
+		Host.LoadScene("menu");
+		Host.RunSeconds(0.3f);
+		Press("Select");
+		Assert.True(Shown("dark"));
+		NoErrors();
+	}
+
+	[Fact]
 	public void NewGameOverASaveAsksFirst()
 	{
 		OpenMenu(true);

@@ -189,4 +189,62 @@ public class J12AttackRulesTest : EngineTest
 		Assert.False(s.Pc.atacando_v);
 		NoErrors();
 	}
+
+	[Fact]
+	public void FallingOntoAnAirEnemysHeadZoneBouncesThePlayer()
+	{
+		PlayerScene s = PlayerScene.Landing();
+		s.Anim.SendMessage("amortece");
+		Host.Layout(() =>
+		{
+			GameObject goldy = new GameObject("Goldy");
+			goldy.transform.position = new Vector3(-2, 8.6f, 0);
+			GameObject zone = new GameObject("kickJump");
+			zone.transform.parent = goldy.transform;
+			zone.transform.localPosition = new Vector3(0, -0.6f, 0);
+			zone.AddComponent<BoxCollider>().isTrigger = true;
+			zone.AddComponent<kickJump2>().forceSaltar_v = 35;
+		});
+		s.Player.transform.position = new Vector3(-2, 10, 0);
+		bool bounced = false;
+		for (int i = 0; i < 20 && !bounced; i++) { Host.RunFrames(1); bounced = s.Player.rigidbody.velocity.y > 5f; }
+		Assert.True(bounced);
+		Assert.True(s.Height > 9f);
+		Assert.StartsWith("playerJump", s.Anim.CurrentState);
+		NoErrors();
+	}
+
+	// A ground enemy whose body ignores the player during the powered dive (its OnEnable switches
+	// the ignoring script on): the dive goes through it to the planet, where a plain body would
+	// take the smash and hold the player on its head.
+	[Fact]
+	public void PoweredDiveGoesThroughAnEnemyThatIgnoresIt()
+	{
+		PlayerPrefs.SetInt("smash", 2);
+		PlayerScene s = PlayerScene.Landing();
+		s.Anim.SendMessage("amortece");
+		Host.Tap(KeyCode.UpArrow);
+		Host.RunSeconds(0.3f);
+		levaHit2 shell = null;
+		Host.Layout(() =>
+		{
+			shell = J18OtherControllersTest.Shell();
+			shell.transform.position = new Vector3(0, 6, 0);
+			ignoreCollisionDiveSmashPlayer ignore = shell.gameObject.AddComponent<ignoreCollisionDiveSmashPlayer>();
+			ignore.targetPlayer_v = "Player";
+			ignore.enabled = false;
+			shell.gameObject.AddComponent<onEnableActiveIgnoReCollisionDiveSmash>().scr_v = ignore;
+		});
+		Host.Press(KeyCode.UpArrow);
+		Host.RunSeconds(0.5f);
+		s.Anim.SendMessage("startSmash");
+		Assert.Equal("smashCharge", s.Anim.CurrentState);
+		Host.RunFrames(10);
+		Host.Release(KeyCode.UpArrow);
+		for (int i = 0; i < 20 && !s.Landed; i++) Host.RunFrames(1);
+		Assert.True(s.Pc.getDiveSmashPluss_f());
+		Assert.Equal("ladingSmash", s.Anim.CurrentState);
+		Assert.Equal(4, shell.life_v);
+		NoErrors();
+	}
 }
