@@ -18,7 +18,7 @@ public class J14PowerUpTest : EngineTest
 	}
 
 	// Touches a crystal and plays the pickup clip to its end event.
-	public static void PickUp(PlayerScene s, string power)
+	internal static void PickUp(PlayerScene s, string power)
 	{
 		s.Pc.setPowerUpUnicNum_f(power);
 		GameObject crystal = Crystal(s);
