@@ -124,7 +124,7 @@ public static class Stage
 
 public class J18GroundEnemiesTest : EngineTest
 {
-	static enemie_a EnemieA()
+	internal static enemie_a EnemieA()
 	{
 		GameObject e = Stage.Body("enemieA", 1);
 		enemie_a a = e.AddComponent<enemie_a>();
@@ -155,7 +155,7 @@ public class J18GroundEnemiesTest : EngineTest
 	}
 
 	// The pushOnCollider that IA3, IA5 and IA6 enemies switch on when they leave their shell.
-	static void NoPush(enemie_a a)
+	internal static void NoPush(enemie_a a)
 	{
 		a.noPush_s = a.gameObject.AddComponent<pushOnCollider>();
 		a.noPush_s.tagPlayer_v = "Player";
@@ -165,7 +165,7 @@ public class J18GroundEnemiesTest : EngineTest
 	}
 
 	// The bully's guard and its falling-attack collider (IA6, IA8).
-	static void Caida(enemie_a a)
+	internal static void Caida(enemie_a a)
 	{
 		a.blockSmashObj_v = Stage.Child(a.gameObject, "blockSmash");
 		GameObject caida = Stage.Child(a.gameObject, "colliderAttackCaida");

@@ -74,7 +74,7 @@ public class J18OtherControllersTest : EngineTest
 	}
 	// A shell enemy: comumIA drives it, levaHit2 takes its hits, anUniversal and grEnemieShell relay
 	// its clips' events.
-	static levaHit2 Shell()
+	internal static levaHit2 Shell()
 	{
 		GameObject e = Stage.Body("enemieShell", 3);
 		levaHit2 l = e.AddComponent<levaHit2>();

@@ -6,7 +6,7 @@ public class J19AirEnemiesTest : EngineTest
 	// The stage of J18, its camera under the smashCamera shake (as kickJump2 finds it), with a planet
 	// of radius 4: air enemies hover between 4.5 and 9 from its centre, the floor and ceiling
 	// universalEnemieAir gives their point.
-	static void Layout()
+	internal static void Layout()
 	{
 		Stage.Layout();
 		Camera.main.transform.parent = GameObject.FindWithTag("smashCamera").transform;
@@ -42,7 +42,7 @@ public class J19AirEnemiesTest : EngineTest
 		return r;
 	}
 
-	static enemieAir_b EnemieB()
+	internal static enemieAir_b EnemieB()
 	{
 		GameObject e = Air("enemieB", 3);
 		enemieAir_b b = e.AddComponent<enemieAir_b>();
@@ -251,7 +251,7 @@ public class J19AirEnemiesTest : EngineTest
 
 	// A roundy: the universal enemy with iaRoundy, which turns to the player (lookPlayer) and charges
 	// with its spikes out (roundy) or chases it and blows up near it (bomby); its detector tells it.
-	static iaRoundy Roundy(bool bomby)
+	internal static iaRoundy Roundy(bool bomby)
 	{
 		levaHitAir l = Universal(bomby ? "bomby" : "roundy", bomby ? 6 : 5);
 		GameObject e = l.gameObject;

@@ -1,0 +1,70 @@
+using UnityEngine;
+using Xunit;
+
+public class J18J19ComponentsTest : EngineTest
+{
+	// A shell that guards (comumIA protects at every roll) with its parts: the shell piece it moves
+	// (groundProtege), the ground it lends the player while guarding (groundPoint's groundD) and the
+	// ray that lets hits reach it only while the player stands close on the side it faces (disableColliderOfRay).
+	[Fact]
+	public void ShellTakesHitsFromAheadAndLendsItsGroundWhileGuarding()
+	{
+		Random.InitState(18);
+		levaHit2 l = null;
+		groundProtege gp = null;
+		Host.Layout(() =>
+		{
+			Stage.Layout();
+			l = J18OtherControllersTest.Shell();
+			comumIA ia = l.comumIA_s;
+			ia.probabilidadeAtaque_v = 0;
+			ia.probabilidadeProtege_v = 100;
+			ia.anNomeProtege_v = "protege";
+			ia.anNomeDesprotege_v = "desprotege";
+			ia.enableOnDesprotegeTimerExclusive_v = Stage.Child(l.gameObject, "corpo").AddComponent<BoxCollider>();
+			gp = Stage.Child(l.gameObject, "casco").AddComponent<groundProtege>();
+			gp.comumIA_s = ia;
+			gp.position1_v = Vector3.zero;
+			gp.position2_v = new Vector3(0, -0.3f, 0);
+			groundPoint g = Stage.Child(l.gameObject, "groundPoint").AddComponent<groundPoint>();
+			g.groundPoint_v = g.gameObject;
+			g.comumIA_s = ia;
+			g.escorregaOnProtege_v = true;
+			disableColliderOfRay ray = Stage.Child(l.gameObject, "ray").AddComponent<disableColliderOfRay>();
+			ray.ia_s = ia;
+			ray.levaHit_s = l;
+			ray.minDistance_v = 3;
+		});
+		Stage.Player.GetComponent<playerControll>().player_s = Stage.Player.GetComponent<player>();
+		Stage.Player.transform.position = new Vector3(0, 30, 0);
+		Host.RunFrames(2);
+		Collider groundD = GameObject.Find("groundD").collider;
+		Assert.False(l.comumIA_s.getProtege_f());
+		Assert.False(groundD.enabled);
+		Assert.Equal(Vector3.zero, gp.transform.localPosition);
+		Vector3 ahead = l.transform.right * (l.comumIA_s.getDirecao_f() ? 1.5f : -1.5f);
+		System.Func<Vector3, int> hit = player =>
+		{
+			Stage.Player.transform.position = player;
+			Host.RunFrames(1);
+			GameObject h = Stage.Hit("gp_a", l.transform.position);
+			Host.RunFrames(2);
+			Object.Destroy(h);
+			l.an_v.GetComponent<anUniversal>().endAnimate(); // the hit clip's event, then its move back
+			l.an_v.Play("stand");
+			Host.RunFrames(1);
+			return l.life_v;
+		};
+		for (int i = 0; i < 200 && !l.comumIA_s.getProtege_f(); i++) Host.RunFrames(1);
+		Host.RunFrames(1);
+		Assert.True(groundD.enabled);
+		Assert.Equal(new Vector3(0, -0.3f, 0), gp.transform.localPosition);
+		for (int i = 0; i < 200 && l.comumIA_s.getProtege_f(); i++) Host.RunFrames(1);
+		Host.RunFrames(1);
+		Assert.False(groundD.enabled);
+		Assert.Equal(Vector3.zero, gp.transform.localPosition);
+		Assert.Equal(4, hit(l.transform.position - ahead));
+		Assert.True(hit(l.transform.position + ahead) < 4);
+		NoErrors();
+	}
+}
