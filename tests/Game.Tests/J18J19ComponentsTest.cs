@@ -67,4 +67,71 @@ public class J18J19ComponentsTest : EngineTest
 		Assert.True(hit(l.transform.position + ahead) < 4);
 		NoErrors();
 	}
+
+	// The bully (enemie_a with modfyEnemieBully): at each return to its idle states it picks once
+	// to dance (turned left) or to stand. Out of its shell, ignoreRayPlayerOnImmune takes its parts
+	// out of the rays while the player is immune (not in a smash). A hit flashes its mesh, and the
+	// flash is removed a second later (destroyScr).
+	[Fact]
+	public void BullyDancesAtIdleHidesFromRaysAndFlashesOnHit()
+	{
+		Random.InitState(18);
+		enemie_a a = null;
+		ignoreRayPlayerOnImmune ray = null;
+		Host.Layout(() =>
+		{
+			Stage.Layout();
+			a = J18GroundEnemiesTest.EnemieA();
+			a.autoAtackTime_v = 100;
+			modfyEnemieBully m = a.gameObject.AddComponent<modfyEnemieBully>();
+			m.enemie_s = a;
+			m.an_v = a.an_v;
+			ray = a.gameObject.AddComponent<ignoreRayPlayerOnImmune>();
+			ray.objChangeLayer_v = new[] { a.gameObject };
+			ray.enabled = false;
+			a.piscaOndano_v = Stage.Child(a.gr_v, "geo");
+			a.piscaOndano_v.AddComponent<MeshRenderer>();
+		});
+		Stage.Player.GetComponent<playerControll>().player_s = Stage.Player.GetComponent<player>();
+		Stage.Player.transform.position = new Vector3(0, 30, 0);
+		Host.RunSeconds(6.1f);
+		a.destroyTumorEvent_f(); // the shell clip's event
+		Host.RunSeconds(1.1f);
+		string picks = "";
+		for (int i = 0; i < 8; i++)
+		{
+			a.an_v.Play("antiAtack");
+			Host.RunFrames(1);
+			a.an_v.Play("stand");
+			Host.RunFrames(1);
+			string pick = a.anNameStand_v;
+			Host.RunFrames(3);
+			Assert.Equal(pick, a.anNameStand_v);
+			if (pick == "dance") Assert.Equal("es", a.direcao_v);
+			picks += pick[0];
+		}
+		Assert.Contains("d", picks);
+		Assert.Contains("s", picks);
+
+		Assert.True(ray.enabled);
+		int layer = a.gameObject.layer;
+		playerControll pc = Stage.Player.GetComponent<playerControll>();
+		pc.immuneDano_v = true;
+		Host.RunFrames(1);
+		Assert.Equal(2, a.gameObject.layer);
+		pc.smash_v = true;
+		Host.RunFrames(1);
+		Assert.Equal(layer, a.gameObject.layer);
+		pc.immuneDano_v = pc.smash_v = false;
+
+		GameObject hit = Stage.Hit("gp_a", a.transform.position);
+		Host.RunFrames(2);
+		Object.Destroy(hit);
+		Assert.True(a.life_v < a.maxLife_v);
+		Assert.NotNull(a.piscaOndano_v.GetComponent<piscaColorInstantaneo>());
+		Host.RunSeconds(1.1f);
+		Assert.Null(a.piscaOndano_v.GetComponent<piscaColorInstantaneo>());
+		Assert.Null(a.piscaOndano_v.GetComponent<destroyScr>());
+		NoErrors();
+	}
 }
