@@ -134,4 +134,50 @@ public class J18J19ComponentsTest : EngineTest
 		Assert.Null(a.piscaOndano_v.GetComponent<destroyScr>());
 		NoErrors();
 	}
+
+	// Two enemies of a kind standing in one place: the higher number of each pair of overlap parts
+	// gives way, its smash blocked (blockSmashOnColliderEnemieIgual), its mesh set behind the other's
+	// and its part hidden (malhaNaoIntrelassar); apart, both come back.
+	[Fact]
+	public void OverlappingEnemiesBlockOneSmashAndKeepTheirMeshesApart()
+	{
+		Random.InitState(18);
+		enemie_a[] e = new enemie_a[2];
+		Host.Layout(() =>
+		{
+			Stage.Layout();
+			for (int i = 0; i < 2; i++)
+			{
+				e[i] = J18GroundEnemiesTest.EnemieA();
+				e[i].autoAtackTime_v = 100;
+				GameObject part = Stage.Child(e[i].gameObject, "igual");
+				part.tag = "igual";
+				part.AddComponent<BoxCollider>().isTrigger = true;
+				part.AddComponent<Rigidbody>().isKinematic = true;
+				part.AddComponent<blockSmashOnColliderEnemieIgual>().enemie_s = e[i];
+				malhaNaoIntrelassar m = part.AddComponent<malhaNaoIntrelassar>();
+				m.myMalha_v = e[i].gr_v;
+				m.inativeOnIntrelassa_v = Stage.Child(e[i].gameObject, "sombra");
+			}
+		});
+		Stage.Player.GetComponent<playerControll>().player_s = Stage.Player.GetComponent<player>();
+		Stage.Player.transform.position = new Vector3(0, 30, 0);
+		Host.RunSeconds(6.1f);
+		foreach (enemie_a a in e) a.destroyTumorEvent_f(); // the shell clip's event
+		Host.RunSeconds(1.1f);
+		foreach (enemie_a a in e) a.transform.position = new Vector3(3, 10.4f, 0);
+		Host.RunFrames(2);
+		int back = e[0].gr_v.transform.localPosition.z != 0 ? 0 : 1;
+		Assert.Equal(0, e[1 - back].gr_v.transform.localPosition.z);
+		Assert.NotEqual(0, e[back].gr_v.transform.localPosition.z);
+		Assert.False(e[back].transform.Find("sombra").gameObject.activeSelf);
+		Assert.True(e[1 - back].transform.Find("sombra").gameObject.activeSelf);
+		Assert.Single(System.Array.FindAll(e, a => !a.getSmashEnable_f()));
+		e[back].transform.position = new Vector3(-3, 10.4f, 0);
+		Host.RunFrames(2);
+		Assert.Equal(0, e[back].gr_v.transform.localPosition.z);
+		Assert.True(e[back].transform.Find("sombra").gameObject.activeSelf);
+		Assert.True(e[0].getSmashEnable_f() && e[1].getSmashEnable_f());
+		NoErrors();
+	}
 }
