@@ -180,4 +180,63 @@ public class J18J19ComponentsTest : EngineTest
 		Assert.True(e[0].getSmashEnable_f() && e[1].getSmashEnable_f());
 		NoErrors();
 	}
+
+	// The air boss's parts under it: its slippery floor holds a player on it and pushes them
+	// (escorregaOnCollider), and stops the boss's run; a player who stays 2 s in its zone
+	// (playerGroundedBossIndentity) makes it flip at once, one who leaves before does not.
+	[Fact]
+	public void AirBossFloorHoldsThePlayerAndAStayingPlayerMakesItFlip()
+	{
+		Random.InitState(19);
+		enemieAir_b b = null;
+		GameObject floor = null, zone = null;
+		Host.Layout(() =>
+		{
+			J19AirEnemiesTest.Layout();
+			b = J19AirEnemiesTest.EnemieB();
+			b.name = b.GetComponent<enemieRealName>().name_v = "enemieAirBoss";
+			b.GetComponent<myNum>().fixApear_v = true;
+			foreach (string part in new[] { "plataform", "kickJump", "colliderGira" })
+				Stage.Child(b.gameObject, part).AddComponent<BoxCollider>().isTrigger = true;
+			b.plataform_v = b.transform.Find("plataform").gameObject;
+			b.kickJump_v = b.transform.Find("kickJump").gameObject;
+			b.colliderGira_v = b.transform.Find("colliderGira").gameObject;
+			b.colliderGira_v.collider.enabled = false;
+			floor = Stage.Child(b.gameObject, "piso");
+			floor.AddComponent<BoxCollider>().isTrigger = true;
+			escorregaOnCollider es = floor.AddComponent<escorregaOnCollider>();
+			es.tagsTargets_v = "Player";
+			es.force_v = 1000;
+			zone = Stage.Child(b.gameObject, "identity");
+			zone.AddComponent<BoxCollider>().isTrigger = true;
+			zone.AddComponent<Rigidbody>().isKinematic = true;
+			zone.AddComponent<playerGroundedBossIndentity>();
+			zone.SetActive(false);
+		});
+		playerControll pc = Stage.Player.GetComponent<playerControll>();
+		Vector3 away = new Vector3(0, 30, 0);
+		Host.RunSeconds(11);
+		for (int i = 0; i < 500 && !b.getCorre_f(); i++) Host.RunFrames(1);
+		Stage.Player.transform.position = floor.transform.position;
+		Host.RunFrames(2);
+		Assert.True(pc.imovel_v);
+		Assert.False(b.getCorre_f());
+		Stage.Player.transform.position = away;
+		Object.Destroy(floor);
+		zone.SetActive(true);
+		System.Action<float> stay = t =>
+		{
+			for (float end = Time.time + t; Time.time < end; ) { Stage.Player.transform.position = zone.transform.position; Host.RunFrames(1); }
+		};
+		stay(1.5f);
+		Stage.Player.transform.position = away;
+		Host.RunFrames(2);
+		stay(1.5f);
+		Assert.NotEqual("flipImediate", b.an_v.CurrentState);
+		Assert.False(b.colliderGira_v.collider.enabled);
+		stay(0.6f);
+		Assert.Equal("flipImediate", b.an_v.CurrentState);
+		Assert.True(b.colliderGira_v.collider.enabled);
+		NoErrors();
+	}
 }
