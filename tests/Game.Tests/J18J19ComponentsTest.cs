@@ -239,4 +239,63 @@ public class J18J19ComponentsTest : EngineTest
 		Assert.True(b.colliderGira_v.collider.enabled);
 		NoErrors();
 	}
+
+	// A roundy: alone it drifts inside its band (randomMoveEnemieAir); at the player it puts out its
+	// spikes, whose art is made while they are out and removed when they go in (roundyEspinhosEnable);
+	// its charge at a player below it stops at the planet's surface (bateNoChao).
+	[Fact]
+	public void RoundyDriftsShowsItsSpikesAndItsChargeStopsAtTheFloor()
+	{
+		Random.InitState(19);
+		iaRoundy r = null;
+		Host.Layout(() =>
+		{
+			J19AirEnemiesTest.Layout();
+			r = J19AirEnemiesTest.Roundy(false);
+			r.transform.position = new Vector3(0, 7, 0);
+			r.randomMove_s.enabled = true;
+			r.randomMove_s.velX_v = r.randomMove_s.velY_v = 5000;
+			r.randomMove_s.secondsDirectionX_v = r.randomMove_s.secondsDirectionY_v = new Vector2(0.2f, 0.5f);
+			r.randomMove_s.minlocalFlutua_v = 6;
+			r.randomMove_s.maxlocalFlutua_v = 8;
+			roundyEspinhosEnable art = r.espinhos_v.AddComponent<roundyEspinhosEnable>();
+			art.obj_v = Stage.Prefab("espinhosArt");
+			art.pointPosition_v = r.espinhos_v.transform;
+			art.parent_v = r.targetRotate_v;
+		});
+		Stage.Player.transform.position = new Vector3(0, 30, 0);
+		Host.RunSeconds(4.5f);
+		Rigidbody point = r.uniEnemieAir_s.getMyPoint_f();
+		float minX = 99, maxX = -99, minH = 99, maxH = 0;
+		for (int i = 0; i < 300; i++)
+		{
+			Host.RunFrames(1);
+			minX = Mathf.Min(minX, point.position.x);
+			maxX = Mathf.Max(maxX, point.position.x);
+			minH = Mathf.Min(minH, point.position.magnitude);
+			maxH = Mathf.Max(maxH, point.position.magnitude);
+		}
+		Assert.True(maxX - minX > 1, minX + " " + maxX);
+		Assert.InRange(minH, 5, 8);
+		Assert.InRange(maxH, 6, 9);
+		Assert.Null(GameObject.Find("espinhosArt(Clone)"));
+
+		r.randomMove_s.enabled = false;
+		Stage.Player.transform.position = point.position.normalized * 4.5f;
+		Host.RunFrames(2);
+		Assert.True(r.espinhos_v.activeSelf);
+		Assert.Equal(r.targetRotate_v, GameObject.Find("espinhosArt(Clone)").transform.parent);
+		float low = 99;
+		for (int i = 0; i < 100; i++)
+		{
+			Host.RunFrames(1);
+			low = Mathf.Min(low, point.position.magnitude);
+		}
+		Assert.InRange(low, 4, 4.6f);
+		Assert.True(point.position.magnitude > low);
+		Host.RunSeconds(0.3f);
+		Assert.False(r.espinhos_v.activeSelf);
+		Assert.Null(GameObject.Find("espinhosArt(Clone)"));
+		NoErrors();
+	}
 }
