@@ -298,4 +298,52 @@ public class J18J19ComponentsTest : EngineTest
 		Assert.Null(GameObject.Find("espinhosArt(Clone)"));
 		NoErrors();
 	}
+
+	// A rolling spike in the gamePlay scene: ajustPosicao poses its art for the side it rolls to;
+	// it waits until its appear clip's event (anRollingSpike) arms its spikes and sets it rolling.
+	[Fact]
+	public void RollingSpikeIsPosedForItsSideAndRollsFromItsClipEvent()
+	{
+		anRollingSpike an = null;
+		Host.SceneLayout = name =>
+		{
+			Stage.Layout();
+			GameObject e = Stage.Body("rollingSpike", 2);
+			constanteMove move = e.AddComponent<constanteMove>();
+			move.direcao_v = "di";
+			move.vel_v = 500;
+			move.enabled = false;
+			GameObject geo = Stage.Child(e, "geo");
+			ajustPosicao pose = e.AddComponent<ajustPosicao>();
+			pose.obj = geo.transform;
+			pose.cm_s = move;
+			pose.foraNucleo = true;
+			pose.ps_di = new Vector3(0.5f, 0, 0);
+			pose.rt_di = new Vector3(0, 180, 0);
+			pose.ps_es = new Vector3(-0.5f, 0, 0);
+			GameObject attack = Stage.Child(e, "colliderAttack");
+			attack.AddComponent<BoxCollider>().isTrigger = true;
+			attack.SetActive(false);
+			an = Stage.Child(e, "an").AddComponent<anRollingSpike>();
+			an.activeObj_v = new[] { attack, null };
+			an.scr_v = move;
+			an.ignoreDiveSmashCPlayer_s = e.AddComponent<ignoreCollisionDiveSmashPlayer>();
+			an.ignoreDiveSmashCPlayer_s.targetPlayer_v = "Player";
+			an.ignoreDiveSmashCPlayer_s.enabled = false;
+		};
+		Host.LoadScene("gamePlay");
+		Host.RunFrames(2);
+		Transform spike = an.transform.parent;
+		Assert.Equal(new Vector3(0.5f, 0, 0), spike.Find("geo").localPosition);
+		Assert.Equal(180, spike.Find("geo").localEulerAngles.y, 3);
+		Vector3 at = spike.position;
+		Host.RunSeconds(0.5f);
+		Assert.Equal(at, spike.position);
+		an.activeObj_f(); // the appear clip's event
+		Host.RunSeconds(0.5f);
+		Assert.True(spike.Find("colliderAttack").gameObject.activeSelf);
+		Assert.True(an.ignoreDiveSmashCPlayer_s.enabled);
+		Assert.True(Vector3.Dot(spike.position - at, spike.right) > 1);
+		NoErrors();
+	}
 }
