@@ -346,4 +346,46 @@ public class J18J19ComponentsTest : EngineTest
 		Assert.True(Vector3.Dot(spike.position - at, spike.right) > 1);
 		NoErrors();
 	}
+
+	// The shell cannon's bubbles (destroyOnImpact): one that meets the player bursts with its effect;
+	// the player's basic attacks pass through one, a special one bursts it; one that flies too far
+	// from the planet is gone.
+	[Fact]
+	public void CannonBubblesBurstOnThePlayerASpecialAttackOrTooFar()
+	{
+		GameObject[] b = new GameObject[3];
+		Host.Layout(() =>
+		{
+			Stage.Layout();
+			Stage.Player.transform.position = new Vector3(0, 30, 0);
+			GameObject effect = Stage.Prefab("bolhaEffect");
+			for (int i = 0; i < 3; i++)
+			{
+				b[i] = new GameObject("bolhaVerdeDi(Clone)");
+				b[i].transform.position = new Vector3(i * 3 - 3, 12, 0);
+				b[i].AddComponent<SphereCollider>().isTrigger = true;
+				b[i].AddComponent<Rigidbody>().useGravity = false;
+				destroyOnImpact d = b[i].AddComponent<destroyOnImpact>();
+				d.tagImpact_v = new[] { "Player", "hit" };
+				d.trigger_v = d.enter_v = d.destroyOnDistance_v = true;
+				d.distanceDestroy_v = 15;
+				d.effect_v = effect;
+				d.objEffectPosition_v = b[i].transform;
+			}
+		});
+		Host.RunFrames(2);
+		Stage.Player.transform.position = b[0].transform.position;
+		foreach (string attack in new[] { "gp_a", "gp_e2", "ap_c" }) Stage.Hit(attack, b[1].transform.position);
+		b[2].rigidbody.velocity = new Vector3(0, 50, 0);
+		Host.RunFrames(2);
+		Assert.True(b[0] == null);
+		Assert.NotNull(GameObject.Find("bolhaEffect(Clone)"));
+		Assert.True(b[1] != null);
+		Stage.Hit("tornado", b[1].transform.position);
+		Host.RunFrames(2);
+		Assert.True(b[1] == null);
+		Host.RunSeconds(0.2f);
+		Assert.True(b[2] == null);
+		NoErrors();
+	}
 }
