@@ -388,4 +388,38 @@ public class J18J19ComponentsTest : EngineTest
 		Assert.True(b[2] == null);
 		NoErrors();
 	}
+
+	// Flying drops (limitaAltura): one above the stage's height limit (mainGamePlay) drifts back
+	// down to it; one inside the low limit zone ("limitMpPp") is pushed up out of it.
+	[Fact]
+	public void FlyingDropsKeepBetweenTheStageLimits()
+	{
+		Random.InitState(19);
+		GameObject high = null, low = null;
+		Host.Layout(() =>
+		{
+			Stage.Layout();
+			GameObject zone = new GameObject("limitMpPp");
+			zone.tag = "limitMpPp";
+			zone.transform.position = new Vector3(0, -11, 0);
+			zone.AddComponent<BoxCollider>().size = new Vector3(4, 2, 4);
+			zone.GetComponent<BoxCollider>().isTrigger = true;
+			foreach (float y in new[] { 20f, -11f })
+			{
+				GameObject mp = new GameObject("mp(Clone)");
+				mp.transform.position = new Vector3(0, y, 0);
+				mp.AddComponent<SphereCollider>().isTrigger = true;
+				mp.AddComponent<Rigidbody>().isKinematic = true;
+				mp.AddComponent<limitaAltura>();
+				if (y > 0) high = mp; else low = mp;
+			}
+		});
+		Host.RunSeconds(1);
+		Assert.InRange(high.transform.position.y, 13.5f, 19.5f);
+		Assert.True(low.transform.position.y < -11.3f);
+		Host.RunSeconds(15);
+		Assert.InRange(high.transform.position.y, 12.9f, 13.05f);
+		Assert.InRange(low.transform.position.y, -12.7f, -12.4f);
+		NoErrors();
+	}
 }
