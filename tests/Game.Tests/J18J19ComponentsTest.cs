@@ -240,9 +240,10 @@ public class J18J19ComponentsTest : EngineTest
 		NoErrors();
 	}
 
-	// A roundy: alone it drifts inside its band (randomMoveEnemieAir); at the player it puts out its
-	// spikes, whose art is made while they are out and removed when they go in (roundyEspinhosEnable);
-	// its charge at a player below it stops at the planet's surface (bateNoChao).
+	// A roundy: alone it drifts inside its band (randomMoveEnemieAir), its body turned as its point
+	// (mirrorRotation); at the player it puts out its spikes, whose art is made while they are out
+	// and removed when they go in (roundyEspinhosEnable); its charge at a player below it stops at
+	// the planet's surface (bateNoChao).
 	[Fact]
 	public void RoundyDriftsShowsItsSpikesAndItsChargeStopsAtTheFloor()
 	{
@@ -275,7 +276,9 @@ public class J18J19ComponentsTest : EngineTest
 			minH = Mathf.Min(minH, point.position.magnitude);
 			maxH = Mathf.Max(maxH, point.position.magnitude);
 		}
-		Assert.True(maxX - minX > 1, minX + " " + maxX);
+		Assert.True(maxX - minX > 1);
+		Assert.True(Quaternion.Angle(Quaternion.identity, point.rotation) > 10);
+		Assert.True(Quaternion.Angle(r.transform.rotation, point.rotation) < 8); // mirrorRotation
 		Assert.InRange(minH, 5, 8);
 		Assert.InRange(maxH, 6, 9);
 		Assert.Null(GameObject.Find("espinhosArt(Clone)"));
