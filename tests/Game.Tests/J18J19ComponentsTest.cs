@@ -425,4 +425,30 @@ public class J18J19ComponentsTest : EngineTest
 		Assert.InRange(low.transform.position.y, -12.7f, -12.4f);
 		NoErrors();
 	}
+
+	// An enemy's punch collider (boxColliderPunshOnTrigger) pushes a player inside it along its own
+	// right, from the first frame on and as long as the player stays.
+	[Fact]
+	public void PunchColliderPushesThePlayerAlongIt()
+	{
+		GameObject punch = null;
+		Host.Layout(() =>
+		{
+			Stage.Layout();
+			punch = Stage.Child(Stage.Body("enemieA", 1), "colliderPunsh");
+			punch.transform.localEulerAngles = new Vector3(0, 180, 0);
+			punch.AddComponent<BoxCollider>().size = new Vector3(3, 3, 3);
+			punch.GetComponent<BoxCollider>().isTrigger = true;
+			punch.AddComponent<boxColliderPunshOnTrigger>().force = 1;
+			Stage.Player.rigidbody.isKinematic = false;
+			Stage.Player.rigidbody.useGravity = false;
+		});
+		Stage.Player.transform.position = punch.transform.position;
+		Host.RunFrames(2);
+		float v = Stage.Player.rigidbody.velocity.x;
+		Assert.True(v < 0);
+		Host.RunFrames(2);
+		Assert.True(Stage.Player.rigidbody.velocity.x < v);
+		NoErrors();
+	}
 }
