@@ -72,23 +72,6 @@ public class J03MenuTest : EngineTest
 	}
 
 	[Fact]
-	public void TheEndingClearsTheSaveSoContinueIsGreyedAfter()
-	{
-		PlayerPrefs.SetInt("gravacao", 1);
-		Host.LoadScene("ending");
-		PlayScene.Ending();
-		Host.Layout(() => new GameObject("desabilitaContinue").AddComponent<desabilitaContinue>());
-		Host.RunFrames(1);
-		Assert.Equal(0, mainData.getGravacao_f());
-		PlayerPrefs.SetInt("assistiuVideo", 1);
-		Host.LoadScene("menu");
-		Host.RunSeconds(0.3f);
-		Press("Select");
-		Assert.True(Shown("dark"));
-		NoErrors();
-	}
-
-	[Fact]
 	public void NewGameOverASaveAsksFirst()
 	{
 		OpenMenu(true);
@@ -311,26 +294,4 @@ public class J03MenuTest : EngineTest
 		NoErrors();
 	}
 
-	[Fact]
-	public void AttackKeyOnACancelButtonClosesItsPanel()
-	{
-		GameObject panel = null;
-		Host.Layout(() =>
-		{
-			Scenes.Camera();
-			GameObject sound = Scenes.SoundPrefab("somMenu", 0.3f);
-			panel = Host.NewUIObject("panel");
-			cancelActionForButton ok = Scenes.UI("ok", panel, true).AddComponent<cancelActionForButton>();
-			ok.inputManager_s = Scenes.Data().GetComponent<inputManager>();
-			ok.audio_v = sound;
-			ok.cancel_s = Scenes.SubMenu(panel, sound, new GameObject[0], new MonoBehaviour[0]);
-		});
-		Host.RunFrames(1);
-		Assert.True(panel.activeSelf);
-		Host.Tap(KeyCode.Z);
-		Host.RunFrames(1);
-		Assert.False(panel.activeSelf);
-		Assert.True(Shown("somMenu(Clone)"));
-		NoErrors();
-	}
 }

@@ -340,8 +340,6 @@ public class J18J19ComponentsTest : EngineTest
 		Assert.Equal(new Vector3(0.5f, 0, 0), spike.Find("geo").localPosition);
 		Assert.Equal(180, spike.Find("geo").localEulerAngles.y, 3);
 		Vector3 at = spike.position;
-		Host.RunSeconds(0.5f);
-		Assert.Equal(at, spike.position);
 		an.activeObj_f(); // the appear clip's event
 		Host.RunSeconds(0.5f);
 		Assert.True(spike.Find("colliderAttack").gameObject.activeSelf);

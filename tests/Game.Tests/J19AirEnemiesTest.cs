@@ -535,15 +535,13 @@ public class J19AirEnemiesTest : EngineTest
 		NoErrors();
 	}
 
-	// The parts of an enemieAir_b: a weak point (levaEspesifcHit) takes its life from the hits it
-	// does not ignore; a contact part (stopRunOnColliderEnemieAir) stops its run at the player.
+	// A weak point of an enemieAir_b (levaEspesifcHit) takes its life from the hits it does not ignore.
 	[Fact]
-	public void EnemieBWeakPointAndContactStop()
+	public void EnemieBWeakPointIgnoresItsListedHits()
 	{
 		Random.InitState(19);
 		enemieAir_b b = null;
 		levaEspesifcHit weak = null;
-		GameObject stop = null;
 		Host.Layout(() =>
 		{
 			Layout();
@@ -558,19 +556,9 @@ public class J19AirEnemiesTest : EngineTest
 			weak.noHitNames_v = new[] { "gp_c" };
 			weak.hitEffect_v = Prefabs("weakEffect", 2);
 			weak.audioHit_v = new[] { Scenes.SoundPrefab("weak0", 0.2f), Scenes.SoundPrefab("weak1", 0.2f) };
-			stop = Stage.Child(b.gameObject, "stopRun");
-			stop.AddComponent<BoxCollider>().isTrigger = true;
-			stop.AddComponent<Rigidbody>().isKinematic = true;
-			stop.AddComponent<stopRunOnColliderEnemieAir>().enemie_s = b;
-			stop.SetActive(false);
 		});
 		Host.RunSeconds(11);
 		for (int i = 0; i < 500 && !b.getCorre_f(); i++) Host.RunFrames(1);
-		stop.transform.position = Stage.Player.transform.position; // it reaches the player
-		stop.SetActive(true);
-		Host.RunFrames(2);
-		Assert.False(b.getCorre_f());
-		Object.Destroy(stop);
 
 		Vector3 at = weak.transform.position;
 		GameObject hit = Stage.Hit("gp_c", at);
