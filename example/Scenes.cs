@@ -171,7 +171,7 @@ public static class Scenes
 		Camera cam = Camera().GetComponent<Camera>();
 		GameObject canvas = Canvas();
 		GameObject data = Data();
-		data.AddComponent<loadInputs>().mainData_s = data.GetComponent<mainData>();
+		data.AddComponent<mainMenu>().mainData_s = data.GetComponent<mainData>();
 		GameObject sound = SoundPrefab("somMenu", 0.3f);
 
 		GameObject musica = new GameObject("musica");
