@@ -1,5 +1,5 @@
 // Stand-in for Unity's engine (UnityEngine): the player loop that calls the scripts' messages,
-// runs coroutines and invokes, destroys objects and loads scenes. Internal to the stand-in.
+// runs coroutines, destroys objects and loads scenes. Internal to the stand-in.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -13,8 +13,6 @@ namespace UnityEngine
 		static List<Coroutine> coroutines = new List<Coroutine>();
 		class PendingDestroy { public Object obj; public float at; }
 		static List<PendingDestroy> destroyQueue = new List<PendingDestroy>();
-		class Invocation { public MonoBehaviour owner; public string method; public float at, rate; }
-		static List<Invocation> invokes = new List<Invocation>();
 		internal static bool suppressMessages;
 		internal static bool inFixed;
 		internal static string pendingLevel;
@@ -23,7 +21,7 @@ namespace UnityEngine
 
 		internal static void Reset()
 		{
-			objects.Clear(); coroutines.Clear(); destroyQueue.Clear(); invokes.Clear();
+			objects.Clear(); coroutines.Clear(); destroyQueue.Clear();
 			suppressMessages = false; inFixed = false; pendingLevel = null; quitRequested = false; mouseOver = mousePressed = null;
 		}
 		internal static void Register(GameObject g) { objects.Add(g); }
@@ -154,7 +152,6 @@ namespace UnityEngine
 						MonoBehaviour mb = c as MonoBehaviour;
 						if (mb != null && mb.awoken) Call(mb, "OnDestroy", null);
 						c.destroyed = true;
-						CancelInvoke(mb, null);
 					}
 					x.destroyed = true;
 				}
@@ -170,7 +167,6 @@ namespace UnityEngine
 				if (b.enabled_v && b.gameObject.activeInHierarchy) Call(b, "OnDisable", null);
 				StopCoroutines(b, x => true);
 				Call(b, "OnDestroy", null);
-				CancelInvoke(b, null);
 			}
 			comp.destroyed = true;
 			comp.gameObject.components.Remove(comp);
@@ -222,21 +218,6 @@ namespace UnityEngine
 				if (c.waitUntil >= 0) { if (Time.time < c.waitUntil - 1e-5f) continue; c.waitUntil = -1; }
 				if (c.waitFor != null) { if (!c.waitFor.done) continue; c.waitFor = null; }
 				Step(c);
-			}
-		}
-
-		// Invoke / InvokeRepeating
-		internal static void AddInvoke(MonoBehaviour o, string m, float t, float rate) { invokes.Add(new Invocation { owner = o, method = m, at = Time.time + t, rate = rate }); }
-		internal static void CancelInvoke(MonoBehaviour o, string m) { invokes.RemoveAll(i => i.owner == (object)o && (m == null || i.method == m)); }
-		internal static bool IsInvoking(MonoBehaviour o, string m) { return invokes.Exists(i => i.owner == (object)o && i.method == m); }
-		static void RunInvokes()
-		{
-			foreach (Invocation i in invokes.ToArray())
-			{
-				if (!i.owner.Alive) { invokes.Remove(i); continue; }
-				if (Time.time < i.at - 1e-5f || !i.owner.gameObject.activeInHierarchy) continue;
-				if (i.rate > 0) i.at += i.rate; else invokes.Remove(i);
-				Call(i.owner, i.method, null);
 			}
 		}
 
@@ -293,7 +274,6 @@ namespace UnityEngine
 			}
 			SendMouseEvents();
 			Send("Update");
-			RunInvokes();
 			RunCoroutines();
 			Send("LateUpdate");
 			Animator.Tick();
@@ -307,7 +287,7 @@ namespace UnityEngine
 
 		internal static void LoadLevelNow(string level)
 		{
-			foreach (GameObject g in Objects()) if (g.transform.parent == null && !g.keepOnLoad) DestroyNow(g);
+			foreach (GameObject g in Objects()) if (g.transform.parent == null) DestroyNow(g);
 			destroyQueue.Clear();
 			Application.loadedLevelName_v = level;
 			Application.loadedLevel_v++;

@@ -24,9 +24,6 @@ namespace UnityEngine
 		internal static Dictionary<string, float> axes = new Dictionary<string, float>();
 		internal static Touch[] touches_v = new Touch[0];
 		public static Vector3 mousePosition;
-		public static string inputString = "";
-		public static bool anyKey { get { return held.Count > 0; } }
-		public static bool anyKeyDown { get { return down.Count > 0; } }
 
 		// Unity's names of keys: "a", "left shift", "joystick 1 button 3", "return".
 		public static string KeyName(KeyCode k)
@@ -62,7 +59,7 @@ namespace UnityEngine
 			tappedDown.UnionWith(tapped);
 			tapped.Clear();
 		}
-		internal static void Reset() { held.Clear(); down.Clear(); up.Clear(); queued.Clear(); tapped.Clear(); tappedDown.Clear(); axes.Clear(); touches_v = new Touch[0]; mousePosition = Vector3.zero; inputString = ""; }
+		internal static void Reset() { held.Clear(); down.Clear(); up.Clear(); queued.Clear(); tapped.Clear(); tappedDown.Clear(); axes.Clear(); touches_v = new Touch[0]; mousePosition = Vector3.zero; }
 
 		public static bool GetKey(KeyCode k) { return held.Contains(KeyName(k)); }
 		public static bool GetKeyDown(KeyCode k) { return down.Contains(KeyName(k)); }
@@ -71,17 +68,13 @@ namespace UnityEngine
 		public static bool GetKeyDown(string k) { return down.Contains(k); }
 		public static bool GetKeyUp(string k) { return up.Contains(k); }
 		// Buttons named in the input settings are pressed by the host under "button:" + name.
-		public static bool GetButton(string b) { return held.Contains("button:" + b); }
 		public static bool GetButtonDown(string b) { return down.Contains("button:" + b); }
-		public static bool GetButtonUp(string b) { return up.Contains("button:" + b); }
 		public static float GetAxis(string a) { float v; return axes.TryGetValue(a, out v) ? v : 0; }
 		public static float GetAxisRaw(string a) { float v = GetAxis(a); return v > 0 ? 1 : v < 0 ? -1 : 0; }
-		public static bool GetMouseButton(int b) { return held.Contains("mouse " + b); }
 		public static bool GetMouseButtonDown(int b) { return down.Contains("mouse " + b); }
 		public static bool GetMouseButtonUp(int b) { return up.Contains("mouse " + b); }
 		public static int touchCount { get { return touches_v.Length; } }
 		public static Touch[] touches { get { return (Touch[])touches_v.Clone(); } }
 		public static Touch GetTouch(int i) { return touches_v[i]; }
-		public static bool multiTouchEnabled = true;
 	}
 }

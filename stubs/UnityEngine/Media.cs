@@ -42,10 +42,8 @@ namespace UnityEngine
 		public void Play() { startedAt = Time.realtimeSinceStartup; }
 		public void Play(ulong delay) { Play(); }
 		public void Stop() { startedAt = -1; oneShotUntil = -1; }
-		public void Pause() { startedAt = -1; }
 		public void PlayOneShot(AudioClip c) { if (c != null) oneShotUntil = Mathf.Max(oneShotUntil, Time.realtimeSinceStartup + c.length); }
 		public void PlayOneShot(AudioClip c, float volumeScale) { PlayOneShot(c); }
-		public static void PlayClipAtPoint(AudioClip c, Vector3 p) { }
 		internal void Awaken() { if (playOnAwake && clip != null && enabled) Play(); }
 	}
 
@@ -57,7 +55,6 @@ namespace UnityEngine
 		public WrapMode wrapMode;
 	}
 	public enum WrapMode { Default = 0, Once = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
-	public enum PlayMode { StopSameLayer = 0, StopAll = 4 }
 
 	public class AnimationState
 	{
@@ -86,19 +83,10 @@ namespace UnityEngine
 			if (!states.TryGetValue(name, out s)) { s = new AnimationState { name = name, clip = new AnimationClip { name = name } }; states[name] = s; }
 			return s;
 		}
-		public void AddClip(AnimationClip c, string name) { State(name).clip = c; }
-		public int GetClipCount() { return states.Count; }
 		public bool Play() { return clip != null && Play(clip.name); }
 		public bool Play(string name) { State(name); playing = name; startedAt = Time.time; return true; }
-		public bool Play(string name, PlayMode mode) { return Play(name); }
-		public bool Play(PlayMode mode) { return Play(); }
-		public void CrossFade(string name) { Play(name); }
-		public void CrossFade(string name, float fade) { Play(name); }
-		public AnimationState PlayQueued(string name) { if (!isPlaying) Play(name); return State(name); }
 		public void Stop() { playing = null; }
 		public void Stop(string name) { if (playing == name) playing = null; }
-		public void Rewind() { startedAt = Time.time; }
-		public void Rewind(string name) { if (playing == name) startedAt = Time.time; }
 		public bool IsPlaying(string name) { return playing == name && isPlaying; }
 		public bool isPlaying
 		{
@@ -114,7 +102,6 @@ namespace UnityEngine
 		public System.Collections.IEnumerator GetEnumerator() { return states.Values.GetEnumerator(); }
 	}
 
-	public class RuntimeAnimatorController : Object { }
 
 	public struct AnimatorStateInfo
 	{
@@ -129,7 +116,6 @@ namespace UnityEngine
 	// The Animator records the state played and its parameters, and reads them back.
 	public class Animator : Behaviour
 	{
-		public RuntimeAnimatorController runtimeAnimatorController;
 		public float speed = 1;
 		public bool applyRootMotion;
 		internal string state = "";
@@ -143,19 +129,11 @@ namespace UnityEngine
 		public void Play(string s) { Play(s, -1, 0); }
 		public void Play(string s, int layer) { Play(s, layer, 0); }
 		public void Play(string s, int layer, float normalizedTime) { state = s; stateTime = normalizedTime; }
-		public void CrossFade(string s, float t) { Play(s); }
-		public void CrossFade(string s, float t, int layer) { Play(s); }
 		public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layer) { return new AnimatorStateInfo { name = state, time = stateTime }; }
-		public bool IsInTransition(int layer) { return false; }
 		public void SetFloat(string n, float v) { parameters[n] = v; }
 		public void SetFloat(string n, float v, float damp, float dt) { parameters[n] = v; }
 		public void SetBool(string n, bool v) { parameters[n] = v; }
-		public void SetInteger(string n, int v) { parameters[n] = v; }
-		public void SetTrigger(string n) { parameters[n] = true; }
-		public void ResetTrigger(string n) { parameters[n] = false; }
 		public float GetFloat(string n) { object v; return parameters.TryGetValue(n, out v) && v is float ? (float)v : 0; }
-		public bool GetBool(string n) { object v; return parameters.TryGetValue(n, out v) && v is bool && (bool)v; }
-		public int GetInteger(string n) { object v; return parameters.TryGetValue(n, out v) && v is int ? (int)v : 0; }
 	}
 
 	public class Texture : Object { public int width = 1, height = 1; public FilterMode filterMode; public TextureWrapMode wrapMode; }
@@ -175,21 +153,10 @@ namespace UnityEngine
 		public Shader shader;
 		public Color color = Color.white;
 		public Texture mainTexture;
-		public Vector2 mainTextureOffset, mainTextureScale = Vector2.one;
-		public int renderQueue = 2000;
-		Dictionary<string, object> props = new Dictionary<string, object>();
+		public Vector2 mainTextureOffset;
 		public Material(Shader s) { shader = s; name = s == null ? "" : s.name; }
-		public Material(Material m) { name = m.name; shader = m.shader; color = m.color; mainTexture = m.mainTexture; mainTextureOffset = m.mainTextureOffset; mainTextureScale = m.mainTextureScale; props = new Dictionary<string, object>(m.props); }
+		public Material(Material m) { name = m.name; shader = m.shader; color = m.color; mainTexture = m.mainTexture; mainTextureOffset = m.mainTextureOffset; }
 		public Material() : this((Shader)null) { }
-		public void SetColor(string n, Color c) { if (n == "_Color") color = c; else props[n] = c; }
-		public Color GetColor(string n) { object v; return n == "_Color" ? color : props.TryGetValue(n, out v) ? (Color)v : Color.clear; }
-		public void SetFloat(string n, float f) { props[n] = f; }
-		public float GetFloat(string n) { object v; return props.TryGetValue(n, out v) ? (float)v : 0; }
-		public void SetTexture(string n, Texture t) { if (n == "_MainTex") mainTexture = t; else props[n] = t; }
-		public Texture GetTexture(string n) { object v; return n == "_MainTex" ? mainTexture : props.TryGetValue(n, out v) ? (Texture)v : null; }
-		public void SetTextureOffset(string n, Vector2 o) { if (n == "_MainTex") mainTextureOffset = o; else props[n + "_ST"] = o; }
-		public Vector2 GetTextureOffset(string n) { object v; return n == "_MainTex" ? mainTextureOffset : props.TryGetValue(n + "_ST", out v) ? (Vector2)v : Vector2.zero; }
-		public bool HasProperty(string n) { return true; }
 	}
 
 	public class Renderer : Component
@@ -208,22 +175,16 @@ namespace UnityEngine
 			set { sharedMaterial = value; instanced = true; }
 		}
 		public Material[] materials { get { return new[] { material }; } set { if (value.Length > 0) material = value[0]; } }
-		public Material[] sharedMaterials { get { return new[] { sharedMaterial }; } set { if (value.Length > 0) sharedMaterial = value[0]; } }
 		public bool isVisible { get { return enabled_v && gameObject.activeInHierarchy; } }
 		public Bounds bounds { get { return new Bounds(transform.position, transform.lossyScale); } }
 	}
 	public class MeshRenderer : Renderer { }
-	public class SkinnedMeshRenderer : Renderer { }
 	public class SpriteRenderer : Renderer
 	{
 		public Sprite sprite;
 		public Color color = Color.white;
 		public bool flipX, flipY;
 	}
-	public class LineRenderer : Renderer { public void SetPosition(int i, Vector3 p) { } public void SetVertexCount(int n) { } }
-	public class TrailRenderer : Renderer { public float time; }
-	public class MeshFilter : Component { }
-	public class ParticleSystem : Component { public void Play() { } public void Stop() { } public bool isPlaying { get { return false; } } }
 
 	public class Font : Object { }
 	public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
@@ -253,7 +214,6 @@ namespace UnityEngine
 			return enabled && gameObject.activeInHierarchy && new Rect(p.x * Screen.width + pixelInset.x, p.y * Screen.height + pixelInset.y, pixelInset.width, pixelInset.height).Contains(screen);
 		}
 	}
-	public class GUIText : GUIElement { public string text = ""; public Color color = Color.white; public int fontSize; public Material material = new Material(); }
 	public class Light : Behaviour { public Color color = Color.white; public float intensity = 1, range = 10; }
 
 	public enum CameraClearFlags { Skybox = 1, SolidColor = 2, Depth = 3, Nothing = 4 }
@@ -280,8 +240,6 @@ namespace UnityEngine
 		{
 			return transform.TransformPoint(new Vector3((s.x - Screen.width / 2f) / Scale, (s.y - Screen.height / 2f) / Scale, s.z));
 		}
-		public Vector3 WorldToViewportPoint(Vector3 p) { Vector3 s = WorldToScreenPoint(p); return new Vector3(s.x / Screen.width, s.y / Screen.height, s.z); }
-		public Vector3 ViewportToWorldPoint(Vector3 v) { return ScreenToWorldPoint(new Vector3(v.x * Screen.width, v.y * Screen.height, v.z)); }
 		public Ray ScreenPointToRay(Vector3 s) { Vector3 p = ScreenToWorldPoint(new Vector3(s.x, s.y, 0)); return new Ray(p, transform.forward); }
 	}
 }

@@ -24,7 +24,6 @@ namespace UnityEngine
 		public override bool Equals(object o) { return o is Object ? this == (Object)o : o == null && destroyed; }
 		public override int GetHashCode() { return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this); }
 		public override string ToString() { return name + " (" + GetType().Name + ")"; }
-		public int GetInstanceID() { return GetHashCode(); }
 
 		public static Object Instantiate(Object original) { return Cloner.Clone(original, null, null); }
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Cloner.Clone(original, position, rotation); }
@@ -32,8 +31,6 @@ namespace UnityEngine
 		public static void Destroy(Object obj) { Destroy(obj, 0); }
 		public static void Destroy(Object obj, float t) { if (obj) Engine.QueueDestroy(obj, t); }
 		public static void DestroyImmediate(Object obj) { if (obj) Engine.DestroyNow(obj); }
-		public static void DontDestroyOnLoad(Object obj) { GameObject g = obj as GameObject ?? (obj as Component)?.gameObject; if (g) g.transform.root.gameObject.keepOnLoad = true; }
-		public static T FindObjectOfType<T>() where T : Object { foreach (T t in FindObjectsOfType<T>()) return t; return null; }
 		public static T[] FindObjectsOfType<T>() where T : Object
 		{
 			List<T> r = new List<T>();
@@ -44,13 +41,11 @@ namespace UnityEngine
 
 	public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
 	public enum Space { World, Self }
-	public enum PrimitiveType { Sphere, Capsule, Cylinder, Cube, Plane, Quad }
 
 	public class GameObject : Object
 	{
 		internal List<Component> components = new List<Component>();
 		internal bool activeSelf_v = true;
-		internal bool keepOnLoad;
 		// A prefab is an asset, not part of the scene: it gets no messages and is found by no search.
 		internal bool asset;
 		internal bool InScene { get { return !transform.root.gameObject.asset; } }
@@ -67,6 +62,7 @@ namespace UnityEngine
 			AttachNoMessages(transform_v);
 			Engine.Register(this);
 		}
+
 		public GameObject(string name, params Type[] types) : this(name) { foreach (Type t in types) AddComponent(t); }
 
 		public Transform transform { get { return transform_v; } }
@@ -87,7 +83,6 @@ namespace UnityEngine
 			if (was && !now) Engine.Deactivated(this);
 			else if (!was && now) Engine.Activated(this);
 		}
-		public void SetActiveRecursively(bool value) { foreach (Transform t in transform.AllInTree()) t.gameObject.SetActive(value); }
 		public bool CompareTag(string t) { return tag == t; }
 
 		internal void AttachNoMessages(Component c) { c.gameObject_v = this; components.Add(c); }
@@ -104,29 +99,11 @@ namespace UnityEngine
 			Engine.ComponentAdded(c);
 			return c;
 		}
-		public Component AddComponent(string className) { return AddComponent(Engine.FindType(className)); }
 
 		public T GetComponent<T>() where T : class { foreach (Component c in components) if (c is T && c.Alive) return c as T; return null; }
 		public Component GetComponent(Type t) { foreach (Component c in components) if (t.IsInstanceOfType(c) && c.Alive) return c; return null; }
 		public Component GetComponent(string type) { foreach (Component c in components) if (c.GetType().Name == type && c.Alive) return c; return null; }
 		public T[] GetComponents<T>() where T : class { List<T> r = new List<T>(); foreach (Component c in components) if (c is T && c.Alive) r.Add(c as T); return r.ToArray(); }
-		public T GetComponentInChildren<T>() where T : class
-		{
-			foreach (Transform t in transform.AllInTree()) if (t.gameObject.activeInHierarchy) { T c = t.gameObject.GetComponent<T>(); if (c != null) return c; }
-			return null;
-		}
-		public T[] GetComponentsInChildren<T>() where T : class { return GetComponentsInChildren<T>(false); }
-		public T[] GetComponentsInChildren<T>(bool includeInactive) where T : class
-		{
-			List<T> r = new List<T>();
-			foreach (Transform t in transform.AllInTree()) if (includeInactive || t.gameObject.activeInHierarchy) r.AddRange(t.gameObject.GetComponents<T>());
-			return r.ToArray();
-		}
-		public T GetComponentInParent<T>() where T : class
-		{
-			for (Transform t = transform; t != null; t = t.parent) { T c = t.gameObject.GetComponent<T>(); if (c != null) return c; }
-			return null;
-		}
 
 		public void SendMessage(string method) { SendMessage(method, null, SendMessageOptions.RequireReceiver); }
 		public void SendMessage(string method, object value) { SendMessage(method, value, SendMessageOptions.RequireReceiver); }
@@ -136,10 +113,6 @@ namespace UnityEngine
 			bool any = false;
 			foreach (Component c in components.ToArray()) if (c is MonoBehaviour && c.Alive) any |= Engine.Call(c, method, value == null ? null : new object[] { value });
 			if (!any && o == SendMessageOptions.RequireReceiver) Debug.LogError("SendMessage " + method + " has no receiver!");
-		}
-		public void BroadcastMessage(string method, object value = null, SendMessageOptions o = SendMessageOptions.RequireReceiver)
-		{
-			foreach (Transform t in transform.AllInTree()) if (t.gameObject.activeInHierarchy) t.gameObject.SendMessage(method, value, SendMessageOptions.DontRequireReceiver);
 		}
 
 		public static GameObject Find(string name)
@@ -161,7 +134,6 @@ namespace UnityEngine
 			foreach (GameObject g in Engine.Objects()) if (g.tag == tag && g.activeInHierarchy) r.Add(g);
 			return r.ToArray();
 		}
-		public static GameObject CreatePrimitive(PrimitiveType t) { GameObject g = new GameObject(t.ToString()); g.AddComponent<MeshRenderer>(); g.AddComponent<BoxCollider>(); return g; }
 
 		// Unity 4 typed shortcuts
 		public Renderer renderer { get { return GetComponent<Renderer>(); } }
@@ -171,7 +143,6 @@ namespace UnityEngine
 		public AudioSource audio { get { return GetComponent<AudioSource>(); } }
 		public Camera camera { get { return GetComponent<Camera>(); } }
 		public GUITexture guiTexture { get { return GetComponent<GUITexture>(); } }
-		public GUIText guiText { get { return GetComponent<GUIText>(); } }
 	}
 
 	public class Component : Object
@@ -188,14 +159,9 @@ namespace UnityEngine
 		public Component GetComponent(Type t) { return gameObject_v.GetComponent(t); }
 		public Component GetComponent(string t) { return gameObject_v.GetComponent(t); }
 		public T[] GetComponents<T>() where T : class { return gameObject_v.GetComponents<T>(); }
-		public T GetComponentInChildren<T>() where T : class { return gameObject_v.GetComponentInChildren<T>(); }
-		public T[] GetComponentsInChildren<T>() where T : class { return gameObject_v.GetComponentsInChildren<T>(); }
-		public T[] GetComponentsInChildren<T>(bool includeInactive) where T : class { return gameObject_v.GetComponentsInChildren<T>(includeInactive); }
-		public T GetComponentInParent<T>() where T : class { return gameObject_v.GetComponentInParent<T>(); }
 		public void SendMessage(string m) { gameObject_v.SendMessage(m); }
 		public void SendMessage(string m, object v) { gameObject_v.SendMessage(m, v); }
 		public void SendMessage(string m, object v, SendMessageOptions o) { gameObject_v.SendMessage(m, v, o); }
-		public void BroadcastMessage(string m, object v = null, SendMessageOptions o = SendMessageOptions.RequireReceiver) { gameObject_v.BroadcastMessage(m, v, o); }
 		public Renderer renderer { get { return GetComponent<Renderer>(); } }
 		public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
 		public Collider collider { get { return GetComponent<Collider>(); } }
@@ -203,7 +169,6 @@ namespace UnityEngine
 		public AudioSource audio { get { return GetComponent<AudioSource>(); } }
 		public Camera camera { get { return GetComponent<Camera>(); } }
 		public GUITexture guiTexture { get { return GetComponent<GUITexture>(); } }
-		public GUIText guiText { get { return GetComponent<GUIText>(); } }
 	}
 
 	public class Behaviour : Component
@@ -214,13 +179,11 @@ namespace UnityEngine
 			get { return enabled_v; }
 			set { if (enabled_v == value) return; enabled_v = value; Engine.EnabledChanged(this); }
 		}
-		public bool isActiveAndEnabled { get { return enabled_v && gameObject.activeInHierarchy; } }
 	}
 
 	public class MonoBehaviour : Behaviour
 	{
 		internal bool awoken, started;
-		public bool useGUILayout = true;
 		public static void print(object message) { Debug.Log(message); }
 		public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine, null); }
 		public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }
@@ -234,12 +197,6 @@ namespace UnityEngine
 		public void StopCoroutine(string methodName) { Engine.StopCoroutines(this, c => c.methodName == methodName); }
 		public void StopCoroutine(IEnumerator routine) { Engine.StopCoroutines(this, c => c.root == routine); }
 		public void StopCoroutine(Coroutine routine) { Engine.StopCoroutines(this, c => c == routine); }
-		public void StopAllCoroutines() { Engine.StopCoroutines(this, c => true); }
-		public void Invoke(string methodName, float time) { Engine.AddInvoke(this, methodName, time, -1); }
-		public void InvokeRepeating(string methodName, float time, float rate) { Engine.AddInvoke(this, methodName, time, rate); }
-		public void CancelInvoke() { Engine.CancelInvoke(this, null); }
-		public void CancelInvoke(string methodName) { Engine.CancelInvoke(this, methodName); }
-		public bool IsInvoking(string methodName) { return Engine.IsInvoking(this, methodName); }
 	}
 
 	public sealed class Coroutine : YieldInstruction
@@ -254,16 +211,8 @@ namespace UnityEngine
 	}
 	public class YieldInstruction { }
 	public sealed class WaitForSeconds : YieldInstruction { internal float seconds; public WaitForSeconds(float seconds) { this.seconds = seconds; } }
-	public sealed class WaitForEndOfFrame : YieldInstruction { }
-	public sealed class WaitForFixedUpdate : YieldInstruction { }
 	public sealed class AsyncOperation : YieldInstruction { public bool isDone { get { return true; } } public float progress { get { return 1; } } public bool allowSceneActivation = true; }
 
 	[AttributeUsage(AttributeTargets.Field)] public sealed class HideInInspector : Attribute { }
 	[AttributeUsage(AttributeTargets.Field)] public sealed class SerializeField : Attribute { }
-	[AttributeUsage(AttributeTargets.Field)] public sealed class RangeAttribute : Attribute { public RangeAttribute(float min, float max) { } }
-	[AttributeUsage(AttributeTargets.Field)] public sealed class HeaderAttribute : Attribute { public HeaderAttribute(string h) { } }
-	[AttributeUsage(AttributeTargets.Field)] public sealed class TooltipAttribute : Attribute { public TooltipAttribute(string h) { } }
-	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)] public sealed class RequireComponent : Attribute { public RequireComponent(Type t) { } }
-	[AttributeUsage(AttributeTargets.Class)] public sealed class ExecuteInEditMode : Attribute { }
-	[AttributeUsage(AttributeTargets.Class)] public sealed class AddComponentMenu : Attribute { public AddComponentMenu(string m) { } }
 }

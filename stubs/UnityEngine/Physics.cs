@@ -12,8 +12,6 @@ namespace UnityEngine
 		None = 0, FreezePositionX = 2, FreezePositionY = 4, FreezePositionZ = 8, FreezeRotationX = 16, FreezeRotationY = 32,
 		FreezeRotationZ = 64, FreezePosition = 14, FreezeRotation = 112, FreezeAll = 126
 	}
-	public enum RigidbodyInterpolation { None, Interpolate, Extrapolate }
-	public enum CollisionDetectionMode { Discrete, Continuous, ContinuousDynamic }
 
 	public class Rigidbody : Component
 	{
@@ -21,8 +19,6 @@ namespace UnityEngine
 		public float mass = 1, drag, angularDrag = 0.05f;
 		public bool isKinematic, useGravity = true, freezeRotation, detectCollisions = true;
 		public RigidbodyConstraints constraints;
-		public RigidbodyInterpolation interpolation;
-		public CollisionDetectionMode collisionDetectionMode;
 		public Vector3 position { get { return transform.position; } set { transform.position = value; } }
 		public Quaternion rotation { get { return transform.rotation; } set { transform.rotation = value; } }
 		public void AddForce(Vector3 f) { AddForce(f, ForceMode.Force); }
@@ -42,15 +38,6 @@ namespace UnityEngine
 				default: pending += f; break;
 			}
 		}
-		public void AddRelativeForce(Vector3 f) { AddForce(transform.TransformDirection(f)); }
-		public void AddRelativeForce(Vector3 f, ForceMode m) { AddForce(transform.TransformDirection(f), m); }
-		public void AddTorque(Vector3 t) { }
-		public void AddTorque(Vector3 t, ForceMode m) { }
-		public void MovePosition(Vector3 p) { transform.position = p; }
-		public void MoveRotation(Quaternion r) { transform.rotation = r; }
-		public void Sleep() { velocity = Vector3.zero; }
-		public void WakeUp() { }
-		public bool IsSleeping() { return false; }
 		internal void Move(float dt)
 		{
 			if (isKinematic) return;
@@ -68,7 +55,6 @@ namespace UnityEngine
 		internal bool enabled_v = true;
 		public bool enabled { get { return enabled_v; } set { enabled_v = value; } }
 		public bool isTrigger;
-		public PhysicMaterial material, sharedMaterial;
 		public Rigidbody attachedRigidbody
 		{
 			get { for (Transform t = transform; t != null; t = t.parent) { Rigidbody r = t.gameObject.GetComponent<Rigidbody>(); if (r != null) return r; } return null; }
@@ -116,8 +102,6 @@ namespace UnityEngine
 			get { Vector3 e = new Vector3(radius, radius, radius); e[direction] = Math.Max(height / 2, radius); return e; }
 		}
 	}
-	public class MeshCollider : Collider { public bool convex; }
-	public class PhysicMaterial : Object { public float bounciness, dynamicFriction, staticFriction; }
 
 	public struct ContactPoint { public Vector3 point, normal; public Collider thisCollider, otherCollider; }
 
@@ -152,8 +136,6 @@ namespace UnityEngine
 	public static class Physics
 	{
 		public const int DefaultRaycastLayers = ~4;
-		public const int IgnoreRaycastLayer = 4;
-		public const int AllLayers = -1;
 		public static Vector3 gravity = new Vector3(0, -9.81f, 0);
 		static HashSet<(Collider, Collider)> ignored = new HashSet<(Collider, Collider)>();
 		static HashSet<(int, int)> ignoredLayers = new HashSet<(int, int)>();
@@ -171,7 +153,6 @@ namespace UnityEngine
 		{
 			if (ignore) { ignoredLayers.Add((a, b)); ignoredLayers.Add((b, a)); } else { ignoredLayers.Remove((a, b)); ignoredLayers.Remove((b, a)); }
 		}
-		public static bool GetIgnoreLayerCollision(int a, int b) { return ignoredLayers.Contains((a, b)); }
 
 		static List<Collider> LiveColliders()
 		{
@@ -271,8 +252,6 @@ namespace UnityEngine
 			}
 			return r.ToArray();
 		}
-		public static bool Linecast(Vector3 a, Vector3 b) { RaycastHit h; return Raycast(a, b - a, out h, (b - a).magnitude, DefaultRaycastLayers); }
-		public static bool Linecast(Vector3 a, Vector3 b, out RaycastHit hit) { return Raycast(a, b - a, out hit, (b - a).magnitude, DefaultRaycastLayers); }
 
 		// A ray that starts inside a box does not hit it, as in Unity.
 		static bool Slab(Bounds b, Vector3 o, Vector3 d, out float t, out Vector3 normal)

@@ -20,7 +20,6 @@ namespace UnityEngine
 		public static float smoothDeltaTime { get { return deltaTime_v; } }
 		public static float unscaledDeltaTime { get { return FrameStep; } }
 		public static float time { get { return time_v; } }
-		public static float timeSinceLevelLoad { get { return time_v; } }
 		public static float realtimeSinceStartup { get { return realtime_v; } }
 		internal static void BeginFrame()
 		{
@@ -45,9 +44,6 @@ namespace UnityEngine
 		public static int loadedLevel { get { return loadedLevel_v; } }
 		public static int targetFrameRate = -1;
 		public static RuntimePlatform platform { get { return RuntimePlatform.LinuxPlayer; } }
-		public static bool isEditor { get { return false; } }
-		public static bool isMobilePlatform { get { return false; } }
-		public static string persistentDataPath { get { return Path.GetTempPath(); } }
 		// The scene is changed at the end of the frame; outside a frame, at once.
 		public static void LoadLevel(string name) { if (Host.InFrame) Engine.pendingLevel = name; else Engine.LoadLevelNow(name); }
 		public static void LoadLevel(int index) { LoadLevel(index.ToString()); }
@@ -58,7 +54,6 @@ namespace UnityEngine
 			Engine.quitRequested = true;
 			Engine.Broadcast("OnApplicationQuit", null);
 		}
-		public static void OpenURL(string url) { Debug.Log("OpenURL " + url); }
 	}
 
 	public struct Resolution
@@ -110,10 +105,7 @@ namespace UnityEngine
 		public static float GetFloat(string key, float d) { object v; return values.TryGetValue(key, out v) && v is float ? (float)v : d; }
 		public static string GetString(string key) { return GetString(key, ""); }
 		public static string GetString(string key, string d) { object v; return values.TryGetValue(key, out v) && v is string ? (string)v : d; }
-		public static bool HasKey(string key) { return values.ContainsKey(key); }
-		public static void DeleteKey(string key) { values.Remove(key); }
 		public static void DeleteAll() { values.Clear(); }
-		public static void Save() { }
 
 		internal static void Load(string path)
 		{
@@ -165,7 +157,5 @@ namespace UnityEngine
 		public static void DrawLine(Vector3 a, Vector3 b) { }
 		public static void DrawLine(Vector3 a, Vector3 b, Color c) { }
 		public static void DrawLine(Vector3 a, Vector3 b, Color c, float d) { }
-		public static void DrawRay(Vector3 a, Vector3 d) { }
-		public static void DrawRay(Vector3 a, Vector3 d, Color c) { }
 	}
 }

@@ -91,11 +91,6 @@ namespace UnityEngine
 			return t;
 		}
 		public Transform FindChild(string path) { return Find(path); }
-		public bool IsChildOf(Transform p) { for (Transform t = this; t != null; t = t.parent_v) if (t == p) return true; return false; }
-		public void DetachChildren() { foreach (Transform c in children.ToArray()) c.parent = null; }
-		public int GetSiblingIndex() { return parent_v == null ? 0 : parent_v.children.IndexOf(this); }
-		public void SetAsLastSibling() { if (parent_v != null) { parent_v.children.Remove(this); parent_v.children.Add(this); } }
-		public void SetAsFirstSibling() { if (parent_v != null) { parent_v.children.Remove(this); parent_v.children.Insert(0, this); } }
 		public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
 		internal IEnumerable<Transform> AllInTree()
 		{
@@ -128,17 +123,12 @@ namespace UnityEngine
 			position = point + q * (position - point);
 			rotation = q * rotation;
 		}
-		public void LookAt(Transform t) { LookAt(t.position); }
-		public void LookAt(Vector3 p) { LookAt(p, Vector3.up); }
-		public void LookAt(Vector3 p, Vector3 up) { if (p != position) rotation = Quaternion.LookRotation(p - position, up); }
 	}
 
 	public class RectTransform : Transform
 	{
-		public Vector2 anchoredPosition { get { return localPosition; } set { localPosition = new Vector3(value.x, value.y, localPosition.z); } }
 		public Vector2 sizeDelta = new Vector2(100, 100);
-		public Vector2 anchorMin = new Vector2(0.5f, 0.5f), anchorMax = new Vector2(0.5f, 0.5f), pivot = new Vector2(0.5f, 0.5f);
-		public Vector2 offsetMin, offsetMax;
-		public Rect rect { get { return new Rect(-sizeDelta.x * pivot.x, -sizeDelta.y * pivot.y, sizeDelta.x, sizeDelta.y); } }
+		// The pivot is at the centre.
+		public Rect rect { get { return new Rect(-sizeDelta.x / 2, -sizeDelta.y / 2, sizeDelta.x, sizeDelta.y); } }
 	}
 }

@@ -16,7 +16,6 @@ namespace UnityEngine
 	}
 
 	public class GUIStyle { public int fontSize; public Color textColor; public GUIStyle() { } public GUIStyle(GUIStyle o) { } }
-	public class GUIContent { public string text; public GUIContent(string t) { text = t; } }
 
 	public static class GUI
 	{
@@ -38,8 +37,6 @@ namespace UnityEngine
 		public static bool Button(Rect r, string text, GUIStyle s) { return Button(r, text); }
 		public static void Label(Rect r, string text) { }
 		public static void Label(Rect r, string text, GUIStyle s) { }
-		public static void Box(Rect r, string text) { }
-		public static void DrawTexture(Rect r, Texture t) { }
 		public static string TextField(Rect r, string text) { return TextField(r, text, int.MaxValue); }
 		// The text the host typed this frame goes into the field being drawn.
 		public static string TextField(Rect r, string text, int maxLength)
@@ -51,7 +48,6 @@ namespace UnityEngine
 		}
 		public static void SetNextControlName(string n) { nextName = n; }
 		public static void FocusControl(string n) { focused = n; }
-		public static string GetNameOfFocusedControl() { return focused ?? ""; }
 	}
 }
 
@@ -67,10 +63,7 @@ namespace UnityEngine.UI
 		public Color color = Color.white;
 		public Material material;
 		public bool raycastTarget = true;
-		public RectTransform rectTransform { get { return transform as RectTransform; } }
 		public void CrossFadeAlpha(float alpha, float duration, bool ignoreTimeScale) { color.a = alpha; }
-		public void CrossFadeColor(Color c, float duration, bool ignoreTimeScale, bool useAlpha) { color = c; }
-		public void SetAllDirty() { }
 	}
 	public class MaskableGraphic : Graphic { }
 	public class Text : MaskableGraphic
@@ -90,18 +83,12 @@ namespace UnityEngine.UI
 		public float fillAmount = 1;
 		public bool preserveAspect, fillClockwise = true;
 	}
-	public class RawImage : MaskableGraphic { public Texture texture; public Rect uvRect = new Rect(0, 0, 1, 1); }
 	public class Selectable : EventSystems.UIBehaviour { public bool interactable = true; }
 	public class Button : Selectable { }
-	public class Toggle : Selectable { public bool isOn; }
-	public class Scrollbar : Selectable { public float value, size = 0.2f; public int numberOfSteps; }
-	public class Slider : Selectable { public float value, minValue, maxValue = 1; }
-	public class ScrollRect : EventSystems.UIBehaviour { public RectTransform content; public Scrollbar verticalScrollbar, horizontalScrollbar; public float verticalNormalizedPosition, horizontalNormalizedPosition; public bool horizontal = true, vertical = true; }
 }
 
 namespace UnityEngine
 {
 	public enum RenderMode { ScreenSpaceOverlay, ScreenSpaceCamera, WorldSpace }
 	public class Canvas : Behaviour { public RenderMode renderMode; public Camera worldCamera; public int sortingOrder; }
-	public class CanvasGroup : Behaviour { public float alpha = 1; public bool interactable = true, blocksRaycasts = true; }
 }
