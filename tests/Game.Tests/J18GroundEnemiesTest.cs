@@ -109,6 +109,17 @@ public static class Stage
 		return c;
 	}
 
+	// An enemy's detection zone: a trigger box of the given size at x on it, seen by collidersEnemies.
+	public static GameObject Zone(GameObject on, string name, float x, Vector3 size)
+	{
+		GameObject z = Child(on, name);
+		z.transform.localPosition = new Vector3(x, 0, 0);
+		z.AddComponent<BoxCollider>().size = size;
+		z.GetComponent<BoxCollider>().isTrigger = true;
+		z.AddComponent<collidersEnemies>();
+		return z;
+	}
+
 	// A player attack's hitbox, named after the attack as playerControll names it, tagged "hit".
 	public static GameObject Hit(string attack, Vector3 at)
 	{
@@ -175,6 +186,15 @@ public class J18GroundEnemiesTest : EngineTest
 		a.an_v.GetComponent<anEnemieA>().cAttackCaida_v = caida;
 	}
 
+	// Seed 18, the stage and an enemie_a with IA1 swapped for the IA that ia sets (and its parts).
+	static enemie_a EnemieA(System.Action<enemie_a> ia)
+	{
+		Random.InitState(18);
+		enemie_a a = null;
+		Host.Layout(() => { Stage.Layout(); a = EnemieA(); a.ia1_v = false; ia(a); });
+		return a;
+	}
+
 	// enemie_a (IA1): it leaves its shell, winds up and lunges with its attack collider armed;
 	// the player's hits take its life; at 0 it dies, is counted for the wave and the stats, drops.
 	[Fact]
@@ -221,9 +241,7 @@ public class J18GroundEnemiesTest : EngineTest
 	[Fact]
 	public void EnemieAIA2LeapsWithItsAttackArmed()
 	{
-		Random.InitState(18);
-		enemie_a a = null;
-		Host.Layout(() => { Stage.Layout(); a = EnemieA(); a.ia1_v = false; a.ia2_v = true; });
+		enemie_a a = EnemieA(e => e.ia2_v = true);
 		Host.RunSeconds(6.1f);
 		a.destroyTumorEvent_f(); // the shell clip's event
 		for (int i = 0; i < 1000 && !a.attacking_v; i++) Host.RunFrames(1);
@@ -245,17 +263,12 @@ public class J18GroundEnemiesTest : EngineTest
 	[Fact]
 	public void EnemieAIA7FleesAPowerOnlyWhileItIsInAZone()
 	{
-		Random.InitState(18);
-		enemie_a a = null;
-		Host.Layout(() =>
+		enemie_a a = EnemieA(e =>
 		{
-			Stage.Layout();
-			a = EnemieA();
-			a.ia1_v = false;
-			a.ia7_v = true;
+			e.ia7_v = true;
 			foreach (string zone in new[] { "detectaDi", "detectaEs" })
 			{
-				GameObject z = Stage.Child(a.gameObject, zone);
+				GameObject z = Stage.Child(e.gameObject, zone);
 				z.transform.localPosition = new Vector3(zone == "detectaDi" ? 2 : -2, 0, 0);
 				z.AddComponent<BoxCollider>().isTrigger = true;
 				z.AddComponent<collidersEnemies>();
@@ -282,9 +295,7 @@ public class J18GroundEnemiesTest : EngineTest
 	[Fact]
 	public void EnemieAIA3ArmsItsSpikesOnlyWhileRunning()
 	{
-		Random.InitState(18);
-		enemie_a a = null;
-		Host.Layout(() => { Stage.Layout(); a = EnemieA(); a.ia1_v = false; a.ia3_v = true; NoPush(a); });
+		enemie_a a = EnemieA(e => { e.ia3_v = true; NoPush(e); });
 		Stage.Player.transform.position = new Vector3(0, 30, 0);
 		Stage.Player.GetComponent<playerControll>().grounded_v = true;
 		Host.RunSeconds(6.1f);
@@ -308,19 +319,7 @@ public class J18GroundEnemiesTest : EngineTest
 	[Fact]
 	public void EnemieAIA4AttacksThePlayerInItsZone()
 	{
-		Random.InitState(18);
-		enemie_a a = null;
-		Host.Layout(() =>
-		{
-			Stage.Layout();
-			a = EnemieA();
-			a.ia1_v = false;
-			a.ia4_v = true;
-			GameObject z = Stage.Child(a.gameObject, "detecta");
-			z.AddComponent<BoxCollider>().size = new Vector3(6, 3, 1);
-			z.GetComponent<BoxCollider>().isTrigger = true;
-			z.AddComponent<collidersEnemies>();
-		});
+		enemie_a a = EnemieA(e => { e.ia4_v = true; Stage.Zone(e.gameObject, "detecta", 0, new Vector3(6, 3, 1)); });
 		Stage.Player.transform.position = new Vector3(0, 30, 0);
 		Host.RunSeconds(6.1f);
 		a.destroyTumorEvent_f(); // the shell clip's event
@@ -343,17 +342,7 @@ public class J18GroundEnemiesTest : EngineTest
 	[Fact]
 	public void EnemieAIA6TurnsToThePlayerAndActsClose()
 	{
-		Random.InitState(18);
-		enemie_a a = null;
-		Host.Layout(() =>
-		{
-			Stage.Layout();
-			a = EnemieA();
-			a.ia1_v = false;
-			a.ia6_v = true;
-			NoPush(a);
-			Caida(a);
-		});
+		enemie_a a = EnemieA(e => { e.ia6_v = true; NoPush(e); Caida(e); });
 		Stage.Player.transform.position = new Vector3(0, 30, 0);
 		Host.RunSeconds(6.1f);
 		a.destroyTumorEvent_f(); // the shell clip's event
@@ -375,23 +364,12 @@ public class J18GroundEnemiesTest : EngineTest
 	[Fact]
 	public void EnemieAIA8TurnsToThePlayerAndAttacks()
 	{
-		Random.InitState(18);
-		enemie_a a = null;
-		Host.Layout(() =>
+		enemie_a a = EnemieA(e =>
 		{
-			Stage.Layout();
-			a = EnemieA();
-			a.ia1_v = false;
-			a.ia8_v = true;
-			Caida(a);
+			e.ia8_v = true;
+			Caida(e);
 			foreach (string zone in new[] { "detectDi", "detectEs" })
-			{
-				GameObject z = Stage.Child(a.gameObject, zone);
-				z.transform.localPosition = new Vector3(zone == "detectDi" ? 2 : -2, 0, 0);
-				z.AddComponent<BoxCollider>().size = new Vector3(3, 3, 1);
-				z.GetComponent<BoxCollider>().isTrigger = true;
-				z.AddComponent<collidersEnemies>();
-			}
+				Stage.Zone(e.gameObject, zone, zone == "detectDi" ? 2 : -2, new Vector3(3, 3, 1));
 		});
 		Stage.Player.transform.position = new Vector3(0, 30, 0);
 		Host.RunSeconds(6.1f);
@@ -416,31 +394,19 @@ public class J18GroundEnemiesTest : EngineTest
 	[Fact]
 	public void EnemieAIA5ChasesThePlayerAndExplodesCounted()
 	{
-		Random.InitState(18);
-		enemie_a a = null;
-		Host.Layout(() =>
+		enemie_a a = EnemieA(e =>
 		{
-			Stage.Layout();
-			a = EnemieA();
-			a.ia1_v = false;
-			a.ia5_v = true;
-			NoPush(a);
-			a.ps_v.gameObject.AddComponent<Animation>();
-			a.geoMetria_v = Stage.Child(a.gr_v, "geo");
-			a.geoMetria_v.AddComponent<MeshRenderer>();
-			GameObject p = Stage.Child(a.gameObject, "percepcao");
+			e.ia5_v = true;
+			NoPush(e);
+			e.ps_v.gameObject.AddComponent<Animation>();
+			e.geoMetria_v = Stage.Child(e.gr_v, "geo");
+			e.geoMetria_v.AddComponent<MeshRenderer>();
+			GameObject p = Stage.Child(e.gameObject, "percepcao");
 			p.AddComponent<BoxCollider>().size = new Vector3(8, 3, 1);
 			p.GetComponent<BoxCollider>().isTrigger = true;
-			p.AddComponent<percepcaoEnemieD>().enemie_s = a;
+			p.AddComponent<percepcaoEnemieD>().enemie_s = e;
 			foreach (string side in new[] { "di", "es" })
-			{
-				GameObject z = Stage.Child(a.gameObject, "detecta" + side);
-				z.tag = side;
-				z.transform.localPosition = new Vector3(side == "di" ? 2 : -2, 0, 0);
-				z.AddComponent<BoxCollider>().size = new Vector3(4, 3, 1);
-				z.GetComponent<BoxCollider>().isTrigger = true;
-				z.AddComponent<collidersEnemies>();
-			}
+				Stage.Zone(e.gameObject, "detecta" + side, side == "di" ? 2 : -2, new Vector3(4, 3, 1)).tag = side;
 		});
 		Stage.Player.transform.position = new Vector3(0, 30, 0);
 		Host.RunSeconds(6.1f);

@@ -183,10 +183,7 @@ public class J18OtherControllersTest : EngineTest
 			c.pointFire_v = canhao.transform;
 			c.bolhaVerdeDi_v = Stage.Prefab("bolhaVerdeDi");
 			c.bolhaVerdeEs_v = Stage.Prefab("bolhaVerdeEs");
-			GameObject zone = Stage.Child(l.gameObject, "detecta");
-			zone.AddComponent<BoxCollider>().size = new Vector3(6, 2, 1);
-			zone.GetComponent<BoxCollider>().isTrigger = true;
-			zone.AddComponent<collidersEnemies>().canhaoEnemieShell_v = c;
+			Stage.Zone(l.gameObject, "detecta", 0, new Vector3(6, 2, 1)).GetComponent<collidersEnemies>().canhaoEnemieShell_v = c;
 		});
 		Host.RunFrames(2);
 		Assert.Null(GameObject.Find("bolhaVerdeDi(Clone)") ?? GameObject.Find("bolhaVerdeEs(Clone)"));
