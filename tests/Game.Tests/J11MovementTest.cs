@@ -334,6 +334,17 @@ public class PlayerScene
 		Assert.True(s.Landed);
 		return s;
 	}
+
+	// Landed with this smash level, the landing clip's end sent, then 0.3 s into a jump.
+	public static PlayerScene Jumping(int smash)
+	{
+		PlayerPrefs.SetInt("smash", smash);
+		PlayerScene s = Landing();
+		s.Anim.SendMessage("amortece");
+		Host.Tap(KeyCode.UpArrow);
+		Host.RunSeconds(0.3f);
+		return s;
+	}
 }
 
 public class J11MovementTest : EngineTest
@@ -398,11 +409,7 @@ public class J11MovementTest : EngineTest
 	[Fact]
 	public void HighJumpPressDivesIntoASmashAndDashKeyAndTouchArrowsMove()
 	{
-		PlayerPrefs.SetInt("smash", 1);
-		PlayerScene s = PlayerScene.Landing();
-		s.Anim.SendMessage("amortece");
-		Host.Tap(KeyCode.UpArrow);
-		Host.RunSeconds(0.3f);
+		PlayerScene s = PlayerScene.Jumping(1);
 		Host.Tap(KeyCode.UpArrow);
 		Host.RunFrames(2);
 		Assert.True(s.Pc.smash_v);

@@ -220,11 +220,7 @@ public class J12AttackRulesTest : EngineTest
 	[Fact]
 	public void PoweredDiveGoesThroughAnEnemyThatIgnoresIt()
 	{
-		PlayerPrefs.SetInt("smash", 2);
-		PlayerScene s = PlayerScene.Landing();
-		s.Anim.SendMessage("amortece");
-		Host.Tap(KeyCode.UpArrow);
-		Host.RunSeconds(0.3f);
+		PlayerScene s = PlayerScene.Jumping(2);
 		levaHit2 shell = null;
 		Host.Layout(() =>
 		{
