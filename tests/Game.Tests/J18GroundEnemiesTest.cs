@@ -165,6 +165,22 @@ public class J18GroundEnemiesTest : EngineTest
 		return a;
 	}
 
+	// A levaHit enemy on its body: 10 lives, no clip names, six hit effects, a death effect, drops.
+	internal static levaHit LevaHit(string realName, int num)
+	{
+		GameObject e = Stage.Body(realName, num);
+		levaHit l = e.AddComponent<levaHit>();
+		l.life_v = 10;
+		l.nameAnMorre_v = l.anDano_v = "";
+		l.hitEffect_v = new GameObject[6];
+		for (int i = 0; i < 6; i++) l.hitEffect_v[i] = Stage.Prefab("hitEffect" + i);
+		l.effectDead_v = Stage.Prefab("effectDead");
+		l.inactiveOnDeath_v = new GameObject[0];
+		l.inactiveColliderOnDeath_v = new Collider[0];
+		l.dropItem_s = e.GetComponent<dropItem>();
+		return l;
+	}
+
 	// The pushOnCollider that IA3, IA5 and IA6 enemies switch on when they leave their shell.
 	internal static void NoPush(enemie_a a)
 	{
@@ -438,18 +454,11 @@ public class J18GroundEnemiesTest : EngineTest
 		Host.Layout(() =>
 		{
 			Stage.Layout();
-			GameObject e = Stage.Body("rollingSpike", 2);
+			l = LevaHit("rollingSpike", 2);
+			GameObject e = l.gameObject;
 			e.GetComponent<Rigidbody>().drag = 5;
-			l = e.AddComponent<levaHit>();
-			l.life_v = 10;
 			l.soLevaSmashAttack_v = true;
-			l.nameAnMorre_v = l.anDano_v = l.animatorDano_v = "";
-			l.hitEffect_v = new GameObject[6];
-			for (int i = 0; i < 6; i++) l.hitEffect_v[i] = Stage.Prefab("hitEffect" + i);
-			l.effectDead_v = Stage.Prefab("effectDead");
-			l.inactiveOnDeath_v = new GameObject[0];
-			l.inactiveColliderOnDeath_v = new Collider[0];
-			l.dropItem_s = e.GetComponent<dropItem>();
+			l.animatorDano_v = "";
 			l.constanteMove_s = e.AddComponent<constanteMove>();
 			l.constanteMove_s.direcao_v = "es";
 			l.hitPlayer_s = Stage.Child(e, "colliderAttack").AddComponent<hitPlayer>();

@@ -212,16 +212,8 @@ public class J18OtherControllersTest : EngineTest
 		Host.Layout(() =>
 		{
 			Stage.Layout();
-			GameObject e = Stage.Body("rolly", 4);
-			l = e.AddComponent<levaHit>();
-			l.life_v = 10;
-			l.nameAnMorre_v = l.anDano_v = "";
-			l.hitEffect_v = new GameObject[6];
-			for (int i = 0; i < 6; i++) l.hitEffect_v[i] = Stage.Prefab("hitEffect" + i);
-			l.effectDead_v = Stage.Prefab("effectDead");
-			l.inactiveOnDeath_v = new GameObject[0];
-			l.inactiveColliderOnDeath_v = new Collider[0];
-			l.dropItem_s = e.GetComponent<dropItem>();
+			l = J18GroundEnemiesTest.LevaHit("rolly", 4);
+			GameObject e = l.gameObject;
 			l.an_v = Stage.Child(e, "an").AddComponent<Animator>();
 			l.enabled = false;
 			r = e.AddComponent<iaRollyNucleo>();
