@@ -21,6 +21,17 @@ public class J12AttackTest : EngineTest
 		return enemy;
 	}
 
+	// The player, dropped at (-2, 10), bounces off what lies below (up faster than vy) into a jump.
+	internal static void Bounces(PlayerScene s, float vy)
+	{
+		s.Player.transform.position = new Vector3(-2, 10, 0);
+		bool bounced = false;
+		for (int i = 0; i < 20 && !bounced; i++) { Host.RunFrames(1); bounced = s.Player.rigidbody.velocity.y > vy; }
+		Assert.True(bounced);
+		Assert.True(s.Height > 9f);
+		Assert.StartsWith("playerJump", s.Anim.CurrentState);
+	}
+
 	[Fact]
 	public void AttackHitsForItsDamageHeadBouncesAndUltraRunsTheSuperAttack()
 	{
@@ -53,12 +64,7 @@ public class J12AttackTest : EngineTest
 			head.AddComponent<BoxCollider>().isTrigger = true;
 			head.AddComponent<kickJump>().force_v = 25;
 		});
-		s.Player.transform.position = new Vector3(-2, 10, 0);
-		bool bounced = false;
-		for (int i = 0; i < 20 && !bounced; i++) { Host.RunFrames(1); bounced = s.Player.rigidbody.velocity.y > 2f; }
-		Assert.True(bounced);
-		Assert.True(s.Height > 9f);
-		Assert.StartsWith("playerJump", s.Anim.CurrentState);
+		Bounces(s, 2f);
 		Object.Destroy(head);
 		Host.RunSeconds(3f);
 		Assert.True(s.Landed);
@@ -205,12 +211,7 @@ public class J12AttackRulesTest : EngineTest
 			zone.AddComponent<BoxCollider>().isTrigger = true;
 			zone.AddComponent<kickJump2>().forceSaltar_v = 35;
 		});
-		s.Player.transform.position = new Vector3(-2, 10, 0);
-		bool bounced = false;
-		for (int i = 0; i < 20 && !bounced; i++) { Host.RunFrames(1); bounced = s.Player.rigidbody.velocity.y > 5f; }
-		Assert.True(bounced);
-		Assert.True(s.Height > 9f);
-		Assert.StartsWith("playerJump", s.Anim.CurrentState);
+		J12AttackTest.Bounces(s, 5f);
 		NoErrors();
 	}
 
