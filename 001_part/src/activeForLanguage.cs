@@ -38,7 +38,7 @@ public class activeForLanguage : MonoBehaviour {
 		
 		if(mainData.getIdioma_f() == "English")
 			atualObj = Instantiate(objs[0]) as GameObject;
-		if(mainData.getIdioma_f() == "Portugues")
+		else
 			atualObj = Instantiate(objs[1]) as GameObject;
 		
 		// Reparent, then reset the local position and scale so the copy sits at parent_v's origin.

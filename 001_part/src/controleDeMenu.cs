@@ -412,7 +412,7 @@ public class controleDeMenu : MonoBehaviour {
 				} 
 				// The window and full choices save and apply right away. "Yes" commits the
 				// temporary resolution. "No" stops the countdown, which is assumed to be on
-				// itens_v[0], and restores the temporary size through setRs_f.
+				// itens_v[0], and resets the temporary size through setTempRs_f.
 				if ((itemSelected_v == _nome) && (itens_v[i].GetComponent<tags>()) && itens_v[i].GetComponent<tags>().compareTag_f ("graphics") ) {
 
 					GameObject temp = null;
@@ -453,7 +453,7 @@ public class controleDeMenu : MonoBehaviour {
 					if(itemSelected_v == "No"){
 						Instantiate (audioCancel_v);
 						itens_v[0].GetComponent<countDown>().endTime_f();
-						mainData.setRs_f(mainData.getTempRx_f(), mainData.getTempRy_f());
+						mainData.setTempRs_f(mainData.getRx_f(), mainData.getRy_f());
 						GetComponent<cancelMenu>().action_f();
 					}
 					return;

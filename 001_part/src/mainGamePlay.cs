@@ -222,6 +222,7 @@ public class mainGamePlay : MonoBehaviour
         blockGUI_v = true;
         mainData_s.loadSkills_f();
         mainData_s.loadMp_f();
+        mainData_s.loadPp_f();
         mainData_s.loadInputs_f();
 
         pp_v = mainData_s.getPP_f();

@@ -81,6 +81,22 @@ public class J05LanguageTest : EngineTest
 	}
 
 	[Fact]
+	public void AnyLanguageOtherThanEnglishShowsThePortugueseObject()
+	{
+		mainData.idioma_v = "Espanhol";
+		Transform hud = null;
+		Host.Layout(() =>
+		{
+			activeForLanguage a = Host.NewUIObject("placa").AddComponent<activeForLanguage>();
+			a.parent_v = hud = a.transform;
+			a.objs = new[] { Host.MakePrefab(new GameObject("placaEn")), Host.MakePrefab(new GameObject("placaPt")) };
+		});
+		Host.RunFrames(1);
+		Assert.NotNull(hud.Find("placaPt(Clone)"));
+		NoErrors();
+	}
+
+	[Fact]
 	public void FirstLaunchAsksTheLanguageBeforeTheTitleAndLaterLaunchesDoNot()
 	{
 		for (int launch = 0; launch < 2; launch++)

@@ -160,6 +160,10 @@ public class J06GraphicsTest : EngineTest
 		Assert.Equal(600, Screen.height);
 		Assert.False(confirm.activeSelf);
 		Assert.Equal(600, PlayerPrefs.GetInt("rY"));
+		Step(1);
+		Step(1);
+		Select();   // Window applies the current resolution, not the refused one
+		Assert.Equal(1280, Screen.width);
 		NoErrors();
 	}
 }

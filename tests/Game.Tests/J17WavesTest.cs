@@ -54,6 +54,17 @@ public class J17WavesTest : EngineTest
 		NoErrors();
 	}
 
+	[Fact]
+	public void AContinuedGameKeepsTheSavedPpAtTheWaveSave()
+	{
+		PlayerPrefs.SetFloat("pp", 0.5f);
+		GamePlayScene.Load(new[] { 1 }, new[] { 1 }, new[] { new int[0] });
+		Host.RunFrames(1);
+		GamePlayScene.Wave.save_f();
+		Assert.Equal(0.5f, PlayerPrefs.GetFloat("pp"));
+		NoErrors();
+	}
+
 	// Kills the field, lets the orbs pass the quota, then kills the one respawned before it.
 	static void PassWave()
 	{
