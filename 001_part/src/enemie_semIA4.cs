@@ -1374,8 +1374,8 @@ void addHitEffectSmash_f(Vector3 position_v)
 	}
 
 /// <summary>
-/// Sets knockback direction, then kills the enemy when life_v is 1 or less. life_v is never
-/// decremented here, so death happens only when the life value is already that low.
+/// Sets knockback direction and lowers life_v by the hit's damage while it is above 1, then kills
+/// the enemy when life_v is 1 or less.
 /// </summary>
 void perdeLife_f(string evt)
 	{
