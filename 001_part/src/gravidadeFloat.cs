@@ -33,14 +33,14 @@ public class gravidadeFloat : MonoBehaviour {
 		}
 		
 		forcaGMax = 0;
-		// The running maximum is stored at a tenth of the winning score, so a later planet wins
-		// with only a tenth of the current best. Example: the first scores 10 and stores 1, so a
-		// second scoring 2 replaces it.
+		// The running maximum holds the best score so far, so a later planet wins only with a
+		// higher score. Example: the first scores 10 and stores 10, so a second scoring 2 does not
+		// replace it.
 		foreach(GameObject planeta in planetas){
 			float dist = Vector3.Distance(transform.position,planeta.transform.position);
 			forcaGPlaneta = (planeta.transform.localScale.z)/dist;
 			if(forcaGPlaneta > forcaGMax){
-				forcaGMax = forcaGPlaneta*0.1f;
+				forcaGMax = forcaGPlaneta;
 				planetaAlvo = planeta;
 			}
 		}
