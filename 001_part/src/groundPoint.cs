@@ -40,7 +40,7 @@ public class groundPoint : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Only the groundD copy pushes the player, and only while the linked AI is unprotected and the
+	/// Only the groundD copy pushes the player, and only while the linked AI is protected and the
 	/// player is grounded.
 	/// </summary>
 	void OnCollisionStay(Collision evt){
@@ -50,7 +50,7 @@ public class groundPoint : MonoBehaviour {
 		if(this.name != "groundD"){
 			return;
 		}
-		if(evt.collider.tag == "Player" && comumIA_s && comumIA_s.getProtege_f() == false && evt.gameObject.GetComponent<gravidade>().grounded_v == true){
+		if(evt.collider.tag == "Player" && comumIA_s && comumIA_s.getProtege_f() == true && evt.gameObject.GetComponent<gravidade>().grounded_v == true){
 			if(evt.gameObject.GetComponent<playerControll>().getLocalAngularVelocity_f().x < maxVelEscorrega_v){
 				if(comumIA_s.getDirecao_f() == false){
 					evt.gameObject.rigidbody.AddForce(evt.transform.right * forceEscorrega * Time.deltaTime);
