@@ -121,12 +121,12 @@ public class hitPlayer : MonoBehaviour {
 				}
 			}
 		}
-		// Knockback runs before the finish check, so missiles and hammers push the enemy even when
-		// no counter happened.
-		afasta_f(evt);
 		if(finish){
 			return;
 		}
+		// Knockback runs here only when no counter ran, so missiles and hammers push the enemy even
+		// when no counter happened.
+		afasta_f(evt);
 		if(evt.collider.tag == damageValue.getTagPerfectHit_f()){
 			counter_f(evt,stay);
 			return;
@@ -238,8 +238,7 @@ public class hitPlayer : MonoBehaviour {
 			addHitEffect_f(1,transform); 
 			addAudio.add_f(player_v.GetComponent<player>().getAudioHit_f(3), transform.position);
 		}
-		// afasta_f runs again here, after already running in trigger_f, so a counter from
-		// trigger_f can push twice.
+		// afasta_f runs here for a counter; trigger_f skips its own call once finish is set.
 		afasta_f(evt);
 		finish = true;
   }
