@@ -695,7 +695,7 @@ public class levaHit : MonoBehaviour
 
       /// <summary>
       /// 0.4 s stagger: movement and the enemy's own attack collider are switched off, so it can't
-      /// hit back while flinching. They are switched back on even after death.
+      /// hit back while flinching. They are switched back on afterwards unless the enemy has died.
       /// </summary>
       IEnumerator levaDano_f()
     {
@@ -712,6 +712,10 @@ public class levaHit : MonoBehaviour
          yield return new WaitForSeconds(0.4f);
 
         levaDano_v = false;
+	    if(morre_v)
+	    {
+		    yield break;
+	    }
 	    if(colliderAttack_v)
 	    {
 		    colliderAttack_v.enabled = true;
@@ -775,12 +779,14 @@ public class levaHit : MonoBehaviour
                 // The force is scaled by Time.deltaTime, so the push strength changes with frame
                 // time; at 60 fps it is about 35000.
                 rigidbody.AddForce(transform.right* 2100000*Time.deltaTime);
+                fimAfasta_f();
                 return;
             }
 
             if (evt == damageValue.getNameMissel_f()+"Es")
             {
                 rigidbody.AddForce(-transform.right* 2100000*Time.deltaTime);
+                fimAfasta_f();
                 return;
             }
 
@@ -793,6 +799,7 @@ public class levaHit : MonoBehaviour
                 {
                     rigidbody.AddForce(transform.right * 2100000 * Time.deltaTime);
                     print("di hit");
+                    fimAfasta_f();
                     return;
                 }
 
@@ -800,6 +807,7 @@ public class levaHit : MonoBehaviour
                 {
                     rigidbody.AddForce(-transform.right * 2100000 * Time.deltaTime);
                     print("es hit");
+                    fimAfasta_f();
                     return;
                 }
             }
@@ -825,14 +833,18 @@ public class levaHit : MonoBehaviour
                 }
             }
         }
-	   // This is always true here because of the early return above, so every push that gets this
-	   // far opens the 0.6 s window.
-	   if(!afastando_v)
-		{
-			StopCoroutine("acabaAfasta_f");
-			StartCoroutine("acabaAfasta_f");
-		}
+        fimAfasta_f();
+    }
 
+    // afastando_v is always false here because of the early return in afasta_f, so every push
+    // opens the 0.6 s window.
+    void fimAfasta_f()
+    {
+        if(!afastando_v)
+        {
+            StopCoroutine("acabaAfasta_f");
+            StartCoroutine("acabaAfasta_f");
+        }
         afastaObj_v = null;
     }
 

@@ -489,4 +489,31 @@ public class J18GroundEnemiesTest : EngineTest
 		Assert.NotNull(GameObject.Find("mp(Clone)"));
 		NoErrors();
 	}
+
+	// levaHit: a corpse left in place (no death effect) keeps its attack collider and its movement
+	// off once the stagger of the killing hit ends.
+	[Fact]
+	public void LevaHitCorpseStaysHarmless()
+	{
+		levaHit l = null;
+		Host.Layout(() =>
+		{
+			Stage.Layout();
+			l = LevaHit("rollingSpike", 2);
+			l.life_v = 2;
+			l.effectDead_v = null;
+			l.constanteMove_s = l.gameObject.AddComponent<constanteMove>();
+			l.colliderAttack_v = Stage.Child(l.gameObject, "colliderAttack").AddComponent<BoxCollider>();
+		});
+		Stage.Player.GetComponent<playerControll>().player_s = Stage.Player.GetComponent<player>();
+		Host.RunFrames(2);
+		GameObject hit = Stage.Hit("gp_a", l.transform.position);
+		Host.RunFrames(2);
+		Object.Destroy(hit);
+		Host.RunSeconds(0.5f);
+		Assert.True(l.morre_v);
+		Assert.False(l.colliderAttack_v.enabled);
+		Assert.False(l.constanteMove_s.enabled);
+		NoErrors();
+	}
 }
