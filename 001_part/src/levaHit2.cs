@@ -151,8 +151,8 @@ public class levaHit2 : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// A smash contact with the player, while this enemy is grounded, triggers the smash kick every
-	/// physics step the contact lasts.
+	/// A smash contact with the player, while this enemy is grounded and not smash-immune, triggers
+	/// the smash kick every physics step the contact lasts.
 	/// </summary>
 	void OnCollisionStay(Collision evt){
 
@@ -161,7 +161,7 @@ public class levaHit2 : MonoBehaviour {
 		}
 
 		if(evt.collider.tag == "Player"){
-            if(player_v.GetComponent<playerControll>().smash_v && an_v.gameObject.active && gravidade_s.grounded_v){
+            if(player_v.GetComponent<playerControll>().smash_v && an_v.gameObject.active && gravidade_s.grounded_v && !immuneSmash_v){
 				smashKick_f();
 			}
 		}

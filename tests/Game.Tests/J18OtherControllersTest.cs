@@ -162,6 +162,21 @@ public class J18OtherControllersTest : EngineTest
 		Assert.NotNull(GameObject.Find("mp(Clone)"));
 		NoErrors();
 	}
+	// levaHit2: a smash-immune shell touched by the player in a smash takes no smash kick.
+	[Fact]
+	public void SmashImmuneShellTakesNoSmashKick()
+	{
+		Random.InitState(18);
+		levaHit2 l = null;
+		Host.Layout(() => { Stage.Layout(); l = Shell(); l.immuneSmash_v = true; });
+		Stage.Player.GetComponent<playerControll>().player_s = Stage.Player.GetComponent<player>(); // its Start, held off
+		Host.RunSeconds(1);
+		Stage.Player.GetComponent<playerControll>().smash_v = true;
+		Stage.Player.transform.position = l.transform.position;
+		Host.RunFrames(5);
+		Assert.Equal(4, l.life_v);
+		NoErrors();
+	}
 	// A shell with a cannon: while the player stands in its detection zone it stops, flashes and
 	// fires a bubble to the side it faces, then waits before the next shot.
 	[Fact]
