@@ -73,6 +73,19 @@ public class levaHitAir : MonoBehaviour
         // too, since hits and deaths can come before the engine's Start.
         Start();
         enabled = false;// nao funciona no awake, coloquei para nao ocartar multiplas coroutines no clone
+        StartCoroutine(watchDestroyAll_f());
+    }
+
+    // Coroutines keep running while the script is disabled, so this covers the destroy-all flag
+    // before the first hit enables Update.
+    private IEnumerator watchDestroyAll_f()
+    {
+        while (!mainData.getDestroyAllEnemies_f()) yield return null;
+        if (!morre_v)
+        {
+            morre_v = true;
+            explode_f();
+        }
     }
 
     void Start()
@@ -90,8 +103,8 @@ public class levaHitAir : MonoBehaviour
     }
     void Update()
     {
-        // The global destroy-all flag kills the enemy even while the script is disabled, since
-        // Update still runs on the frame the flag is set; morre_v is set first so this branch runs
+        // The global destroy-all flag kills the enemy; while the script is disabled the coroutine
+        // started in Awake does it instead. morre_v is set first so this branch runs
         // only once.
         if (mainData.getDestroyAllEnemies_f() && !morre_v)
         {

@@ -571,4 +571,24 @@ public class J19AirEnemiesTest : EngineTest
 		Assert.NotNull(GameObject.Find("weakEffect0(Clone)"));
 		NoErrors();
 	}
+
+	// levaHitAir: the destroy-all flag blows up an air enemy that was never hit, while its script
+	// is still switched off.
+	[Fact]
+	public void DestroyAllBlowsUpAnUnhitAirEnemy()
+	{
+		Random.InitState(19);
+		levaHitAir l = null;
+		Host.Layout(() =>
+		{
+			Layout();
+			l = Universal("roundy", 5);
+		});
+		Host.RunFrames(2);
+		Assert.False(l.enabled);
+		mainData.setDestroyAllEnemies_f(true);
+		Host.RunFrames(2);
+		Assert.True(l == null);
+		NoErrors();
+	}
 }
