@@ -701,8 +701,8 @@ public class mainGamePlay : MonoBehaviour
         yield return new WaitForSeconds(3);
         an.Stop();
         Quaternion q = an.transform.rotation;
-        // An all-zero quaternion is assigned as the rotation once the shake animation is stopped.
-        q = new Quaternion(0, 0, 0, 0);
+        // The rotation is reset to identity once the shake animation is stopped.
+        q = Quaternion.identity;
         an.transform.rotation = q;
         an.transform.localScale = new Vector3(1, 1, 1);
         if (idStatic != null)
