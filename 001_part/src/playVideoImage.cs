@@ -45,7 +45,7 @@ public class playVideoImage : MonoBehaviour {
             startGame_s.endVideo_f();
             startGame_s.endVideo_f();
             StopCoroutine("play");
-
+            yield break;
 
         }
         yield return StartCoroutine(CoroutineUtil.WaitForRealSeconds(0.03f));
