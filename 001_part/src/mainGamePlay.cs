@@ -700,10 +700,8 @@ public class mainGamePlay : MonoBehaviour
 
         yield return new WaitForSeconds(3);
         an.Stop();
-        Quaternion q = an.transform.rotation;
         // The rotation is reset to identity once the shake animation is stopped.
-        q = Quaternion.identity;
-        an.transform.rotation = q;
+        an.transform.rotation = Quaternion.identity;
         an.transform.localScale = new Vector3(1, 1, 1);
         if (idStatic != null)
         {
