@@ -83,6 +83,8 @@ public class limitDistanceForExplode : MonoBehaviour
 		
 		if(dis>=explodeLimitDistance_v)
 		{
+			// sorteiaPosicaoAirEnemie destroys itself once the entry is done, so while it is still
+			// there the enemy is entering.
 			if(sorteiaPosicaoAir_s != null)
 				return;
 		
