@@ -33,9 +33,8 @@ public class waveCounterBarr : MonoBehaviour {
     
     void Awake(){
        this.player_s = GameObject.FindWithTag("Player").GetComponent<player>();
-       // main_s is used before it is looked up by tag, so the inspector value must already be set.
-       this.waveControll_s = this.main_s.getWaveC_f(mainData.getDifficulty_f());
        this.main_s = GameObject.FindWithTag("mainGamePlay").GetComponent<mainGamePlay>();
+       this.waveControll_s = this.main_s.getWaveC_f(mainData.getDifficulty_f());
        
     }
 

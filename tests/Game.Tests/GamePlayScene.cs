@@ -178,7 +178,6 @@ public static class GamePlayScene
 		foreach (string b in new[] { "+", "-" }) Obj(b, "Untagged", count.transform, true).AddComponent<buttonAddEnemie>().mainData_s = Data;
 		Main.addEnemie_v.SetActive(false);
 		Main.updateSkillsSombra_v = Obj("sombra", "Untagged", canvas, true); Main.updateSkillsSombra_v.SetActive(false);
-		wcb.main_s = Main;
 		notiLook noti = mainObj.AddComponent<notiLook>();
 		noti.iconLooks_v = new Sprite[7];
 
