@@ -102,8 +102,7 @@ public class waveControll : MonoBehaviour {
 		ultimaWaveMusic_f();
 
 		// Outside the "gamePlay" scene, or on waves 28 and 29, the field counts as clear only with
-		// zero counted enemies left. This runs before start_f loads the saved wave, so it uses the
-		// serialized index.
+		// zero counted enemies left. The wave is not loaded yet here: minEnemies_f checks it again.
 		if (Application.loadedLevelName != "gamePlay" || atualWaveNum_v == 28 || atualWaveNum_v == 29)
 			minEnemies_v = 0;
 
@@ -290,10 +289,10 @@ public class waveControll : MonoBehaviour {
 		
 		bool condicaoWaveAceita = true;
 		bool condicaoNucleoAceita = true;
-		// Retries every 0.1 s while more than minEnemies_v counted enemies remain, while the
+		// Retries every 0.1 s while more than minEnemies_f () counted enemies remain, while the
 		// wave's named enemy still exists, or while this wave needs all chance enemies gone and
 		// some are still pending.
-		if (countEnemieValid_v > minEnemies_v || nameDestruido == inimigoDestruido_v [atualWaveNum_v] ||	eventuaisDestroyCondition_v[atualWaveNum_v] == true && quantEventual_v != 0)
+		if (countEnemieValid_v > minEnemies_f () || nameDestruido == inimigoDestruido_v [atualWaveNum_v] ||	eventuaisDestroyCondition_v[atualWaveNum_v] == true && quantEventual_v != 0)
 		{
 			yield return new WaitForSeconds (0.1f);
 			StopCoroutine ("nextR_f");
@@ -479,6 +478,8 @@ public class waveControll : MonoBehaviour {
 	
 	public int minEnemies_f ()
 	{
+		if (atualWaveNum_v == 28 || atualWaveNum_v == 29)
+			return 0;
 		return minEnemies_v;
 	}
 	
@@ -503,7 +504,10 @@ public class waveControll : MonoBehaviour {
 	
 	public IEnumerator addInsertosNumerator_f (int a, int b)
 	{
+		int wave = atualWaveNum_v;
 		yield return new WaitForSeconds (insertos[atualWaveNum_v].enemies [a].tempoEn [b]);
+		// A timer of a wave that has already passed spawns nothing.
+		if (wave != atualWaveNum_v) yield break;
 		// Range(0,101) yields 0..100 inclusive, so a percentage of 100 always spawns and 0 still
 		// spawns about one time in 101.
 		int rNum = Random.Range (0,101);

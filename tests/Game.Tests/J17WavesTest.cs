@@ -78,6 +78,10 @@ public class J17WavesTest : EngineTest
 	public void ANewWaveCancelsTheOldWavesEventualEnemies()
 	{
 		GamePlayScene.Load(new[] { 1, 50 }, new[] { 1, 0 }, new[] { new[] { 15 }, new[] { 5 } });
+		// A sure inserto at 15 s in the first wave; the second has none.
+		GamePlayScene.Wave.insertos = new[] {
+			new waveControll.dataInsertos { enemies = new[] { new waveControll.EnemiesInsertos { tempoEn = new[] { 15 }, porcentagemEn = new[] { 100 } } } },
+			new waveControll.dataInsertos { enemies = new waveControll.EnemiesInsertos[0] } };
 		Host.RunSeconds(6);
 		Assert.Equal(1, GamePlayScene.Wave.getQuantEventual_f());
 		PassWave();
@@ -100,6 +104,27 @@ public class J17WavesTest : EngineTest
 		GamePlayScene.Kill(eventual);
 		Host.RunSeconds(0.2f);
 		Assert.Equal(1, GamePlayScene.Wave.getAtualWave_f());
+		NoErrors();
+	}
+
+	[Fact]
+	public void AContinuedWave28EndsOnlyWithTheFieldClear()
+	{
+		int[] quota = new int[30], fixos = new int[30];
+		int[][] eventual = new int[30][];
+		for (int w = 0; w < 30; w++) { quota[w] = 1; fixos[w] = 3; eventual[w] = new int[0]; }
+		PlayerPrefs.SetInt("wave", 28);
+		GamePlayScene.Load(quota, fixos, eventual);
+		Host.RunSeconds(6);
+		GamePlayScene.Kill(Fixed()[0]);
+		Host.RunSeconds(3);
+		GamePlayScene.Kill(Fixed()[0]);
+		Host.RunSeconds(3);
+		Assert.Equal(28, GamePlayScene.Wave.getAtualWave_f());   // 2 left are enough elsewhere in "gamePlay"
+		Assert.Equal(2, Fixed().Length);
+		foreach (GameObject e in Fixed()) GamePlayScene.Kill(e);
+		Host.RunSeconds(1);
+		Assert.Equal(29, GamePlayScene.Wave.getAtualWave_f());
 		NoErrors();
 	}
 
