@@ -164,10 +164,8 @@ public class hitPlayer : MonoBehaviour {
 		}
 		if(enemie_a_s && !stay){
 			
-			// With ia3_v and drillQuebraDefesa_v all three checks pass for a drill or tornado, so
-			// the defence-break effects play more than once.
 			if(enemie_a_s.ia3_v){
-				if(drillQuebraDefesa_v){
+				if(evt.collider.name == damageValue.getNameDashPunch_f() && drillQuebraDefesa_v){
 					quebraDefesaEnemie_f(evt);
 					finish = true;
 				}

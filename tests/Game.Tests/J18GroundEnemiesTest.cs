@@ -330,6 +330,30 @@ public class J18GroundEnemiesTest : EngineTest
 		NoErrors();
 	}
 
+	// enemie_a (IA3) with the drill breaking its defence: a hammer on its spikes breaks nothing,
+	// a drill breaks it once.
+	[Fact]
+	public void EnemieAIA3DefenceBreaksOnlyForTheDrill()
+	{
+		enemie_a a = EnemieA(e => { e.ia3_v = true; NoPush(e); });
+		hitPlayer spikes = a.colliderAttack_v[0];
+		spikes.enemie_a_s = a;
+		spikes.drillQuebraDefesa_v = true;
+		spikes.colliderNameCounter_v = new[] { "hamerA", "drill" };
+		spikes.hitEffect_v = new[] { Stage.Prefab("hitEffect0"), Stage.Prefab("hitEffect1") };
+		Host.RunFrames(1);
+		spikes.collider.enabled = true;
+		foreach (string attack in spikes.colliderNameCounter_v)
+		{
+			GameObject hit = Stage.Hit(attack, spikes.transform.position);
+			Host.RunFrames(1);
+			Object.Destroy(hit);
+			Host.RunSeconds(0.5f);
+		}
+		Assert.Single(Host.Log, "quebraDefesa");
+		NoErrors();
+	}
+
 	// enemie_a (IA4): besides its own rolls, it attacks at once when the player stands in its
 	// detection zone, and then not again for 1.5 s.
 	[Fact]
