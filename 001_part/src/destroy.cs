@@ -14,15 +14,15 @@ public class destroy : MonoBehaviour {
 	/// hand.
 	/// </summary>
 	public void Start () {
+        // Falls back to this object if none is set, also for a destroyObj called by hand.
+        if (!objDestroy_v) {
+            objDestroy_v = gameObject;
+        }
         if (seconds_v < 0)
         {
             return;
         }
         StartCoroutine(destroy_f());
-        // Falls back to this object if none is set; this runs before the coroutine fires.
-        if (!objDestroy_v) {
-            objDestroy_v = gameObject;
-        }
 	}
 
     public void destroyObj(){

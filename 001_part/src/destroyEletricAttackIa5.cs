@@ -11,14 +11,14 @@ public class destroyEletricAttackIa5 : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		// A negative delay turns the timed destroy off, and objDestroy_v then stays unset.
-		// destroyObj must still be called for the object to be removed.
-		if(seconds_v < 0){ return; }
-		StartCoroutine(destroy_f());
 		// With no target given, the object destroys itself.
 		if(!objDestroy_v){
 			objDestroy_v = gameObject;
 		}
+		// A negative delay turns the timed destroy off; destroyObj must then be called for the
+		// object to be removed.
+		if(seconds_v < 0){ return; }
+		StartCoroutine(destroy_f());
 	}
 
 	public void destroyObj(){

@@ -402,6 +402,7 @@ public class J19AirEnemiesTest : EngineTest
 			d.addOnDestroy_v = Stage.Prefab("raioEnemieAirD");
 			d.addOnDestroy_v.AddComponent<segueInstantaneo>();
 			foreach (string n in new[] { "raio", "colliderEs", "colliderDi" }) Stage.Child(d.addOnDestroy_v, n);
+			new GameObject("spark").AddComponent<destroyEletricAttackIa5>().seconds_v = -1;
 			foreach (string n in new[] { "detectorDi", "detectorEs" })
 			{
 				GameObject det = Stage.Child(b.gameObject, n);
@@ -414,6 +415,7 @@ public class J19AirEnemiesTest : EngineTest
 		});
 		mainGamePlay.planeta = Stage.Planet.transform; // as mainGamePlay's Start sets it
 		Host.RunSeconds(5.1f);
+		GameObject.Find("spark").GetComponent<destroyEletricAttackIa5>().destroyObj();   // no timer: a caller's own call
 		Assert.True(b.getProtegido_f());
 		Assert.NotNull(GameObject.Find("eletricLoop(Clone)"));
 		GameObject hit = Stage.Hit("gp_a", b.transform.position);
@@ -431,6 +433,7 @@ public class J19AirEnemiesTest : EngineTest
 		Assert.True(ray.Find("colliderDi").gameObject.activeSelf);
 		Assert.False(ray.Find("colliderEs").gameObject.activeSelf);
 		Assert.True(shock == null);
+		Assert.Null(GameObject.Find("spark"));
 		hit = Stage.Hit("gp_a", b.transform.position);
 		Host.RunFrames(2);
 		Assert.True(b.life_v < 4);

@@ -144,6 +144,7 @@ public class J26EffectsTest : EngineTest
 	{
 		GameObject onEnable = null, holder = null, other = null, linked = null, shrink = null;
 		BoxCollider box = null;
+		destroy byHand = null;
 		Host.Layout(() =>
 		{
 			Obj("Main Camera").AddComponent<Camera>().gameObject.tag = "MainCamera";
@@ -164,6 +165,7 @@ public class J26EffectsTest : EngineTest
 			destroy d = Obj("crate", 3).AddComponent<destroy>();
 			d.transform.parent = holder.transform;
 			d.seconds_v = 0.2f; d.addOnDestroy_v = Prefab("debris"); d.addOnDestroyParentObjtDestroyParent_v = true;
+			(byHand = Obj("mine").AddComponent<destroy>()).seconds_v = -1;
 			box = Obj("box").AddComponent<BoxCollider>();
 			destroyComponent dc = box.gameObject.AddComponent<destroyComponent>();
 			dc.cmp_v = box; dc.seconds_v = 0.1f;
@@ -172,6 +174,7 @@ public class J26EffectsTest : EngineTest
 			des.velReduz = 0.25f; des.time = 0.1f; des.destroyobjOnDesaparece_v = linked;
 		});
 		Host.RunFrames(1);
+		byHand.destroyObj();   // no timer: a hit's own call
 		onEnable.SetActive(false);
 		onEnable.SetActive(true);
 		Assert.Equal(2, Count("flash(Clone)"));
@@ -189,7 +192,7 @@ public class J26EffectsTest : EngineTest
 		Assert.Equal(new Vector3(0.5f, 0.5f, 0), shrink.transform.localScale);
 		Host.RunSeconds(0.1f);
 		Assert.True(shrink == null && linked == null);
-		Assert.False(GameObject.Find("crate"));
+		Assert.False(GameObject.Find("crate") || GameObject.Find("mine"));
 		Assert.Same(holder.transform, GameObject.Find("debris(Clone)").transform.parent);
 		Assert.Equal(3, GameObject.Find("debris(Clone)").transform.position.x);
 		NoErrors();
