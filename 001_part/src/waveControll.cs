@@ -101,9 +101,9 @@ public class waveControll : MonoBehaviour {
 
 		ultimaWaveMusic_f();
 
-		// Outside the "gamePlay" scene, or on waves 28 and 29, the field counts as clear only with
-		// zero counted enemies left. The wave is not loaded yet here: minEnemies_f checks it again.
-		if (Application.loadedLevelName != "gamePlay" || atualWaveNum_v == 28 || atualWaveNum_v == 29)
+		// Outside the "gamePlay" scene the field counts as clear only with zero counted enemies
+		// left; the wave is not loaded yet here, so minEnemies_f does the same on waves 28 and 29.
+		if (Application.loadedLevelName != "gamePlay")
 			minEnemies_v = 0;
 
 		PlayerPrefs.SetInt ("end", 0);
