@@ -333,7 +333,7 @@ public class J18GroundEnemiesTest : EngineTest
 	// enemie_a (IA3) with the drill breaking its defence: a hammer on its spikes breaks nothing,
 	// a drill breaks it once.
 	[Fact]
-	public void EnemieAIA3DefenceBreaksOnlyForTheDrill()
+	public void EnemieAIA3DefenceBreaksForTheDrillNotTheHammer()
 	{
 		enemie_a a = EnemieA(e => { e.ia3_v = true; NoPush(e); });
 		hitPlayer spikes = a.colliderAttack_v[0];
